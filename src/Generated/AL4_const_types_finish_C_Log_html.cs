@@ -1,0 +1,5 @@
+using AL4;
+using AL4.Native;
+
+namespace AL4_project {
+}
