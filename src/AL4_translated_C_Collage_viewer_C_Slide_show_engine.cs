@@ -4,13 +4,6 @@ namespace AL4_project
 {
 	public partial class Methods_C_Collage_viewer : Methods_C_Form
 	{
-		public C_Collage_viewer THIS
-		{
-			get
-			{
-				return ((C_Collage_viewer)(object)hard_link.Obj);
-			}
-		}
 		public override bool M_mouse_wheel()
 		{
 			if (AL4.AL4_system.Recursion_counter > AL4.AL4_system.Max_recursion_deep)

@@ -7,7 +7,6 @@ using System.Security;
 using System.Security.Cryptography;
 using Microsoft.Win32;
 using /*pro*/ AL4;
-using /*math*/ both.Math;
 namespace AL4_project
 {
 public class Noneclass_C_Additional_collage : Methods_C_Additional_collage

@@ -1,10 +1,8 @@
 namespace AL4_project;
 using System;
-using AL4;using static AL4.AL4_object;using static AL4.AL4_thread;using static AL4_project.Sort_less;using static AL4_project.C_String_functions;using static AL4_project.C_File_path;using static AL4_project.Sort_or;using static AL4_project.C_Geometry;using static AL4_project.C_Form;using static AL4_project.C_Image;using static AL4_project.C_Drawing;using static AL4_project.C_Key_codes;using static AL4_project.C_Color;using static AL4_project.C_Bitmap;using static AL4_project.C_Canvas;using static AL4_project.C_Queue_of_msgs;using static AL4_project.C_Color_combo_box;using static AL4_project.C_Forms_menu;using static AL4_project.C_Scroll_bar_hor;using static AL4_project.C_Scroll_bar_vert;using static AL4_project.C_Paintbox;using static AL4_project.C_Panel;using static AL4_project.C_Main_window;using static AL4_project.C_File_system;using static AL4_project.C_Layout_of_forms;using static AL4_project.C_Collage_viewer;using static AL4_project.C_Mouse_event_arg;using static AL4_project.C_Form_settings;using static AL4_project.C_Gif;using static AL4_project.C_Except;using static AL4_project.C_Bmp;using static AL4_project.Methods_C_Additional_collage;
+using AL4;using static AL4.AL4_object;using static AL4_project.C_String_functions;using static AL4_project.C_File_path;using static AL4_project.C_Geometry;using static AL4_project.C_Form;using static AL4_project.C_Image;using static AL4_project.C_Bitmap;using static AL4_project.C_Canvas;using static AL4_project.C_Paintbox;using static AL4_project.C_Collage_viewer;using static AL4_project.C_Gif;using static AL4_project.C_Bmp;using static AL4_project.Methods_C_Additional_collage;
 
 public partial class Methods_C_Additional_collage : Methods_C_Sorting{
-   public C_Additional_collage THIS
-   {get{return (C_Additional_collage)hard_link.Obj;}}
 
 public virtual void M_Drag_rmb(Ref_obj X_Mouse)
 {

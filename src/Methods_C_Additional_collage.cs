@@ -2,10 +2,9 @@ using System;
 
 namespace AL4_project
 {
-public class Methods_C_Additional_collage: Methods_C_Sorting
+public partial class Methods_C_Additional_collage: Methods_C_Sorting
 {
 
-public C_Additional_collage THIS { get; }
 
 public virtual  bool M_Do_char ()
  {

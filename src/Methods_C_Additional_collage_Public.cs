@@ -12,7 +12,6 @@ namespace AL4_project
 
 	public partial class Methods_C_Additional_collage : Methods_C_Sorting
 	{
-		public	C_Additional_collage THIS {get{ return (C_Additional_collage) hard_link.Obj;} }
 
 		public virtual void M_Mouse_move()
 		{

@@ -5,7 +5,7 @@ namespace AL4_project{
 	/// <summary>
 	/// <para>Methods methods for a object of C_Collage_viewer</para>
 	/// </summary>
-public class Methods_C_Collage_viewer:
+public partial class Methods_C_Collage_viewer:
    Methods_C_Form
 {
 
@@ -17,11 +17,6 @@ public class Methods_C_Collage_viewer:
 
    //===============================================================
    //Properties
-   ///<summary>Property THIS of the Object "this" that access the contained ancestor Object C_Collage_viewer</summary>
-   public C_Collage_viewer THIS
-   {
-       get { return (C_Collage_viewer) F_C_object; }
-   }
 
    //===============================================================
    //Other methods

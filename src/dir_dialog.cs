@@ -7,7 +7,6 @@ using System.Security;
 using System.Security.Cryptography;
 using Microsoft.Win32;
 using /*pro*/ AL4;
-using /*math*/ both.Math;
 namespace AL4_project
 {
 public class Methods_C_AL4_dir_dialog : Methods_AL4_object

@@ -12,8 +12,6 @@ using System.Drawing.Printing;
 using System.Security.Cryptography;
 using Microsoft.Win32;
 using /*pro*/ AL4;
-using /*math*/ both.Math;
-using GPen = BBdraw.Pen;
 using GBrush = System.Drawing.Brush;
 using File = System.IO.File;
 namespace AL4_project

@@ -1,12 +1,10 @@
   using AL4;
   using System.Windows.Forms;
-  using rtl = AL4_rtl.AL4_rtl;
   
 namespace AL4_project
 {
   public partial class Methods_C_Collage_viewer:Methods_C_Form
   {
-    public C_Collage_viewer THIS { get; }
     public override void DESTRUCT()
     {
       try

@@ -2,7 +2,6 @@ using System;
 
 
 using AL4;
-using AL4.Native;
 
 namespace AL4_project {
 	public class C_Log_html : AL4_object

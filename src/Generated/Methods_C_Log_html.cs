@@ -1,5 +1,4 @@
 using AL4;
-using AL4.Native;
 
 namespace AL4_project {
 	public class Noneclass_C_Log_html : Methods_C_Log_html{

@@ -1,5 +1,4 @@
 using AL4;
-using AL4.Native;
 
 namespace AL4_project {
 	public class Methods_C_Long_int : AL4.Methods_AL4_object

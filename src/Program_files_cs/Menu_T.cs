@@ -1,6 +1,5 @@
 using System;
 using Object = AL4.AL4_object;
-using Array = AL4.AL4_Array;
 using AL4;
 namespace AL4_project
 { public class Methods_C_Menu: AL4.Methods_AL4_object

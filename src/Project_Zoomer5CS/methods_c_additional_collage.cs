@@ -2,11 +2,8 @@ namespace AL4_project
 {
 	using System;
 	using AL4;
-	using EXTERNAL_ns;
-	using AL4.Collections;
-	public class Methods_C_Additional_collage : Methods_C_Sorting //realization
+	public partial class Methods_C_Additional_collage : Methods_C_Sorting //realization
 	{
-		public C_Additional_collage THIS { get { return (C_Additional_collage)(hard_link.Obj); } }
 		public virtual void M_draw_dotted(Ref_obj X_P1, Ref_obj X_P2)
 		{
 			Ref_obj lt1 = C_Geometry.St_point.New();

@@ -3,8 +3,6 @@ using System.Security.Permissions;
 using Microsoft.Win32;
 using System.Windows.Forms;
 using AL4;
-using C_Geometry4;
-using C_String4;
 public class C_Dialog: C_Form{
 public static int First_localize_item_C_Dialog = 0; // The localization of this class begins at this index
 public static   C_Dialog NoneObj_C_Dialog; // The default and disconnected value for this class

@@ -4,35 +4,8 @@ namespace AL4_project {
     using System.Threading;
     using ThreadingTimer = System.Threading.Timer;
     using AL4;
-    using C_Paintbox = AL4_project.C_Paintbox;
-    using Methods_C_Paintbox = AL4_project.Methods_C_Paintbox;
-    using Noneclass_C_Paintbox = AL4_project.Noneclass_C_Paintbox;
     using Math = System.Math;
     using Array = System.Array;
-    using C_Application = AL4.C_Application;
-    using C_Binary_stream = AL4.C_Binary_stream;
-    using C_Bitmap = AL4.C_Bitmap;
-    using C_Char_stream = AL4.C_Char_stream;
-    using C_Color = AL4.C_Color;
-    using C_Common_dialog = AL4.C_Common_dialog;
-    using C_Control = AL4.C_Control;
-    using C_Date_time = AL4.C_Date_time;
-    using C_Device = AL4.C_Device;
-    using C_File_handler = AL4.C_File_handler;
-    using C_Font = AL4.C_Font;
-    using C_Form = AL4.C_Form;
-    using C_Geometry = AL4.C_Geometry;
-    using C_Canvas = AL4.C_Canvas;
-    using C_List_box = AL4.C_List_box;
-    using C_Pen = AL4.C_Pen;
-    using C_Picture = AL4.C_Picture;
-    using C_Random = AL4.C_Random;
-    using C_Scroll_bar = AL4.C_Scroll_bar;
-    using C_String_utils = AL4.C_String_utils;
-    using C_System = AL4.C_System;
-    using C_Text_box = AL4.C_Text_box;
-    using C_Timer = AL4.C_Timer;
-    using C_Zip_file_adapter = AL4.C_Zip_file_adapter;
     public class C_Separator:C_Paintbox {
         /// Enum Localize_item
         public static int First_localize_item_C_Separator;

@@ -1,6 +1,4 @@
 using System.Drawing.Drawing2D;
-using AL4.Drawing;
-using CsGL.OpenGL;
 using System.Windows.Forms;
 
 namespace AL4_project

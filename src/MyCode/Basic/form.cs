@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using AL4;
-using CsGL.OpenGL;
 
 namespace AL4_project
 {

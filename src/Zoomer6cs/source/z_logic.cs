@@ -2,14 +2,12 @@ using System;
 
 using System.Windows.Forms;
 using AL4;
-using AL4.GdiPlus;
 using Array = System.Array;
 #pragma warning disable 108
 namespace AL4_project
 {
 	public partial class Methods_C_Collage_viewer : Methods_C_Form
 	{
-		public C_Collage_viewer THIS { get { return ((C_Collage_viewer) (write._obj)); } }
 		public virtual bool M_do_key_special (long X_special)
 		{
 			var result = false;

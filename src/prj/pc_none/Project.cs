@@ -1,9 +1,7 @@
 using System;
 
 using System.Windows.Forms;
-using AL4.A_Controls;
 using System.Drawing.Drawing2D;
-using AL4.A_Controls.A_UI;
 
 #region NONE
 namespace AL4_project

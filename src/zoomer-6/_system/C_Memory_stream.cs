@@ -1,7 +1,6 @@
 #pragma warning disable 0109
 #pragma warning disable 0168
 using System.Runtime.CompilerServices;
-using static AL4.Tools.Auxil;
 namespace AL4_project
 {
 public class C_Memory_stream : C_Stream

@@ -3,7 +3,7 @@ using AL4;
 
 namespace AL4_project 
 {
-    public class Methods_C_Additional_collage : Methods_C_Sorting
+    public partial class Methods_C_Additional_collage : Methods_C_Sorting
     {
         public C_Additional_collage THIS
         { get { if (((Object)this.This_obj) == null)

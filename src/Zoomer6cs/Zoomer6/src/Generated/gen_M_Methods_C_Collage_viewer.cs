@@ -1,9 +1,7 @@
 namespace AL4_project {
 #pragma warning disable 109 // Je třeba explicitně uvést new.
-public class Methods_C_Collage_viewer : Methods_C_Form { // Generated C# from AL4C source.
+public partial class Methods_C_Collage_viewer : Methods_C_Form { // Generated C# from AL4C source.
 
-	// Returns from $M_Collage_viewer:
-	public C_Collage_viewer THIS { get { return (C_Collage_viewer)hard_link.Obj; }}
 
 	public override void M_timer() {
 		//$Timer {

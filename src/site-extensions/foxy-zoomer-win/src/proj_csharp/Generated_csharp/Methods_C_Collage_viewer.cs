@@ -2,11 +2,10 @@ using System;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 using AL4;
-using AL4.Interoperability;
 namespace AL4_project
 {
   public partial class Methods_C_Collage_viewer : Methods_C_Form
-  {new public C_Collage_viewer THIS{get{return (C_Collage_viewer)base.THIS;}}
+  {
     //------------------------------
 
     public override void M_menu_item()

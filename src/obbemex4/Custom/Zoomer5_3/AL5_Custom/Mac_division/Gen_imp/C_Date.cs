@@ -1,14 +1,4 @@
 namespace AL4_project {
-    using static AL4_functions.General;
-    using static AL4.AL4_globals;
-    using static AL4_functions.Math_utils;
-    using static AL4_functions.Clock;
-    using static AL4_functions.Directory_functions;
-    using static AL4_functions.File_functions;
-    using static AL4_functions.Lookup_lib;
-    using static AL4_project.Globals;
-    using static AL4_functions.SpecialString;
-    using static AL4_functions.String_utils;
     
     public class C_Date : C_Control {
         public static int First_localize_item_C_Date = 0;
