@@ -4,6 +4,7 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using AL4;
+using Dialog_write = AL4.AL4_object; // the type of `write`, used in the casts of Write/init_class_C_Print_dialog
 //------------------------------------------------------------------------------
 // Class C_Print_dialog
 public class C_Print_dialog : C_Dialog_common {

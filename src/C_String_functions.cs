@@ -28,7 +28,7 @@ namespace AL4_project {
     
     public static string M_Path_sep() {
       string Result = "";
-      Result = "\\";
+      Result = System.IO.Path.DirectorySeparatorChar.ToString();
       return Result;
     }
     

@@ -44,9 +44,9 @@ namespace AL4_project
 				AL4.AL4_object.Object_assign_hard(ref local_left_mouse, ((AL4.Structure_any) ((C_Collage_viewer) THIS.F_Viewer_.Obj).F_down_pos.Obj).Clone().Obj) ;
 				local_left_mouse.Ref_dec_hard() ;
 				//Line: 914
-				THIS.write.F_rabber = true;
+				((C_Additional_collage)THIS.write).F_rabber = true;
 				//Line: 915
-				AL4.AL4_object.Object_assign_hard(ref THIS.write.F_rect_rab, C_Geometry. St_rect.New().Obj) ;
+				AL4.AL4_object.Object_assign_hard(ref ((C_Additional_collage)THIS.write).F_rect_rab, C_Geometry. St_rect.New().Obj) ;
 				//Line: 917
 				AL4.AL4_object.Object_assign_hard(ref local_rect_pb, ((C_Paintbox) ((C_Collage_viewer) THIS.F_Viewer_.Obj).F_PB.Obj).Do. M_Bounds().Obj) ;
 				local_rect_pb.Ref_dec_hard() ;
@@ -159,9 +159,9 @@ namespace AL4_project
 			//Line: 997
 			if (C_Date_time. M_Seconds_diff(local_lmb_down_now, THIS.F_last_about) >= 3) {
 				//Line: 998
-				THIS.write.F_show_tip = ! THIS.F_show_tip;
+				((C_Additional_collage)THIS.write).F_show_tip = ! THIS.F_show_tip;
 				//Line: 999
-				AL4.AL4_object.Object_assign_hard(ref THIS.write.F_last_about, C_Date_time. M_Now().Obj) ;
+				AL4.AL4_object.Object_assign_hard(ref ((C_Additional_collage)THIS.write).F_last_about, C_Date_time. M_Now().Obj) ;
 				//Line: 1000
 				THIS.F_last_about.Ref_dec_hard() ;
 			}
@@ -212,11 +212,11 @@ namespace AL4_project
 				//Line: 1032
 				if (C_Date_time. M_Seconds_diff(local_now, THIS.F_last_text) > 1) {
 					//Line: 1033
-					AL4.AL4_object.Object_assign_hard(ref THIS.write.F_last_text, C_Date_time. M_Now().Obj) ;
+					AL4.AL4_object.Object_assign_hard(ref ((C_Additional_collage)THIS.write).F_last_text, C_Date_time. M_Now().Obj) ;
 					//Line: 1034
 					THIS.F_last_text.Ref_dec_hard() ;
 					//Line: 1035
-					THIS.write.F_index_text = AL4.AL4_system.Safe_rest(THIS.F_index_text+1,2);
+					((C_Additional_collage)THIS.write).F_index_text = AL4.AL4_system.Safe_rest(THIS.F_index_text+1,2);
 				}
 			}
 

@@ -53,30 +53,30 @@ namespace AL4_project
         Object_assign_hard(ref __St_sizes_col, C_Form.M_DEFAULT_SIZES().Obj);
         __St_sizes_col.Ref_dec_hard();
         THIS.Do.M_new_column("", 0L, __St_sizes_col);
-        Object_assign_hard(ref THIS.hard_link.Obj.F_PBox, C_Paintbox.M_New_paintbox(THIS.hard_link, "PBOX", "VH").Obj);
-        THIS.hard_link.Obj.F_PBox.Ref_dec_hard();
-        THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Set_anchor_bottom(true);
+        Object_assign_hard(ref ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox, C_Paintbox.M_New_paintbox(THIS.hard_link, "PBOX", "VH").Obj);
+        ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.Ref_dec_hard();
+        ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Set_anchor_bottom(true);
         Object_assign_hard(ref __St_sizes_col2, C_Form.M_DEFAULT_SIZES().Obj);
         __St_sizes_col2.Ref_dec_hard();
         THIS.Do.M_new_column("COL_BUTTONS", 4L, __St_sizes_col2);
-        Object_assign_hard(ref THIS.hard_link.Obj.F_B_Zoom, C_Button.M_New_button(THIS.hard_link, "B_ZOOM", Localize_str[C_Edit_collage_print.First_localize_item_C_Edit_collage_print]).Obj);
-        THIS.hard_link.Obj.F_B_Zoom.Ref_dec_hard();
-        Object_assign_hard(ref THIS.hard_link.Obj.F_B_Select, C_Button.M_New_button(THIS.hard_link, "B_SELECT", Localize_str[1L + C_Edit_collage_print.First_localize_item_C_Edit_collage_print]).Obj);
-        THIS.hard_link.Obj.F_grayable.Add(THIS.hard_link.Obj.F_B_Select);
-        THIS.hard_link.Obj.F_B_Select.Ref_dec_hard();
-        Object_assign_hard(ref THIS.hard_link.Obj.F_B_Selection, C_Button.M_New_button(THIS.hard_link, "B_SELECTION", Localize_str[2L + C_Edit_collage_print.First_localize_item_C_Edit_collage_print]).Obj);
-        THIS.hard_link.Obj.F_grayable.Add(THIS.hard_link.Obj.F_B_Selection);
-        THIS.hard_link.Obj.F_B_Selection.Ref_dec_hard();
-        Object_assign_hard(ref THIS.hard_link.Obj.F_B_Add_text, C_Button.M_New_button(THIS.hard_link, "B_ADD_TEXT", Localize_str[3L + C_Edit_collage_print.First_localize_item_C_Edit_collage_print]).Obj);
-        THIS.hard_link.Obj.F_B_Add_text.Ref_dec_hard();
-        Object_assign_hard(ref THIS.hard_link.Obj.F_B_Print, C_Button.M_New_button(THIS.hard_link, "B_PRINT", Localize_str[4L + C_Edit_collage_print.First_localize_item_C_Edit_collage_print]).Obj);
-        THIS.hard_link.Obj.F_grayable.Add(THIS.hard_link.Obj.F_B_Print);
-        THIS.hard_link.Obj.F_B_Print.Ref_dec_hard();
-        Object_assign_hard(ref THIS.hard_link.Obj.F_Timer_press_P, C_Timer.M_New_timer(THIS.hard_link, "TIMER_PRESS_P", 100L).Obj);
-        THIS.hard_link.Obj.F_Timer_press_P.Ref_dec_hard();
-        THIS.hard_link.Obj.F_Timer_press_P.As_C_Timer.Do.M_Set_active(false);
-        Object_assign_hard(ref THIS.hard_link.Obj.F_B_Save, C_Button.M_New_button(THIS.hard_link, "B_SAVE", Localize_str[5L + C_Edit_collage_print.First_localize_item_C_Edit_collage_print]).Obj);
-        THIS.hard_link.Obj.F_B_Save.Ref_dec_hard();
+        Object_assign_hard(ref ((C_Edit_collage_print)THIS.hard_link.Obj).F_B_Zoom, C_Button.M_New_button(THIS.hard_link, "B_ZOOM", Localize_str[C_Edit_collage_print.First_localize_item_C_Edit_collage_print]).Obj);
+        ((C_Edit_collage_print)THIS.hard_link.Obj).F_B_Zoom.Ref_dec_hard();
+        Object_assign_hard(ref ((C_Edit_collage_print)THIS.hard_link.Obj).F_B_Select, C_Button.M_New_button(THIS.hard_link, "B_SELECT", Localize_str[1L + C_Edit_collage_print.First_localize_item_C_Edit_collage_print]).Obj);
+        ((C_Edit_collage_print)THIS.hard_link.Obj).F_grayable.Add(((C_Edit_collage_print)THIS.hard_link.Obj).F_B_Select);
+        ((C_Edit_collage_print)THIS.hard_link.Obj).F_B_Select.Ref_dec_hard();
+        Object_assign_hard(ref ((C_Edit_collage_print)THIS.hard_link.Obj).F_B_Selection, C_Button.M_New_button(THIS.hard_link, "B_SELECTION", Localize_str[2L + C_Edit_collage_print.First_localize_item_C_Edit_collage_print]).Obj);
+        ((C_Edit_collage_print)THIS.hard_link.Obj).F_grayable.Add(((C_Edit_collage_print)THIS.hard_link.Obj).F_B_Selection);
+        ((C_Edit_collage_print)THIS.hard_link.Obj).F_B_Selection.Ref_dec_hard();
+        Object_assign_hard(ref ((C_Edit_collage_print)THIS.hard_link.Obj).F_B_Add_text, C_Button.M_New_button(THIS.hard_link, "B_ADD_TEXT", Localize_str[3L + C_Edit_collage_print.First_localize_item_C_Edit_collage_print]).Obj);
+        ((C_Edit_collage_print)THIS.hard_link.Obj).F_B_Add_text.Ref_dec_hard();
+        Object_assign_hard(ref ((C_Edit_collage_print)THIS.hard_link.Obj).F_B_Print, C_Button.M_New_button(THIS.hard_link, "B_PRINT", Localize_str[4L + C_Edit_collage_print.First_localize_item_C_Edit_collage_print]).Obj);
+        ((C_Edit_collage_print)THIS.hard_link.Obj).F_grayable.Add(((C_Edit_collage_print)THIS.hard_link.Obj).F_B_Print);
+        ((C_Edit_collage_print)THIS.hard_link.Obj).F_B_Print.Ref_dec_hard();
+        Object_assign_hard(ref ((C_Edit_collage_print)THIS.hard_link.Obj).F_Timer_press_P, C_Timer.M_New_timer(THIS.hard_link, "TIMER_PRESS_P", 100L).Obj);
+        ((C_Edit_collage_print)THIS.hard_link.Obj).F_Timer_press_P.Ref_dec_hard();
+        ((C_Edit_collage_print)THIS.hard_link.Obj).F_Timer_press_P.As_C_Timer.Do.M_Set_active(false);
+        Object_assign_hard(ref ((C_Edit_collage_print)THIS.hard_link.Obj).F_B_Save, C_Button.M_New_button(THIS.hard_link, "B_SAVE", Localize_str[5L + C_Edit_collage_print.First_localize_item_C_Edit_collage_print]).Obj);
+        ((C_Edit_collage_print)THIS.hard_link.Obj).F_B_Save.Ref_dec_hard();
         THIS.Do.M_Set_size(600.0, 600.0, 0L);
         THIS.Do.M_Set_caption(Localize_str[6L + C_Edit_collage_print.First_localize_item_C_Edit_collage_print]);
         THIS.Do.M_after_CONSTRUCT();
@@ -152,30 +152,30 @@ namespace AL4_project
       Ref_obj __a = C_Edit_collage_print.St_card.New();
       try
       {
-        THIS.hard_link.Obj.F_All_im.Add(X_Im);
+        ((C_Edit_collage_print)THIS.hard_link.Obj).F_All_im.Add(X_Im);
         X_Im.As_C_Image.Do.M_Provide_size(0.0, 0.0);
-        THIS.hard_link.Obj.F_total_id = THIS.hard_link.Obj.F_total_id + 1L;
-        __X = C_Geometry.M_Right(THIS.hard_link.Obj.F_Cards.get_obj(0L).As_C_Edit_collage_print_St_card.f_Position);
-        __Y = C_Geometry.M_Bottom(THIS.hard_link.Obj.F_Cards.get_obj(0L).As_C_Edit_collage_print_St_card.f_Position);
+        ((C_Edit_collage_print)THIS.hard_link.Obj).F_total_id = ((C_Edit_collage_print)THIS.hard_link.Obj).F_total_id + 1L;
+        __X = C_Geometry.M_Right(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(0L).As_C_Edit_collage_print_St_card.f_Position);
+        __Y = C_Geometry.M_Bottom(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(0L).As_C_Edit_collage_print_St_card.f_Position);
         __must_set = false;
         Object_assign_hard(ref __best_pt, C_Geometry.St_point.New().Obj);
-        for (__i = 0L; __i < THIS.hard_link.Obj.F_Cards.Count; __i++)
+        for (__i = 0L; __i < ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count; __i++)
         {
-          __X = C_Sorting.M_Maximum_of_two_values(__X, C_Geometry.M_Right(THIS.hard_link.Obj.F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Position));
-          __Y = C_Sorting.M_Maximum_of_two_values(__Y, C_Geometry.M_Bottom(THIS.hard_link.Obj.F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Position));
+          __X = C_Sorting.M_Maximum_of_two_values(__X, C_Geometry.M_Right(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Position));
+          __Y = C_Sorting.M_Maximum_of_two_values(__Y, C_Geometry.M_Bottom(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Position));
           Object_assign_hard(ref __cc, C_Geometry.St_rect.New().Obj);
-          Object_assign_hard(ref __cc.As_C_Geometry_St_rect.f_Loc, C_Geometry.M_Pt(C_Geometry.M_Right(THIS.hard_link.Obj.F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Position), C_Geometry.M_Top(THIS.hard_link.Obj.F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Position)).Obj);
+          Object_assign_hard(ref __cc.As_C_Geometry_St_rect.f_Loc, C_Geometry.M_Pt(C_Geometry.M_Right(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Position), C_Geometry.M_Top(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Position)).Obj);
           __cc.As_C_Geometry_St_rect.f_Loc.Ref_dec_hard();
           __cc.As_C_Geometry_St_rect.f_Width = C_Canvas.M_Pixels_to_points(X_Im.As_C_Image.F_Width);
           __cc.As_C_Geometry_St_rect.f_Height = C_Canvas.M_Pixels_to_points(X_Im.As_C_Image.F_Height);
           Object_assign_hard(ref __c, C_Geometry.M_Inflate(__cc, -1.0, -1.0).Obj);
           __c.Ref_dec_hard();
-          if (!(C_Geometry.M_Right(__c) * THIS.hard_link.Obj.F_scale > THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Width()))
+          if (!(C_Geometry.M_Right(__c) * ((C_Edit_collage_print)THIS.hard_link.Obj).F_scale > ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Width()))
           {
             __ok = false;
-            for (__j = 0L; __j < THIS.hard_link.Obj.F_Cards.Count; __j++)
+            for (__j = 0L; __j < ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count; __j++)
             {
-              if (C_Geometry.M_Intersect(__c, THIS.hard_link.Obj.F_Cards.get_obj(__j).As_C_Edit_collage_print_St_card.f_Position))
+              if (C_Geometry.M_Intersect(__c, ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__j).As_C_Edit_collage_print_St_card.f_Position))
               {
                 __ok = true;
                 break;
@@ -199,28 +199,28 @@ namespace AL4_project
           }
         }
         Object_assign_hard(ref __a, C_Edit_collage_print.St_card.New().Obj);
-        __a.As_C_Edit_collage_print_St_card.f_Id = THIS.hard_link.Obj.F_total_id;
+        __a.As_C_Edit_collage_print_St_card.f_Id = ((C_Edit_collage_print)THIS.hard_link.Obj).F_total_id;
         Object_assign_weak(ref __a.As_C_Edit_collage_print_St_card.f_Image_, X_Im.Obj);
         Object_assign_hard(ref __a.As_C_Edit_collage_print_St_card.f_Position, C_Geometry.St_rect.New().Obj);
         __a.As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Width = C_Canvas.M_Pixels_to_points(X_Im.As_C_Image.F_Width);
         __a.As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Height = C_Canvas.M_Pixels_to_points(X_Im.As_C_Image.F_Height);
-        THIS.hard_link.Obj.F_Cards.Add(__a.As_AL4_Structure_any.Clone());
+        ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Add(__a.As_AL4_Structure_any.Clone());
         if (__must_set)
         {
-          Object_assign_hard(ref THIS.hard_link.Obj.F_Cards.get_obj(THIS.hard_link.Obj.F_Cards.Count - 1).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Loc, __best_pt.As_AL4_Structure_any.Clone().Obj);
-          THIS.hard_link.Obj.F_Cards.get_obj(THIS.hard_link.Obj.F_Cards.Count - 1).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Loc.Ref_dec_hard();
+          Object_assign_hard(ref ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count - 1).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Loc, __best_pt.As_AL4_Structure_any.Clone().Obj);
+          ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count - 1).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Loc.Ref_dec_hard();
         }
-        else if (__X + C_Geometry.M_Right(THIS.hard_link.Obj.F_Cards.get_obj(THIS.hard_link.Obj.F_Cards.Count - 1).As_C_Edit_collage_print_St_card.f_Position) > THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Width())
+        else if (__X + C_Geometry.M_Right(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count - 1).As_C_Edit_collage_print_St_card.f_Position) > ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Width())
         {
-          THIS.hard_link.Obj.F_Cards.get_obj(THIS.hard_link.Obj.F_Cards.Count - 1).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Loc.As_C_Geometry_St_point.f_Y = __Y;
+          ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count - 1).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Loc.As_C_Geometry_St_point.f_Y = __Y;
         }
         else
         {
-          THIS.hard_link.Obj.F_Cards.get_obj(THIS.hard_link.Obj.F_Cards.Count - 1).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Loc.As_C_Geometry_St_point.f_X = __X;
+          ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count - 1).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Loc.As_C_Geometry_St_point.f_X = __X;
         }
-        THIS.hard_link.Obj.F_Selected.Clear();
-        THIS.hard_link.Obj.F_Selected.Add(THIS.hard_link.Obj.F_Cards.Count - 1L);
-        THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
+        ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Clear();
+        ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Add(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count - 1L);
+        ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
         THIS.Do.M_Update_caption();
       }
       //OO
@@ -252,9 +252,9 @@ namespace AL4_project
       {
         __caption = C_String_functions.M_Trim(Substring(__caption, 0L, __caption.IndexOf("[") - 1L));
       }
-      if (THIS.hard_link.Obj.F_Cards.Count > 0)
+      if (((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count > 0)
       {
-        __caption = __caption + " [" + Str(THIS.hard_link.Obj.F_Cards.Count) + "]";
+        __caption = __caption + " [" + Str(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count) + "]";
       }
       THIS.Do.M_Set_caption(__caption);
     }
@@ -304,14 +304,14 @@ namespace AL4_project
             THIS.Do.M_not_implemented();
             break;
           case 4:
-            if (Is_none(THIS.hard_link.Obj.F_Print_dialog))
+            if (Is_none(((C_Edit_collage_print)THIS.hard_link.Obj).F_Print_dialog))
             {
-              Object_assign_hard(ref THIS.hard_link.Obj.F_Print_dialog, C_Print_dialog.New().Obj);
-              Object_assign_weak(ref THIS.hard_link.Obj.F_Print_dialog.As_C_Print_dialog.F_Screen_, THIS.hard_link.Obj.F_Screen_.Obj);
-              Object_assign_weak(ref THIS.hard_link.Obj.F_Print_dialog.As_C_Print_dialog.F_Edit_, THIS.hard_link.Obj);
-              THIS.hard_link.Obj.F_Print_dialog.As_C_Print_dialog.Do.CONSTRUCT();
+              Object_assign_hard(ref ((C_Edit_collage_print)THIS.hard_link.Obj).F_Print_dialog, C_Print_dialog.New().Obj);
+              Object_assign_weak(ref ((C_Edit_collage_print)THIS.hard_link.Obj).F_Print_dialog.As_C_Print_dialog.F_Screen_, ((C_Edit_collage_print)THIS.hard_link.Obj).F_Screen_.Obj);
+              Object_assign_weak(ref ((C_Edit_collage_print)THIS.hard_link.Obj).F_Print_dialog.As_C_Print_dialog.F_Edit_, THIS.hard_link.Obj);
+              ((C_Edit_collage_print)THIS.hard_link.Obj).F_Print_dialog.As_C_Print_dialog.Do.CONSTRUCT();
             }
-            THIS.hard_link.Obj.F_Print_dialog.As_C_Print_dialog.Do.M_Show_modal(THIS.hard_link);
+            ((C_Edit_collage_print)THIS.hard_link.Obj).F_Print_dialog.As_C_Print_dialog.Do.M_Show_modal(THIS.hard_link);
             break;
           case 5:
             THIS.Do.M_not_implemented();
@@ -361,7 +361,7 @@ namespace AL4_project
       try
       {
         long __choice = -1L;
-        string __alias = THIS.hard_link.Obj.F_menu_alias;
+        string __alias = ((C_Edit_collage_print)THIS.hard_link.Obj).F_menu_alias;
         switch (__alias.FirstOrDefault())
         {
           //SC
@@ -440,293 +440,293 @@ namespace AL4_project
         {
           //SC
           case 0L:
-            THIS.hard_link.Obj.F_Selected.Clear();
-            for (__i = 0L; __i < THIS.hard_link.Obj.F_Cards.Count; __i++)
+            ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Clear();
+            for (__i = 0L; __i < ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count; __i++)
             {
-              THIS.hard_link.Obj.F_Selected.Add(__i);
+              ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Add(__i);
             }
-            THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
+            ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
             break;
           case 1L:
-            __last_selected = THIS.hard_link.Obj.F_Selected.Count - 1L;
-            for (__i = 0L; __i < THIS.hard_link.Obj.F_Cards.Count; __i++)
+            __last_selected = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Count - 1L;
+            for (__i = 0L; __i < ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count; __i++)
             {
-              if (THIS.hard_link.Obj.F_Selected.IndexOf(__i) < 0)
+              if (((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.IndexOf(__i) < 0)
               {
-                THIS.hard_link.Obj.F_Selected.Add(__i);
+                ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Add(__i);
               }
             }
             for (__i = __last_selected; __i > -1L; __i--)
             {
-              THIS.hard_link.Obj.F_Selected.Delete(__i);
+              ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Delete(__i);
             }
-            THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
+            ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
             break;
           case 2L:
-            THIS.hard_link.Obj.F_Selected.Clear();
-            THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
+            ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Clear();
+            ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
             break;
           case 3L:
-            __next = C_Sorting.M_Index_of_max1(FixAInt.new_FixAInt(___temp_lists, THIS.hard_link.Obj.F_Selected, 0L, THIS.hard_link.Obj.F_Selected.Count - 1L));
-            __next = THIS.hard_link.Obj.F_Selected.get_int(__next) + 1L;
-            if (__next >= THIS.hard_link.Obj.F_Cards.Count)
+            __next = C_Sorting.M_Index_of_max1(FixAInt.new_FixAInt(___temp_lists, ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected, 0L, ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Count - 1L));
+            __next = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.get_int(__next) + 1L;
+            if (__next >= ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count)
             {
               __next = 0L;
             }
-            THIS.hard_link.Obj.F_Selected.Clear();
-            THIS.hard_link.Obj.F_Selected.Add(__next);
-            THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
+            ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Clear();
+            ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Add(__next);
+            ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
             break;
           case 4L:
-            __prev = C_Sorting.M_Index_of_min1(FixAInt.new_FixAInt(___temp_lists, THIS.hard_link.Obj.F_Selected, 0L, THIS.hard_link.Obj.F_Selected.Count - 1L));
-            __prev = THIS.hard_link.Obj.F_Selected.get_int(__prev) - 1L;
+            __prev = C_Sorting.M_Index_of_min1(FixAInt.new_FixAInt(___temp_lists, ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected, 0L, ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Count - 1L));
+            __prev = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.get_int(__prev) - 1L;
             if (__prev < 0L)
             {
-              __prev = THIS.hard_link.Obj.F_Cards.Count - 1L;
+              __prev = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count - 1L;
             }
-            THIS.hard_link.Obj.F_Selected.Clear();
-            THIS.hard_link.Obj.F_Selected.Add(__prev);
-            THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
+            ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Clear();
+            ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Add(__prev);
+            ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
             break;
           case 5L:
-            if (THIS.hard_link.Obj.F_scale < 100.0)
+            if (((C_Edit_collage_print)THIS.hard_link.Obj).F_scale < 100.0)
             {
-              THIS.hard_link.Obj.F_scale = THIS.hard_link.Obj.F_scale * 1.1;
+              ((C_Edit_collage_print)THIS.hard_link.Obj).F_scale = ((C_Edit_collage_print)THIS.hard_link.Obj).F_scale * 1.1;
             }
-            THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
+            ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
             break;
           case 6L:
-            if (THIS.hard_link.Obj.F_scale > 0.01)
+            if (((C_Edit_collage_print)THIS.hard_link.Obj).F_scale > 0.01)
             {
-              THIS.hard_link.Obj.F_scale = Safe_div(THIS.hard_link.Obj.F_scale, 1.1);
+              ((C_Edit_collage_print)THIS.hard_link.Obj).F_scale = Safe_div(((C_Edit_collage_print)THIS.hard_link.Obj).F_scale, 1.1);
             }
-            THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
+            ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
             break;
           case 7L:
-            THIS.hard_link.Obj.F_scale = 1.0;
-            THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
+            ((C_Edit_collage_print)THIS.hard_link.Obj).F_scale = 1.0;
+            ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
             break;
           case 8L:
             THIS.Do.M_not_implemented();
             break;
           case 9L:
-            for (int __count = THIS.hard_link.Obj.F_Selected.Count, __idx = 0; __idx < __count; __idx++)
+            for (int __count = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Count, __idx = 0; __idx < __count; __idx++)
             {
               ArrayAny.clear_list_temps(___temp_lists);
-              __max_index = C_Sorting.M_Index_of_max1(FixAInt.new_FixAInt(___temp_lists, THIS.hard_link.Obj.F_Selected, 0L, THIS.hard_link.Obj.F_Selected.Count - 1L));
-              THIS.hard_link.Obj.F_All_im.Remove(THIS.hard_link.Obj.F_Cards.get_obj(THIS.hard_link.Obj.F_Selected.get_int(__max_index)).As_C_Edit_collage_print_St_card.f_Image_);
-              THIS.hard_link.Obj.F_All_gr.Remove(THIS.hard_link.Obj.F_Cards.get_obj(THIS.hard_link.Obj.F_Selected.get_int(__max_index)).As_C_Edit_collage_print_St_card.f_Gray_);
-              THIS.hard_link.Obj.F_Cards.Del_struc(THIS.hard_link.Obj.F_Selected.get_int(__max_index));
-              THIS.hard_link.Obj.F_Selected.Delete(__max_index);
+              __max_index = C_Sorting.M_Index_of_max1(FixAInt.new_FixAInt(___temp_lists, ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected, 0L, ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Count - 1L));
+              ((C_Edit_collage_print)THIS.hard_link.Obj).F_All_im.Remove(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.get_int(__max_index)).As_C_Edit_collage_print_St_card.f_Image_);
+              ((C_Edit_collage_print)THIS.hard_link.Obj).F_All_gr.Remove(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.get_int(__max_index)).As_C_Edit_collage_print_St_card.f_Gray_);
+              ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Del_struc(((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.get_int(__max_index));
+              ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Delete(__max_index);
             }
-            THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
+            ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
             THIS.Do.M_Update_caption();
             break;
           case 10L:
             Object_assign_hard(ref __im, C_Image.NoneObj_C_Image.hard_link.Obj);
             Object_assign_hard(ref __old_position, C_Geometry.St_rect.New().Obj);
             Object_assign_hard(ref __old_bitmap, C_Bitmap.NoneObj_C_Bitmap.hard_link.Obj);
-            for (int __count = THIS.hard_link.Obj.F_Selected.Count, __idx = 0; __idx < __count; __idx++)
+            for (int __count = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Count, __idx = 0; __idx < __count; __idx++)
             {
-              __card = THIS.hard_link.Obj.F_Selected.get_int(__idx);
-              Object_assign_hard(ref __old_bitmap, THIS.hard_link.Obj.F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Bitmap.Obj);
-              Object_assign_hard(ref __im, THIS.hard_link.Obj.F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.Do.M_Recreate().Obj);
+              __card = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.get_int(__idx);
+              Object_assign_hard(ref __old_bitmap, ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Bitmap.Obj);
+              Object_assign_hard(ref __im, ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.Do.M_Recreate().Obj);
               __im.Ref_dec_hard();
-              THIS.hard_link.Obj.F_All_im.Add(__im);
+              ((C_Edit_collage_print)THIS.hard_link.Obj).F_All_im.Add(__im);
               Object_assign_hard(ref __im.As_C_Image.F_Bitmap, C_Bitmap.M_New_bitmap(__old_bitmap.As_C_Bitmap.F_Width, __old_bitmap.As_C_Bitmap.F_Height, 0).Obj);
               __im.As_C_Image.F_Bitmap.Ref_dec_hard();
-              __im.As_C_Image.F_Width = THIS.hard_link.Obj.F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Width;
-              __im.As_C_Image.F_Height = THIS.hard_link.Obj.F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Height;
+              __im.As_C_Image.F_Width = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Width;
+              __im.As_C_Image.F_Height = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Height;
               Object_assign_hard(ref __dest_l, __im.As_C_Image.F_Bitmap.As_C_Bitmap.Do.M_Bounds().Obj);
               __dest_l.Ref_dec_hard();
               Object_assign_hard(ref __src_l, __old_bitmap.As_C_Bitmap.Do.M_Bounds().Obj);
               __src_l.Ref_dec_hard();
               __im.As_C_Image.F_Bitmap.As_C_Bitmap.Do.M_Canvas().As_C_Canvas.Do.M_Copy_rect(__dest_l, __old_bitmap.As_C_Bitmap.Do.M_Canvas(), __src_l);
-              Object_assign_weak(ref THIS.hard_link.Obj.F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Image_, __im.Obj);
-              Object_assign_hard(ref __old_position, THIS.hard_link.Obj.F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.Clone().Obj);
+              Object_assign_weak(ref ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Image_, __im.Obj);
+              Object_assign_hard(ref __old_position, ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.Clone().Obj);
               __old_position.Ref_dec_hard();
-              Object_assign_hard(ref THIS.hard_link.Obj.F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Position, C_Geometry.St_rect.New().Obj);
-              Object_assign_hard(ref THIS.hard_link.Obj.F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Loc, __old_position.As_C_Geometry_St_rect.f_Loc.As_AL4_Structure_any.Clone().Obj);
-              THIS.hard_link.Obj.F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Loc.Ref_dec_hard();
-              THIS.hard_link.Obj.F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Width = __old_position.As_C_Geometry_St_rect.f_Height;
-              THIS.hard_link.Obj.F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Height = __old_position.As_C_Geometry_St_rect.f_Width;
+              Object_assign_hard(ref ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Position, C_Geometry.St_rect.New().Obj);
+              Object_assign_hard(ref ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Loc, __old_position.As_C_Geometry_St_rect.f_Loc.As_AL4_Structure_any.Clone().Obj);
+              ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Loc.Ref_dec_hard();
+              ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Width = __old_position.As_C_Geometry_St_rect.f_Height;
+              ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Height = __old_position.As_C_Geometry_St_rect.f_Width;
               Object_assign_hard(ref __im.As_C_Image.F_Bitmap, __im.As_C_Image.F_Bitmap.As_C_Bitmap.Do.M_Rotate_flip(270L, false, false).Obj);
               __im.As_C_Image.F_Bitmap.Ref_dec_hard();
             }
-            THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
+            ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
             break;
           case 11L:
-            for (int __count = THIS.hard_link.Obj.F_Selected.Count, __idx = 0; __idx < __count; __idx++)
+            for (int __count = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Count, __idx = 0; __idx < __count; __idx++)
             {
-              __card = THIS.hard_link.Obj.F_Selected.get_int(__idx);
-              Object_assign_hard(ref __old_bitmap, THIS.hard_link.Obj.F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Bitmap.Obj);
-              Object_assign_hard(ref __im, THIS.hard_link.Obj.F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.Do.M_Recreate().Obj);
+              __card = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.get_int(__idx);
+              Object_assign_hard(ref __old_bitmap, ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Bitmap.Obj);
+              Object_assign_hard(ref __im, ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.Do.M_Recreate().Obj);
               __im.Ref_dec_hard();
-              THIS.hard_link.Obj.F_All_im.Add(__im);
+              ((C_Edit_collage_print)THIS.hard_link.Obj).F_All_im.Add(__im);
               Object_assign_hard(ref __im.As_C_Image.F_Bitmap, C_Bitmap.M_New_bitmap(__old_bitmap.As_C_Bitmap.F_Width, __old_bitmap.As_C_Bitmap.F_Height, 0).Obj);
               __im.As_C_Image.F_Bitmap.Ref_dec_hard();
-              __im.As_C_Image.F_Width = THIS.hard_link.Obj.F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Width;
-              __im.As_C_Image.F_Height = THIS.hard_link.Obj.F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Height;
+              __im.As_C_Image.F_Width = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Width;
+              __im.As_C_Image.F_Height = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Height;
               Object_assign_hard(ref __dest_r, __im.As_C_Image.F_Bitmap.As_C_Bitmap.Do.M_Bounds().Obj);
               __dest_r.Ref_dec_hard();
               Object_assign_hard(ref __src_r, __old_bitmap.As_C_Bitmap.Do.M_Bounds().Obj);
               __src_r.Ref_dec_hard();
               __im.As_C_Image.F_Bitmap.As_C_Bitmap.Do.M_Canvas().As_C_Canvas.Do.M_Copy_rect(__dest_r, __old_bitmap.As_C_Bitmap.Do.M_Canvas(), __src_r);
-              Object_assign_weak(ref THIS.hard_link.Obj.F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Image_, __im.Obj);
-              Object_assign_hard(ref __old_position, THIS.hard_link.Obj.F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.Clone().Obj);
+              Object_assign_weak(ref ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Image_, __im.Obj);
+              Object_assign_hard(ref __old_position, ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.Clone().Obj);
               __old_position.Ref_dec_hard();
-              Object_assign_hard(ref THIS.hard_link.Obj.F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Position, C_Geometry.St_rect.New().Obj);
-              Object_assign_hard(ref THIS.hard_link.Obj.F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Loc, __old_position.As_C_Geometry_St_rect.f_Loc.As_AL4_Structure_any.Clone().Obj);
-              THIS.hard_link.Obj.F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Loc.Ref_dec_hard();
-              THIS.hard_link.Obj.F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Width = __old_position.As_C_Geometry_St_rect.f_Height;
-              THIS.hard_link.Obj.F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Height = __old_position.As_C_Geometry_St_rect.f_Width;
+              Object_assign_hard(ref ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Position, C_Geometry.St_rect.New().Obj);
+              Object_assign_hard(ref ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Loc, __old_position.As_C_Geometry_St_rect.f_Loc.As_AL4_Structure_any.Clone().Obj);
+              ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Loc.Ref_dec_hard();
+              ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Width = __old_position.As_C_Geometry_St_rect.f_Height;
+              ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Height = __old_position.As_C_Geometry_St_rect.f_Width;
               Object_assign_hard(ref __im.As_C_Image.F_Bitmap, __im.As_C_Image.F_Bitmap.As_C_Bitmap.Do.M_Rotate_flip(90L, false, false).Obj);
               __im.As_C_Image.F_Bitmap.Ref_dec_hard();
             }
-            THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
+            ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
             break;
           case 12L:
             THIS.Do.M_not_implemented();
             break;
           case 13L:
-            for (int __count = THIS.hard_link.Obj.F_Selected.Count, __idx = 0; __idx < __count; __idx++)
+            for (int __count = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Count, __idx = 0; __idx < __count; __idx++)
             {
-              __card = THIS.hard_link.Obj.F_Selected.get_int(__idx);
-              Object_assign_hard(ref __old_bitmap, THIS.hard_link.Obj.F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Bitmap.Obj);
-              Object_assign_hard(ref __im, THIS.hard_link.Obj.F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.Do.M_Recreate().Obj);
+              __card = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.get_int(__idx);
+              Object_assign_hard(ref __old_bitmap, ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Bitmap.Obj);
+              Object_assign_hard(ref __im, ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.Do.M_Recreate().Obj);
               __im.Ref_dec_hard();
               Object_assign_hard(ref __im.As_C_Image.F_Bitmap, C_Bitmap.M_New_bitmap(__old_bitmap.As_C_Bitmap.F_Width, __old_bitmap.As_C_Bitmap.F_Height, 0).Obj);
               __im.As_C_Image.F_Bitmap.Ref_dec_hard();
-              __im.As_C_Image.F_Width = THIS.hard_link.Obj.F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Width;
-              __im.As_C_Image.F_Height = THIS.hard_link.Obj.F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Height;
+              __im.As_C_Image.F_Width = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Width;
+              __im.As_C_Image.F_Height = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Height;
               Object_assign_hard(ref __dest_h, __im.As_C_Image.F_Bitmap.As_C_Bitmap.Do.M_Bounds().Obj);
               __dest_h.Ref_dec_hard();
               Object_assign_hard(ref __src_h, __old_bitmap.As_C_Bitmap.Do.M_Bounds().Obj);
               __src_h.Ref_dec_hard();
               __im.As_C_Image.F_Bitmap.As_C_Bitmap.Do.M_Canvas().As_C_Canvas.Do.M_Copy_rect(__dest_h, __old_bitmap.As_C_Bitmap.Do.M_Canvas(), __src_h);
-              THIS.hard_link.Obj.F_All_im.Add(__im);
+              ((C_Edit_collage_print)THIS.hard_link.Obj).F_All_im.Add(__im);
               __im.As_C_Image.Do.M_Load_bitmap();
               Object_assign_hard(ref __im.As_C_Image.F_Bitmap, __im.As_C_Image.F_Bitmap.As_C_Bitmap.Do.M_Rotate_flip(0L, true, false).Obj);
               __im.As_C_Image.F_Bitmap.Ref_dec_hard();
-              Object_assign_weak(ref THIS.hard_link.Obj.F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Image_, __im.Obj);
+              Object_assign_weak(ref ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Image_, __im.Obj);
             }
-            THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
+            ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
             break;
           case 14L:
-            for (int __count = THIS.hard_link.Obj.F_Selected.Count, __idx = 0; __idx < __count; __idx++)
+            for (int __count = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Count, __idx = 0; __idx < __count; __idx++)
             {
-              __card = THIS.hard_link.Obj.F_Selected.get_int(__idx);
-              Object_assign_hard(ref __old_bitmap, THIS.hard_link.Obj.F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Bitmap.Obj);
-              Object_assign_hard(ref __im, THIS.hard_link.Obj.F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.Do.M_Recreate().Obj);
+              __card = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.get_int(__idx);
+              Object_assign_hard(ref __old_bitmap, ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Bitmap.Obj);
+              Object_assign_hard(ref __im, ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.Do.M_Recreate().Obj);
               __im.Ref_dec_hard();
               Object_assign_hard(ref __im.As_C_Image.F_Bitmap, C_Bitmap.M_New_bitmap(__old_bitmap.As_C_Bitmap.F_Width, __old_bitmap.As_C_Bitmap.F_Height, 0).Obj);
               __im.As_C_Image.F_Bitmap.Ref_dec_hard();
-              __im.As_C_Image.F_Width = THIS.hard_link.Obj.F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Width;
-              __im.As_C_Image.F_Height = THIS.hard_link.Obj.F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Height;
+              __im.As_C_Image.F_Width = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Width;
+              __im.As_C_Image.F_Height = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Height;
               Object_assign_hard(ref __dest_v, __im.As_C_Image.F_Bitmap.As_C_Bitmap.Do.M_Bounds().Obj);
               __dest_v.Ref_dec_hard();
               Object_assign_hard(ref __src_v, __old_bitmap.As_C_Bitmap.Do.M_Bounds().Obj);
               __src_v.Ref_dec_hard();
               __im.As_C_Image.F_Bitmap.As_C_Bitmap.Do.M_Canvas().As_C_Canvas.Do.M_Copy_rect(__dest_v, __old_bitmap.As_C_Bitmap.Do.M_Canvas(), __src_v);
-              THIS.hard_link.Obj.F_All_im.Add(__im);
+              ((C_Edit_collage_print)THIS.hard_link.Obj).F_All_im.Add(__im);
               __im.As_C_Image.Do.M_Load_bitmap();
               Object_assign_hard(ref __im.As_C_Image.F_Bitmap, __im.As_C_Image.F_Bitmap.As_C_Bitmap.Do.M_Rotate_flip(0L, false, true).Obj);
               __im.As_C_Image.F_Bitmap.Ref_dec_hard();
-              Object_assign_weak(ref THIS.hard_link.Obj.F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Image_, __im.Obj);
+              Object_assign_weak(ref ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Image_, __im.Obj);
             }
-            THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
+            ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
             break;
           case 15L:
-            for (int __count = THIS.hard_link.Obj.F_Selected.Count, __idx = 0; __idx < __count; __idx++)
+            for (int __count = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Count, __idx = 0; __idx < __count; __idx++)
             {
-              __card = THIS.hard_link.Obj.F_Selected.get_int(__idx);
-              __ids.Add(THIS.hard_link.Obj.F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Id);
+              __card = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.get_int(__idx);
+              __ids.Add(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Id);
             }
-            for (__i = THIS.hard_link.Obj.F_Cards.Count - 1L - 1L; __i > -1L; __i--)
+            for (__i = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count - 1L - 1L; __i > -1L; __i--)
             {
-              if (__ids.IndexOf(THIS.hard_link.Obj.F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Id) >= 0)
+              if (__ids.IndexOf(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Id) >= 0)
               {
-                THIS.hard_link.Obj.F_Cards.Swap(THIS.hard_link.Obj.F_Cards.Count - 1, __i);
+                ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Swap(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count - 1, __i);
               }
             }
-            THIS.hard_link.Obj.F_Selected.Clear();
-            for (__i = 0L; __i < THIS.hard_link.Obj.F_Cards.Count; __i++)
+            ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Clear();
+            for (__i = 0L; __i < ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count; __i++)
             {
-              if (__ids.IndexOf(THIS.hard_link.Obj.F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Id) >= 0)
+              if (__ids.IndexOf(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Id) >= 0)
               {
-                THIS.hard_link.Obj.F_Selected.Add(__i);
+                ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Add(__i);
               }
             }
-            THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
+            ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
             break;
           case 16L:
-            for (int __count = THIS.hard_link.Obj.F_Selected.Count, __idx = 0; __idx < __count; __idx++)
+            for (int __count = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Count, __idx = 0; __idx < __count; __idx++)
             {
-              __card = THIS.hard_link.Obj.F_Selected.get_int(__idx);
-              __ids.Add(THIS.hard_link.Obj.F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Id);
+              __card = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.get_int(__idx);
+              __ids.Add(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Id);
             }
-            for (__i = THIS.hard_link.Obj.F_Cards.Count - 1L - 1L; __i > -1L; __i--)
+            for (__i = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count - 1L - 1L; __i > -1L; __i--)
             {
-              if (__ids.IndexOf(THIS.hard_link.Obj.F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Id) >= 0)
+              if (__ids.IndexOf(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Id) >= 0)
               {
-                THIS.hard_link.Obj.F_Cards.Swap(__i + 1L, __i);
+                ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Swap(__i + 1L, __i);
               }
             }
-            THIS.hard_link.Obj.F_Selected.Clear();
-            for (__i = 0L; __i < THIS.hard_link.Obj.F_Cards.Count; __i++)
+            ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Clear();
+            for (__i = 0L; __i < ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count; __i++)
             {
-              if (__ids.IndexOf(THIS.hard_link.Obj.F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Id) >= 0)
+              if (__ids.IndexOf(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Id) >= 0)
               {
-                THIS.hard_link.Obj.F_Selected.Add(__i);
+                ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Add(__i);
               }
             }
-            THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
+            ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
             break;
           case 17L:
-            for (int __count = THIS.hard_link.Obj.F_Selected.Count, __idx = 0; __idx < __count; __idx++)
+            for (int __count = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Count, __idx = 0; __idx < __count; __idx++)
             {
-              __card = THIS.hard_link.Obj.F_Selected.get_int(__idx);
-              __ids.Add(THIS.hard_link.Obj.F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Id);
+              __card = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.get_int(__idx);
+              __ids.Add(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Id);
             }
-            for (__i = 1L; __i < THIS.hard_link.Obj.F_Cards.Count; __i++)
+            for (__i = 1L; __i < ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count; __i++)
             {
-              if (__ids.IndexOf(THIS.hard_link.Obj.F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Id) >= 0)
+              if (__ids.IndexOf(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Id) >= 0)
               {
-                THIS.hard_link.Obj.F_Cards.Swap(__i - 1L, __i);
+                ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Swap(__i - 1L, __i);
               }
             }
-            THIS.hard_link.Obj.F_Selected.Clear();
-            for (__i = 0L; __i < THIS.hard_link.Obj.F_Cards.Count; __i++)
+            ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Clear();
+            for (__i = 0L; __i < ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count; __i++)
             {
-              if (__ids.IndexOf(THIS.hard_link.Obj.F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Id) >= 0)
+              if (__ids.IndexOf(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Id) >= 0)
               {
-                THIS.hard_link.Obj.F_Selected.Add(__i);
+                ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Add(__i);
               }
             }
-            THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
+            ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
             break;
           case 18L:
-            for (int __count = THIS.hard_link.Obj.F_Selected.Count, __idx = 0; __idx < __count; __idx++)
+            for (int __count = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Count, __idx = 0; __idx < __count; __idx++)
             {
-              __card = THIS.hard_link.Obj.F_Selected.get_int(__idx);
-              __ids.Add(THIS.hard_link.Obj.F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Id);
+              __card = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.get_int(__idx);
+              __ids.Add(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Id);
             }
-            for (__i = 1L; __i < THIS.hard_link.Obj.F_Cards.Count; __i++)
+            for (__i = 1L; __i < ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count; __i++)
             {
-              if (__ids.IndexOf(THIS.hard_link.Obj.F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Id) >= 0)
+              if (__ids.IndexOf(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Id) >= 0)
               {
-                THIS.hard_link.Obj.F_Cards.Swap(0L, __i);
+                ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Swap(0L, __i);
               }
             }
-            THIS.hard_link.Obj.F_Selected.Clear();
-            for (__i = 0L; __i < THIS.hard_link.Obj.F_Cards.Count; __i++)
+            ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Clear();
+            for (__i = 0L; __i < ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count; __i++)
             {
-              if (__ids.IndexOf(THIS.hard_link.Obj.F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Id) >= 0)
+              if (__ids.IndexOf(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Id) >= 0)
               {
-                THIS.hard_link.Obj.F_Selected.Add(__i);
+                ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Add(__i);
               }
             }
-            THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
+            ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
             break;
           case 19L:
             THIS.Do.M_align_left();
@@ -792,32 +792,32 @@ namespace AL4_project
         __left = 0.0;
         //DB Clear 'edges' by deleting the range.
         __edges.Delete_range(0L, 2147483647L);
-        for (__k = 0L; __k < THIS.hard_link.Obj.F_Cards.Count; __k++)
+        for (__k = 0L; __k < ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count; __k++)
         {
-          if (THIS.hard_link.Obj.F_Selected.IndexOf(__k) < 0)
+          if (((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.IndexOf(__k) < 0)
           {
-            __edges.Add(C_Geometry.M_Left(THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position));
-            __edges.Add(C_Geometry.M_Right(THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position));
+            __edges.Add(C_Geometry.M_Left(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position));
+            __edges.Add(C_Geometry.M_Right(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position));
           }
         }
-        for (__k = 0L; __k < THIS.hard_link.Obj.F_Cards.Count; __k++)
+        for (__k = 0L; __k < ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count; __k++)
         {
           ArrayAny.clear_list_temps(___temp_lists);
-          if (THIS.hard_link.Obj.F_Selected.IndexOf(__k) >= 0)
+          if (((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.IndexOf(__k) >= 0)
           {
           __left = __edges.get_real(C_Sorting.M_Index_of_minimal_in_array(FixAReal.new_FixAReal(___temp_lists, __edges, 0L, __edges.Count - 1L)));
           for (int __count = __edges.Count, __idx = 0; __idx < __count; __idx++)
           {
             __v = __edges.get_real(__idx);
-            if (__left < __v && __v < C_Geometry.M_Left(THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position))
+            if (__left < __v && __v < C_Geometry.M_Left(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position))
             {
               __left = __v;
             }
           }
-          THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Loc.As_C_Geometry_St_point.f_X = __left;
+          ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Loc.As_C_Geometry_St_point.f_X = __left;
           }
         }
-        THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
+        ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
       }
       //OO
       catch (System.OutOfMemoryException e)
@@ -846,32 +846,32 @@ namespace AL4_project
       {
         __right = 0.0;
         __edges.Delete_range(0L, 2147483647L);
-        for (__k = 0L; __k < THIS.hard_link.Obj.F_Cards.Count; __k++)
+        for (__k = 0L; __k < ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count; __k++)
         {
-          if (THIS.hard_link.Obj.F_Selected.IndexOf(__k) < 0)
+          if (((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.IndexOf(__k) < 0)
           {
-            __edges.Add(C_Geometry.M_Left(THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position));
-            __edges.Add(C_Geometry.M_Right(THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position));
+            __edges.Add(C_Geometry.M_Left(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position));
+            __edges.Add(C_Geometry.M_Right(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position));
           }
         }
-        for (__k = 0L; __k < THIS.hard_link.Obj.F_Cards.Count; __k++)
+        for (__k = 0L; __k < ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count; __k++)
         {
           ArrayAny.clear_list_temps(___temp_lists);
-          if (THIS.hard_link.Obj.F_Selected.IndexOf(__k) >= 0)
+          if (((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.IndexOf(__k) >= 0)
           {
           __right = __edges.get_real(C_Sorting.M_Index_of_maximal_in_array(FixAReal.new_FixAReal(___temp_lists, __edges, 0L, __edges.Count - 1L)));
           for (int __count = __edges.Count, __idx = 0; __idx < __count; __idx++)
           {
             __v = __edges.get_real(__idx);
-            if (__right > __v && __v > C_Geometry.M_Right(THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position))
+            if (__right > __v && __v > C_Geometry.M_Right(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position))
             {
               __right = __v;
             }
           }
-          THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Loc.As_C_Geometry_St_point.f_X = __right - THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Width;
+          ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Loc.As_C_Geometry_St_point.f_X = __right - ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Width;
           }
         }
-        THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
+        ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
       }
       //OO
       catch (System.OutOfMemoryException e)
@@ -900,32 +900,32 @@ namespace AL4_project
       {
         __top = 0.0;
         __edges.Delete_range(0L, 2147483647L);
-        for (__k = 0L; __k < THIS.hard_link.Obj.F_Cards.Count; __k++)
+        for (__k = 0L; __k < ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count; __k++)
         {
-          if (THIS.hard_link.Obj.F_Selected.IndexOf(__k) < 0)
+          if (((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.IndexOf(__k) < 0)
           {
-            __edges.Add(C_Geometry.M_Top(THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position));
-            __edges.Add(C_Geometry.M_Bottom(THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position));
+            __edges.Add(C_Geometry.M_Top(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position));
+            __edges.Add(C_Geometry.M_Bottom(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position));
           }
         }
-        for (__k = 0L; __k < THIS.hard_link.Obj.F_Cards.Count; __k++)
+        for (__k = 0L; __k < ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count; __k++)
         {
           ArrayAny.clear_list_temps(___temp_lists);
-          if (THIS.hard_link.Obj.F_Selected.IndexOf(__k) >= 0)
+          if (((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.IndexOf(__k) >= 0)
           {
           __top = __edges.get_real(C_Sorting.M_Index_of_minimal_in_array(FixAReal.new_FixAReal(___temp_lists, __edges, 0L, __edges.Count - 1L)));
           for (int __count = __edges.Count, __idx = 0; __idx < __count; __idx++)
           {
             __v = __edges.get_real(__idx);
-            if (__top < __v && __v < C_Geometry.M_Top(THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position))
+            if (__top < __v && __v < C_Geometry.M_Top(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position))
             {
               __top = __v;
             }
           }
-          THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Loc.As_C_Geometry_St_point.f_Y = __top;
+          ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Loc.As_C_Geometry_St_point.f_Y = __top;
           }
         }
-        THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
+        ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
       }
       //OO
       catch (System.OutOfMemoryException e)
@@ -954,32 +954,32 @@ namespace AL4_project
       {
         __bottom = 0.0;
         __edges.Delete_range(0L, 2147483647L);
-        for (__k = 0L; __k < THIS.hard_link.Obj.F_Cards.Count; __k++)
+        for (__k = 0L; __k < ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count; __k++)
         {
-          if (THIS.hard_link.Obj.F_Selected.IndexOf(__k) < 0)
+          if (((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.IndexOf(__k) < 0)
           {
-            __edges.Add(C_Geometry.M_Top(THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position));
-            __edges.Add(C_Geometry.M_Bottom(THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position));
+            __edges.Add(C_Geometry.M_Top(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position));
+            __edges.Add(C_Geometry.M_Bottom(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position));
           }
         }
-        for (__k = 0L; __k < THIS.hard_link.Obj.F_Cards.Count; __k++)
+        for (__k = 0L; __k < ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count; __k++)
         {
           ArrayAny.clear_list_temps(___temp_lists);
-          if (THIS.hard_link.Obj.F_Selected.IndexOf(__k) >= 0)
+          if (((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.IndexOf(__k) >= 0)
           {
           __bottom = __edges.get_real(C_Sorting.M_Index_of_maximal_in_array(FixAReal.new_FixAReal(___temp_lists, __edges, 0L, __edges.Count - 1L)));
           for (int __count = __edges.Count, __idx = 0; __idx < __count; __idx++)
           {
             __v = __edges.get_real(__idx);
-            if (__bottom > __v && __v > C_Geometry.M_Bottom(THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position))
+            if (__bottom > __v && __v > C_Geometry.M_Bottom(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position))
             {
               __bottom = __v;
             }
           }
-          THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Loc.As_C_Geometry_St_point.f_Y = __bottom - THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Height;
+          ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Loc.As_C_Geometry_St_point.f_Y = __bottom - ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Height;
           }
         }
-        THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
+        ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
       }
       //OO
       catch (System.OutOfMemoryException e)
@@ -1026,291 +1026,291 @@ namespace AL4_project
       try
       {
         //S
-        switch (THIS.hard_link.Obj.F_Key.As_C_Form_St_key_info.f_Special)
+        switch (((C_Edit_collage_print)THIS.hard_link.Obj).F_Key.As_C_Form_St_key_info.f_Special)
         {
           //E
           case 54L:
-            if (THIS.hard_link.Obj.F_Key.As_C_Form_St_key_info.f_Shift)
+            if (((C_Edit_collage_print)THIS.hard_link.Obj).F_Key.As_C_Form_St_key_info.f_Shift)
             {
               THIS.Do.M_align_top();
               break;
             }
             break;
           case 49L:
-            THIS.hard_link.Obj.F_scale = 1.0;
-            THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
+            ((C_Edit_collage_print)THIS.hard_link.Obj).F_scale = 1.0;
+            ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
             break;
           case 118L:
-            THIS.hard_link.Obj.F_Main_.As_C_Collage_viewer.F_Additional.As_C_Additional_collage.Do.M_Do_key(118L);
+            ((C_Edit_collage_print)THIS.hard_link.Obj).F_Main_.As_C_Collage_viewer.F_Additional.As_C_Additional_collage.Do.M_Do_key(118L);
             break;
             //ESC
           case 187L:
-            if (THIS.hard_link.Obj.F_scale < 100.0)
+            if (((C_Edit_collage_print)THIS.hard_link.Obj).F_scale < 100.0)
             {
-              THIS.hard_link.Obj.F_scale = THIS.hard_link.Obj.F_scale * 1.1;
+              ((C_Edit_collage_print)THIS.hard_link.Obj).F_scale = ((C_Edit_collage_print)THIS.hard_link.Obj).F_scale * 1.1;
             }
-            THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
+            ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
             break;
           case 189L:
-            if (THIS.hard_link.Obj.F_Key.As_C_Form_St_key_info.f_Shift)
+            if (((C_Edit_collage_print)THIS.hard_link.Obj).F_Key.As_C_Form_St_key_info.f_Shift)
             {
              THIS.Do.M_align_bottom();
               break;
             }
-            if (THIS.hard_link.Obj.F_scale > 0.01)
+            if (((C_Edit_collage_print)THIS.hard_link.Obj).F_scale > 0.01)
             {
-              THIS.hard_link.Obj.F_scale = Safe_div(THIS.hard_link.Obj.F_scale, 1.1);
+              ((C_Edit_collage_print)THIS.hard_link.Obj).F_scale = Safe_div(((C_Edit_collage_print)THIS.hard_link.Obj).F_scale, 1.1);
             }
-            THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
+            ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
             break;
           case 72L:
             Object_assign_hard(ref __im, C_Image.NoneObj_C_Image.hard_link.Obj);
             Object_assign_hard(ref __old_bitmap, C_Bitmap.NoneObj_C_Bitmap.hard_link.Obj);
-            for (int __count = THIS.hard_link.Obj.F_Selected.Count, __idx = 0; __idx < __count; __idx++)
+            for (int __count = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Count, __idx = 0; __idx < __count; __idx++)
             {
-              __k = THIS.hard_link.Obj.F_Selected.get_int(__idx);
-              Object_assign_hard(ref __old_bitmap, THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Bitmap.Obj);
-              Object_assign_hard(ref __im, THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.Do.M_Recreate().Obj);
+              __k = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.get_int(__idx);
+              Object_assign_hard(ref __old_bitmap, ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Bitmap.Obj);
+              Object_assign_hard(ref __im, ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.Do.M_Recreate().Obj);
               __im.Ref_dec_hard();
               Object_assign_hard(ref __im.As_C_Image.F_Bitmap, C_Bitmap.M_New_bitmap(__old_bitmap.As_C_Bitmap.F_Width, __old_bitmap.As_C_Bitmap.F_Height, 0).Obj);
               __im.As_C_Image.F_Bitmap.Ref_dec_hard();
-              __im.As_C_Image.F_Width = THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Width;
-              __im.As_C_Image.F_Height = THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Height;
+              __im.As_C_Image.F_Width = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Width;
+              __im.As_C_Image.F_Height = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Height;
               Object_assign_hard(ref __dest_h, __im.As_C_Image.F_Bitmap.As_C_Bitmap.Do.M_Bounds().Obj);
               __dest_h.Ref_dec_hard();
               Object_assign_hard(ref __src_h, __old_bitmap.As_C_Bitmap.Do.M_Bounds().Obj);
               __src_h.Ref_dec_hard();
               __im.As_C_Image.F_Bitmap.As_C_Bitmap.Do.M_Canvas().As_C_Canvas.Do.M_Copy_rect(__dest_h, __old_bitmap.As_C_Bitmap.Do.M_Canvas(), __src_h);
-              THIS.hard_link.Obj.F_All_im.Add(__im);
+              ((C_Edit_collage_print)THIS.hard_link.Obj).F_All_im.Add(__im);
               __im.As_C_Image.Do.M_Load_bitmap();
               Object_assign_hard(ref __im.As_C_Image.F_Bitmap, __im.As_C_Image.F_Bitmap.As_C_Bitmap.Do.M_Rotate_flip(0L, true, false).Obj);
               __im.As_C_Image.F_Bitmap.Ref_dec_hard();
-              Object_assign_weak(ref THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Image_, __im.Obj);
+              Object_assign_weak(ref ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Image_, __im.Obj);
             }
-            THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
+            ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
             break;
           case 86L:
-            for (int __count = THIS.hard_link.Obj.F_Selected.Count, __idx = 0; __idx < __count; __idx++)
+            for (int __count = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Count, __idx = 0; __idx < __count; __idx++)
             {
-              __k = THIS.hard_link.Obj.F_Selected.get_int(__idx);
-              Object_assign_hard(ref __old_bitmap, THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Bitmap.Obj);
-              Object_assign_hard(ref __im, THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.Do.M_Recreate().Obj);
+              __k = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.get_int(__idx);
+              Object_assign_hard(ref __old_bitmap, ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Bitmap.Obj);
+              Object_assign_hard(ref __im, ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.Do.M_Recreate().Obj);
               __im.Ref_dec_hard();
               Object_assign_hard(ref __im.As_C_Image.F_Bitmap, C_Bitmap.M_New_bitmap(__old_bitmap.As_C_Bitmap.F_Width, __old_bitmap.As_C_Bitmap.F_Height, 0).Obj);
               __im.As_C_Image.F_Bitmap.Ref_dec_hard();
-              __im.As_C_Image.F_Width = THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Width;
-              __im.As_C_Image.F_Height = THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Height;
+              __im.As_C_Image.F_Width = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Width;
+              __im.As_C_Image.F_Height = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Height;
               Object_assign_hard(ref __dest_v, __im.As_C_Image.F_Bitmap.As_C_Bitmap.Do.M_Bounds().Obj);
               __dest_v.Ref_dec_hard();
               Object_assign_hard(ref __src_v, __old_bitmap.As_C_Bitmap.Do.M_Bounds().Obj);
               __src_v.Ref_dec_hard();
               __im.As_C_Image.F_Bitmap.As_C_Bitmap.Do.M_Canvas().As_C_Canvas.Do.M_Copy_rect(__dest_v, __old_bitmap.As_C_Bitmap.Do.M_Canvas(), __src_v);
-              THIS.hard_link.Obj.F_All_im.Add(__im);
+              ((C_Edit_collage_print)THIS.hard_link.Obj).F_All_im.Add(__im);
               __im.As_C_Image.Do.M_Load_bitmap();
               Object_assign_hard(ref __im.As_C_Image.F_Bitmap, __im.As_C_Image.F_Bitmap.As_C_Bitmap.Do.M_Rotate_flip(0L, false, true).Obj);
               __im.As_C_Image.F_Bitmap.Ref_dec_hard();
-              Object_assign_weak(ref THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Image_, __im.Obj);
+              Object_assign_weak(ref ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Image_, __im.Obj);
             }
-            THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
+            ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
             break;
           case 37L:
-            if (!THIS.hard_link.Obj.F_Key.As_C_Form_St_key_info.f_Ctrl)
+            if (!((C_Edit_collage_print)THIS.hard_link.Obj).F_Key.As_C_Form_St_key_info.f_Ctrl)
             {
               //CI
               break;
             }
             Object_assign_hard(ref __old_position, C_Geometry.St_rect.New().Obj);
-            for (int __count = THIS.hard_link.Obj.F_Selected.Count, __idx = 0; __idx < __count; __idx++)
+            for (int __count = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Count, __idx = 0; __idx < __count; __idx++)
             {
-              __k = THIS.hard_link.Obj.F_Selected.get_int(__idx);
-              Object_assign_hard(ref __old_bitmap, THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Bitmap.Obj);
-              Object_assign_hard(ref __im, THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.Do.M_Recreate().Obj);
+              __k = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.get_int(__idx);
+              Object_assign_hard(ref __old_bitmap, ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Bitmap.Obj);
+              Object_assign_hard(ref __im, ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.Do.M_Recreate().Obj);
               __im.Ref_dec_hard();
-              THIS.hard_link.Obj.F_All_im.Add(__im);
+              ((C_Edit_collage_print)THIS.hard_link.Obj).F_All_im.Add(__im);
               Object_assign_hard(ref __im.As_C_Image.F_Bitmap, C_Bitmap.M_New_bitmap(__old_bitmap.As_C_Bitmap.F_Width, __old_bitmap.As_C_Bitmap.F_Height, 0).Obj);
               __im.As_C_Image.F_Bitmap.Ref_dec_hard();
-              __im.As_C_Image.F_Width = THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Width;
-              __im.As_C_Image.F_Height = THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Height;
+              __im.As_C_Image.F_Width = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Width;
+              __im.As_C_Image.F_Height = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Height;
               Object_assign_hard(ref __dest_l, __im.As_C_Image.F_Bitmap.As_C_Bitmap.Do.M_Bounds().Obj);
               __dest_l.Ref_dec_hard();
               Object_assign_hard(ref __src_l, __old_bitmap.As_C_Bitmap.Do.M_Bounds().Obj);
               __src_l.Ref_dec_hard();
               __im.As_C_Image.F_Bitmap.As_C_Bitmap.Do.M_Canvas().As_C_Canvas.Do.M_Copy_rect(__dest_l, __old_bitmap.As_C_Bitmap.Do.M_Canvas(), __src_l);
-              Object_assign_weak(ref THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Image_, __im.Obj);
-              Object_assign_hard(ref __old_position, THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.Clone().Obj);
+              Object_assign_weak(ref ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Image_, __im.Obj);
+              Object_assign_hard(ref __old_position, ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.Clone().Obj);
               __old_position.Ref_dec_hard();
-              Object_assign_hard(ref THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position, C_Geometry.St_rect.New().Obj);
-              Object_assign_hard(ref THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Loc, __old_position.As_C_Geometry_St_rect.f_Loc.As_AL4_Structure_any.Clone().Obj);
-              THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Loc.Ref_dec_hard();
-              THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Width = __old_position.As_C_Geometry_St_rect.f_Height;
-              THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Height = __old_position.As_C_Geometry_St_rect.f_Width;
+              Object_assign_hard(ref ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position, C_Geometry.St_rect.New().Obj);
+              Object_assign_hard(ref ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Loc, __old_position.As_C_Geometry_St_rect.f_Loc.As_AL4_Structure_any.Clone().Obj);
+              ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Loc.Ref_dec_hard();
+              ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Width = __old_position.As_C_Geometry_St_rect.f_Height;
+              ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Height = __old_position.As_C_Geometry_St_rect.f_Width;
               Object_assign_hard(ref __im.As_C_Image.F_Bitmap, __im.As_C_Image.F_Bitmap.As_C_Bitmap.Do.M_Rotate_flip(270L, false, false).Obj);
               __im.As_C_Image.F_Bitmap.Ref_dec_hard();
             }
-            THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
+            ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
             break;
           case 39L:
-            if (!THIS.hard_link.Obj.F_Key.As_C_Form_St_key_info.f_Ctrl)
+            if (!((C_Edit_collage_print)THIS.hard_link.Obj).F_Key.As_C_Form_St_key_info.f_Ctrl)
             {
               //CI
               break;
             }
-            for (int __count = THIS.hard_link.Obj.F_Selected.Count, __idx = 0; __idx < __count; __idx++)
+            for (int __count = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Count, __idx = 0; __idx < __count; __idx++)
             {
-              __k = THIS.hard_link.Obj.F_Selected.get_int(__idx);
-              Object_assign_hard(ref __old_bitmap, THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Bitmap.Obj);
-              Object_assign_hard(ref __im, THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.Do.M_Recreate().Obj);
+              __k = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.get_int(__idx);
+              Object_assign_hard(ref __old_bitmap, ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Bitmap.Obj);
+              Object_assign_hard(ref __im, ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.Do.M_Recreate().Obj);
               __im.Ref_dec_hard();
-              THIS.hard_link.Obj.F_All_im.Add(__im);
+              ((C_Edit_collage_print)THIS.hard_link.Obj).F_All_im.Add(__im);
               Object_assign_hard(ref __im.As_C_Image.F_Bitmap, C_Bitmap.M_New_bitmap(__old_bitmap.As_C_Bitmap.F_Width, __old_bitmap.As_C_Bitmap.F_Height, 0).Obj);
               __im.As_C_Image.F_Bitmap.Ref_dec_hard();
-              __im.As_C_Image.F_Width = THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Width;
-              __im.As_C_Image.F_Height = THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Height;
+              __im.As_C_Image.F_Width = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Width;
+              __im.As_C_Image.F_Height = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Height;
               Object_assign_hard(ref __dest_r, __im.As_C_Image.F_Bitmap.As_C_Bitmap.Do.M_Bounds().Obj);
               __dest_r.Ref_dec_hard();
               Object_assign_hard(ref __src_r, __old_bitmap.As_C_Bitmap.Do.M_Bounds().Obj);
               __src_r.Ref_dec_hard();
               __im.As_C_Image.F_Bitmap.As_C_Bitmap.Do.M_Canvas().As_C_Canvas.Do.M_Copy_rect(__dest_r, __old_bitmap.As_C_Bitmap.Do.M_Canvas(), __src_r);
-              Object_assign_weak(ref THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Image_, __im.Obj);
-              Object_assign_hard(ref __old_position, THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.Clone().Obj);
+              Object_assign_weak(ref ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Image_, __im.Obj);
+              Object_assign_hard(ref __old_position, ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.Clone().Obj);
               __old_position.Ref_dec_hard();
-              Object_assign_hard(ref THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position, C_Geometry.St_rect.New().Obj);
-              Object_assign_hard(ref THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Loc, __old_position.As_C_Geometry_St_rect.f_Loc.As_AL4_Structure_any.Clone().Obj);
-              THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Loc.Ref_dec_hard();
-              THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Width = __old_position.As_C_Geometry_St_rect.f_Height;
-              THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Height = __old_position.As_C_Geometry_St_rect.f_Width;
+              Object_assign_hard(ref ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position, C_Geometry.St_rect.New().Obj);
+              Object_assign_hard(ref ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Loc, __old_position.As_C_Geometry_St_rect.f_Loc.As_AL4_Structure_any.Clone().Obj);
+              ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Loc.Ref_dec_hard();
+              ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Width = __old_position.As_C_Geometry_St_rect.f_Height;
+              ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Height = __old_position.As_C_Geometry_St_rect.f_Width;
               Object_assign_hard(ref __im.As_C_Image.F_Bitmap, __im.As_C_Image.F_Bitmap.As_C_Bitmap.Do.M_Rotate_flip(90L, false, false).Obj);
               __im.As_C_Image.F_Bitmap.Ref_dec_hard();
             }
-            THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
+            ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
             break;
           case 188L:
           case 219L:
-            if (THIS.hard_link.Obj.F_Key.As_C_Form_St_key_info.f_Special == 219L && THIS.hard_link.Obj.F_Key.As_C_Form_St_key_info.f_Shift)
+            if (((C_Edit_collage_print)THIS.hard_link.Obj).F_Key.As_C_Form_St_key_info.f_Special == 219L && ((C_Edit_collage_print)THIS.hard_link.Obj).F_Key.As_C_Form_St_key_info.f_Shift)
             {
               THIS.Do.M_align_left();
             }
-            else if (THIS.hard_link.Obj.F_Selected.Count == 0)
+            else if (((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Count == 0)
             {
-              THIS.hard_link.Obj.F_Selected.Add(0L);
+              ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Add(0L);
             }
             else
             {
-              __index = C_Sorting.M_Index_of_min1(FixAInt.new_FixAInt(___temp_lists, THIS.hard_link.Obj.F_Selected, 0L, THIS.hard_link.Obj.F_Selected.Count - 1L));
-              __index = THIS.hard_link.Obj.F_Selected.get_int(__index) - 1L;
+              __index = C_Sorting.M_Index_of_min1(FixAInt.new_FixAInt(___temp_lists, ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected, 0L, ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Count - 1L));
+              __index = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.get_int(__index) - 1L;
               if (__index < 0L)
               {
-                __index = THIS.hard_link.Obj.F_Cards.Count - 1L;
+                __index = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count - 1L;
               }
-              THIS.hard_link.Obj.F_Selected.Clear();
-              THIS.hard_link.Obj.F_Selected.Add(__index);
-              THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
+              ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Clear();
+              ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Add(__index);
+              ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
             }
-            THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
+            ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
             break;
           case 190L:
           case 221L:
-            if (THIS.hard_link.Obj.F_Key.As_C_Form_St_key_info.f_Special == 221L && THIS.hard_link.Obj.F_Key.As_C_Form_St_key_info.f_Shift)
+            if (((C_Edit_collage_print)THIS.hard_link.Obj).F_Key.As_C_Form_St_key_info.f_Special == 221L && ((C_Edit_collage_print)THIS.hard_link.Obj).F_Key.As_C_Form_St_key_info.f_Shift)
             {
               THIS.Do.M_align_right();
             }
-            else if (THIS.hard_link.Obj.F_Selected.Count == 0)
+            else if (((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Count == 0)
             {
-              THIS.hard_link.Obj.F_Selected.Add(0L);
+              ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Add(0L);
             }
             else
             {
-              __next = C_Sorting.M_Index_of_max1(FixAInt.new_FixAInt(___temp_lists, THIS.hard_link.Obj.F_Selected, 0L, THIS.hard_link.Obj.F_Selected.Count - 1L));
-              __next = THIS.hard_link.Obj.F_Selected.get_int(__next) + 1L;
-              if (__next >= THIS.hard_link.Obj.F_Cards.Count)
+              __next = C_Sorting.M_Index_of_max1(FixAInt.new_FixAInt(___temp_lists, ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected, 0L, ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Count - 1L));
+              __next = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.get_int(__next) + 1L;
+              if (__next >= ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count)
               {
                 __next = 0L;
               }
-              THIS.hard_link.Obj.F_Selected.Clear();
-              THIS.hard_link.Obj.F_Selected.Add(__next);
-              THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
+              ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Clear();
+              ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Add(__next);
+              ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
             }
-            THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
+            ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
             break;
           case 38L:
-            if (THIS.hard_link.Obj.F_Key.As_C_Form_St_key_info.f_Shift && THIS.hard_link.Obj.F_Key.As_C_Form_St_key_info.f_Special == 0L)
+            if (((C_Edit_collage_print)THIS.hard_link.Obj).F_Key.As_C_Form_St_key_info.f_Shift && ((C_Edit_collage_print)THIS.hard_link.Obj).F_Key.As_C_Form_St_key_info.f_Special == 0L)
             {
               THIS.Do.M_align_top();
               break;
             }
-            if (!THIS.hard_link.Obj.F_Key.As_C_Form_St_key_info.f_Ctrl)
+            if (!((C_Edit_collage_print)THIS.hard_link.Obj).F_Key.As_C_Form_St_key_info.f_Ctrl)
             {
               //CI
               break;
             }
             __ids.Delete_range(0L, 2147483647L);
-            for (__i1 = 0L; __i1 < THIS.hard_link.Obj.F_Selected.Count; __i1++)
+            for (__i1 = 0L; __i1 < ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Count; __i1++)
             {
-              __k = THIS.hard_link.Obj.F_Selected.get_int(__i1);
-              __ids.Add(THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Id);
+              __k = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.get_int(__i1);
+              __ids.Add(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Id);
             }
-            for (__i1 = THIS.hard_link.Obj.F_Cards.Count - 1L - 1L; __i1 > -1L; __i1--)
+            for (__i1 = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count - 1L - 1L; __i1 > -1L; __i1--)
             {
-              if (__ids.IndexOf(THIS.hard_link.Obj.F_Cards.get_obj(__i1).As_C_Edit_collage_print_St_card.f_Id) >= 0)
+              if (__ids.IndexOf(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i1).As_C_Edit_collage_print_St_card.f_Id) >= 0)
               {
-                THIS.hard_link.Obj.F_Cards.Swap(__i1 + 1L, __i1);
+                ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Swap(__i1 + 1L, __i1);
               }
             }
-            THIS.hard_link.Obj.F_Selected.Clear();
-            for (__i1 = 0L; __i1 < THIS.hard_link.Obj.F_Cards.Count; __i1++)
-              if (__ids.IndexOf(THIS.hard_link.Obj.F_Cards.get_obj(__i1).As_C_Edit_collage_print_St_card.f_Id) >= 0)
+            ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Clear();
+            for (__i1 = 0L; __i1 < ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count; __i1++)
+              if (__ids.IndexOf(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i1).As_C_Edit_collage_print_St_card.f_Id) >= 0)
               {
-                THIS.hard_link.Obj.F_Selected.Add(__i1);
+                ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Add(__i1);
               }
-            THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
+            ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
             break;
           case 40L:
-            if (THIS.hard_link.Obj.F_Key.As_C_Form_St_key_info.f_Shift && THIS.hard_link.Obj.F_Key.As_C_Form_St_key_info.f_Special == 0L) {
+            if (((C_Edit_collage_print)THIS.hard_link.Obj).F_Key.As_C_Form_St_key_info.f_Shift && ((C_Edit_collage_print)THIS.hard_link.Obj).F_Key.As_C_Form_St_key_info.f_Special == 0L) {
               THIS.Do.M_align_bottom();
               break;
             }
-            if (!THIS.hard_link.Obj.F_Key.As_C_Form_St_key_info.f_Ctrl)
+            if (!((C_Edit_collage_print)THIS.hard_link.Obj).F_Key.As_C_Form_St_key_info.f_Ctrl)
             {
               //CI
               break;
             }
-            for (int __count = THIS.hard_link.Obj.F_Selected.Count, __idx = 0; __idx < __count; __idx++)
+            for (int __count = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Count, __idx = 0; __idx < __count; __idx++)
             {
-              __k = THIS.hard_link.Obj.F_Selected.get_int(__idx);
-              __ids.Add(THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Id);
+              __k = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.get_int(__idx);
+              __ids.Add(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Id);
             }
-            for (__i1 = 1L; __i1 < THIS.hard_link.Obj.F_Cards.Count; __i1++) {
-              if (__ids.IndexOf(THIS.hard_link.Obj.F_Cards.get_obj(__i1).As_C_Edit_collage_print_St_card.f_Id) >= 0) {
-                THIS.hard_link.Obj.F_Cards.Swap(__i1 - 1L, __i1);
+            for (__i1 = 1L; __i1 < ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count; __i1++) {
+              if (__ids.IndexOf(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i1).As_C_Edit_collage_print_St_card.f_Id) >= 0) {
+                ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Swap(__i1 - 1L, __i1);
               }
             }
-            THIS.hard_link.Obj.F_Selected.Clear();
-            for (__i1 = 0L; __i1 < THIS.hard_link.Obj.F_Cards.Count; __i1++)
-              if (__ids.IndexOf(THIS.hard_link.Obj.F_Cards.get_obj(__i1).As_C_Edit_collage_print_St_card.f_Id) >= 0)
+            ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Clear();
+            for (__i1 = 0L; __i1 < ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count; __i1++)
+              if (__ids.IndexOf(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i1).As_C_Edit_collage_print_St_card.f_Id) >= 0)
               {
-                THIS.hard_link.Obj.F_Selected.Add(__i1);
+                ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Add(__i1);
               }
-            THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
+            ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
             break;
           case 80L:
-            if (!THIS.hard_link.Obj.F_B_Print.As_C_Button.Do.M_Enabled())
+            if (!((C_Edit_collage_print)THIS.hard_link.Obj).F_B_Print.As_C_Button.Do.M_Enabled())
             {
               //CI
               break;
             }
-            THIS.hard_link.Obj.F_Timer_press_P.As_C_Timer.Do.M_Set_active(true);
+            ((C_Edit_collage_print)THIS.hard_link.Obj).F_Timer_press_P.As_C_Timer.Do.M_Set_active(true);
             break;
           case 46L:
-            for (int __count = THIS.hard_link.Obj.F_Selected.Count, __idx = 0; __idx < __count; __idx++)
+            for (int __count = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Count, __idx = 0; __idx < __count; __idx++)
             {
               ArrayAny.clear_list_temps(___temp_lists);
-              __index = C_Sorting.M_Index_of_max1(FixAInt.new_FixAInt(___temp_lists, THIS.hard_link.Obj.F_Selected, 0L, THIS.hard_link.Obj.F_Selected.Count - 1L));
-              THIS.hard_link.Obj.F_All_im.Remove(THIS.hard_link.Obj.F_Cards.get_obj(THIS.hard_link.Obj.F_Selected.get_int(__index)).As_C_Edit_collage_print_St_card.f_Image_);
-              THIS.hard_link.Obj.F_All_gr.Remove(THIS.hard_link.Obj.F_Cards.get_obj(THIS.hard_link.Obj.F_Selected.get_int(__index)).As_C_Edit_collage_print_St_card.f_Gray_);
-              THIS.hard_link.Obj.F_Cards.Del_struc(THIS.hard_link.Obj.F_Selected.get_int(__index));
-              THIS.hard_link.Obj.F_Selected.Delete(__index);
+              __index = C_Sorting.M_Index_of_max1(FixAInt.new_FixAInt(___temp_lists, ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected, 0L, ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Count - 1L));
+              ((C_Edit_collage_print)THIS.hard_link.Obj).F_All_im.Remove(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.get_int(__index)).As_C_Edit_collage_print_St_card.f_Image_);
+              ((C_Edit_collage_print)THIS.hard_link.Obj).F_All_gr.Remove(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.get_int(__index)).As_C_Edit_collage_print_St_card.f_Gray_);
+              ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Del_struc(((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.get_int(__index));
+              ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Delete(__index);
             }
-            THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
+            ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
             THIS.Do.M_Update_caption();
             break;
             //CSE
@@ -1376,36 +1376,36 @@ namespace AL4_project
       //T
       try
       {
-        if (THIS.hard_link.Obj.F_Key.As_C_Form_St_key_info.f_Ctrl)
+        if (((C_Edit_collage_print)THIS.hard_link.Obj).F_Key.As_C_Form_St_key_info.f_Ctrl)
         {
           if (THIS.Do.M_vertical_wheel() < 0.0)
           {
-            if (THIS.hard_link.Obj.F_scale < 100.0)
+            if (((C_Edit_collage_print)THIS.hard_link.Obj).F_scale < 100.0)
             {
-              THIS.hard_link.Obj.F_scale = THIS.hard_link.Obj.F_scale * 1.1;
+              ((C_Edit_collage_print)THIS.hard_link.Obj).F_scale = ((C_Edit_collage_print)THIS.hard_link.Obj).F_scale * 1.1;
             }
-            THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
+            ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
           }
           else
           {
-            if (THIS.hard_link.Obj.F_scale > 0.01)
+            if (((C_Edit_collage_print)THIS.hard_link.Obj).F_scale > 0.01)
             {
-              THIS.hard_link.Obj.F_scale = Safe_div(THIS.hard_link.Obj.F_scale, 1.1);
+              ((C_Edit_collage_print)THIS.hard_link.Obj).F_scale = Safe_div(((C_Edit_collage_print)THIS.hard_link.Obj).F_scale, 1.1);
             }
-            THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
+            ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
           }
         }
         else
         {
-          Object_assign_hard(ref __bounds, THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Visible_area().Obj);
+          Object_assign_hard(ref __bounds, ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Visible_area().Obj);
           __bounds.Ref_dec_hard();
           Object_assign_hard(ref __loc, THIS.Do.M_mouse().Obj);
           __loc.Ref_dec_hard();
-          Object_assign_hard(ref __winA, THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Bounds().Obj);
+          Object_assign_hard(ref __winA, ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Bounds().Obj);
           __winA.Ref_dec_hard();
           Object_assign_hard(ref __off, C_Geometry.M_Offset(__loc, -C_Geometry.M_Left(__winA), -C_Geometry.M_Top(__winA)).Obj);
           __off.Ref_dec_hard();
-          __spFactor = 15000.0 * (0.001 + C_Sorting.M_Maximum_of_two_values(Safe_div(C_Mathematics.M_abs(__off.As_C_Geometry_St_point.f_X - Safe_div(THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Width(), 2.0)), THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Width()), Safe_div(C_Mathematics.M_abs(__off.As_C_Geometry_St_point.f_Y - Safe_div(THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Height(), 2.0)), THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Height())));
+          __spFactor = 15000.0 * (0.001 + C_Sorting.M_Maximum_of_two_values(Safe_div(C_Mathematics.M_abs(__off.As_C_Geometry_St_point.f_X - Safe_div(((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Width(), 2.0)), ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Width()), Safe_div(C_Mathematics.M_abs(__off.As_C_Geometry_St_point.f_Y - Safe_div(((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Height(), 2.0)), ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Height())));
           if (!C_Mathematics.M_Near(THIS.Do.M_horizontal_wheel(), 0.0))
           {
             Object_assign_hard(ref __bounds, C_Geometry.M_Offset_rectangle_or_point(__bounds, Safe_div(- THIS.Do.M_horizontal_wheel(), 120.0) * __spFactor, 0.0).Obj);
@@ -1414,26 +1414,26 @@ namespace AL4_project
             {
               __bounds.As_C_Geometry_St_rect.f_Loc.As_C_Geometry_St_point.f_X = 0.0;
             }
-            else if (C_Geometry.M_Right(__bounds) > THIS.hard_link.Obj.F_PBox.As_C_Paintbox.F_Content_width)
+            else if (C_Geometry.M_Right(__bounds) > ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.F_Content_width)
             {
-              __bounds.As_C_Geometry_St_rect.f_Loc.As_C_Geometry_St_point.f_X = C_Sorting.M_Maximum_of_two_values(THIS.hard_link.Obj.F_PBox.As_C_Paintbox.F_Content_width - __bounds.As_C_Geometry_St_rect.f_Width, 0.0);
+              __bounds.As_C_Geometry_St_rect.f_Loc.As_C_Geometry_St_point.f_X = C_Sorting.M_Maximum_of_two_values(((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.F_Content_width - __bounds.As_C_Geometry_St_rect.f_Width, 0.0);
             }
-            THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Move_top_left_to(__bounds.As_C_Geometry_St_rect.f_Loc);
+            ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Move_top_left_to(__bounds.As_C_Geometry_St_rect.f_Loc);
           }
-          else if (__off.As_C_Geometry_St_point.f_Y > THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Height() * 0.9 && !C_Mathematics.M_Near(THIS.Do.M_vertical_wheel(), 0.0))
+          else if (__off.As_C_Geometry_St_point.f_Y > ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Height() * 0.9 && !C_Mathematics.M_Near(THIS.Do.M_vertical_wheel(), 0.0))
           {
-            __spFactor = 15000.0 * (0.001 + Safe_div(C_Mathematics.M_abs(__off.As_C_Geometry_St_point.f_X - Safe_div(THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Width(), 2.0)), THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Width()));
+            __spFactor = 15000.0 * (0.001 + Safe_div(C_Mathematics.M_abs(__off.As_C_Geometry_St_point.f_X - Safe_div(((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Width(), 2.0)), ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Width()));
             Object_assign_hard(ref __bounds, C_Geometry.M_Offset_rectangle_or_point(__bounds, Safe_div(- THIS.Do.M_vertical_wheel(), 120.0) * __spFactor, 0.0).Obj);
             __bounds.Ref_dec_hard();
             if (C_Geometry.M_Left(__bounds) < 0.0)
             {
                 __bounds.As_C_Geometry_St_rect.f_Loc.As_C_Geometry_St_point.f_X = 0.0;
             }
-            else if (C_Geometry.M_Right(__bounds) > THIS.hard_link.Obj.F_PBox.As_C_Paintbox.F_Content_width)
+            else if (C_Geometry.M_Right(__bounds) > ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.F_Content_width)
             {
-              __bounds.As_C_Geometry_St_rect.f_Loc.As_C_Geometry_St_point.f_X = C_Sorting.M_Maximum_of_two_values(THIS.hard_link.Obj.F_PBox.As_C_Paintbox.F_Content_width - __bounds.As_C_Geometry_St_rect.f_Width, 0.0);
+              __bounds.As_C_Geometry_St_rect.f_Loc.As_C_Geometry_St_point.f_X = C_Sorting.M_Maximum_of_two_values(((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.F_Content_width - __bounds.As_C_Geometry_St_rect.f_Width, 0.0);
             }
-            THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Move_top_left_to(__bounds.As_C_Geometry_St_rect.f_Loc);
+            ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Move_top_left_to(__bounds.As_C_Geometry_St_rect.f_Loc);
           }
           else if (!C_Mathematics.M_Near(THIS.Do.M_vertical_wheel(), 0.0))
           {
@@ -1443,14 +1443,14 @@ namespace AL4_project
             {
               __bounds.As_C_Geometry_St_rect.f_Loc.As_C_Geometry_St_point.f_Y = 0.0;
             }
-            else if (C_Geometry.M_Bottom(__bounds) > THIS.hard_link.Obj.F_PBox.As_C_Paintbox.F_Content_height)
+            else if (C_Geometry.M_Bottom(__bounds) > ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.F_Content_height)
             {
-              __bounds.As_C_Geometry_St_rect.f_Loc.As_C_Geometry_St_point.f_Y = C_Sorting.M_Maximum_of_two_values(THIS.hard_link.Obj.F_PBox.As_C_Paintbox.F_Content_height - __bounds.As_C_Geometry_St_rect.f_Height, 0.0);
+              __bounds.As_C_Geometry_St_rect.f_Loc.As_C_Geometry_St_point.f_Y = C_Sorting.M_Maximum_of_two_values(((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.F_Content_height - __bounds.As_C_Geometry_St_rect.f_Height, 0.0);
             }
-            THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Move_top_left_to(__bounds.As_C_Geometry_St_rect.f_Loc);
+            ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Move_top_left_to(__bounds.As_C_Geometry_St_rect.f_Loc);
           }
         }
-        THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
+        ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
         return METHOD_RESULT;
       }
       //OO
@@ -1497,13 +1497,13 @@ namespace AL4_project
       //T
       try
       {
-        THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
-        Object_assign_hard(ref THIS.hard_link.Obj.F_down_pos, THIS.Do.M_mouse().Obj);
-        THIS.hard_link.Obj.F_down_pos.Ref_dec_hard();
-        THIS.hard_link.Obj.F_down_button = THIS.Do.M_mouse_button();
-        THIS.hard_link.Obj.F_want_dragging = false;
-        THIS.hard_link.Obj.F_want_resize = -1L;
-        Object_assign_hard(ref __winA, THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Bounds().Obj);
+        ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
+        Object_assign_hard(ref ((C_Edit_collage_print)THIS.hard_link.Obj).F_down_pos, THIS.Do.M_mouse().Obj);
+        ((C_Edit_collage_print)THIS.hard_link.Obj).F_down_pos.Ref_dec_hard();
+        ((C_Edit_collage_print)THIS.hard_link.Obj).F_down_button = THIS.Do.M_mouse_button();
+        ((C_Edit_collage_print)THIS.hard_link.Obj).F_want_dragging = false;
+        ((C_Edit_collage_print)THIS.hard_link.Obj).F_want_resize = -1L;
+        Object_assign_hard(ref __winA, ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Bounds().Obj);
         __winA.Ref_dec_hard();
         Object_assign_hard(ref __loc, THIS.Do.M_mouse().Obj);
         __loc.Ref_dec_hard();
@@ -1513,129 +1513,129 @@ namespace AL4_project
         }
         Object_assign_hard(ref __click, THIS.Do.M_mouse().Obj);
         __click.Ref_dec_hard();
-        Object_assign_hard(ref __winA1, THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Bounds().Obj);
+        Object_assign_hard(ref __winA1, ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Bounds().Obj);
         __winA1.Ref_dec_hard();
         Object_assign_hard(ref __click, C_Geometry.M_Offset(__click, -C_Geometry.M_Left(__winA1), -C_Geometry.M_Top(__winA1)).Obj);
         __click.Ref_dec_hard();
-        Object_assign_hard(ref __visible, THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Visible_area().Obj);
+        Object_assign_hard(ref __visible, ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Visible_area().Obj);
         __visible.Ref_dec_hard();
         Object_assign_hard(ref __click, C_Geometry.M_Offset(__click, C_Geometry.M_Left(__visible), C_Geometry.M_Top(__visible)).Obj);
         __click.Ref_dec_hard();
-        Object_assign_hard(ref __click, C_Geometry.M_Pt(Safe_div(__click.As_C_Geometry_St_point.f_X, THIS.hard_link.Obj.F_scale), Safe_div(__click.As_C_Geometry_St_point.f_Y, THIS.hard_link.Obj.F_scale)).Obj);
+        Object_assign_hard(ref __click, C_Geometry.M_Pt(Safe_div(__click.As_C_Geometry_St_point.f_X, ((C_Edit_collage_print)THIS.hard_link.Obj).F_scale), Safe_div(__click.As_C_Geometry_St_point.f_Y, ((C_Edit_collage_print)THIS.hard_link.Obj).F_scale)).Obj);
         __click.Ref_dec_hard();
-        __grip = Safe_div(3.0, THIS.hard_link.Obj.F_scale);
-        for (__i1 = THIS.hard_link.Obj.F_Cards.Count - 1L; __i1 > -1L; __i1--)
+        __grip = Safe_div(3.0, ((C_Edit_collage_print)THIS.hard_link.Obj).F_scale);
+        for (__i1 = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count - 1L; __i1 > -1L; __i1--)
         {
-          if (THIS.hard_link.Obj.F_Key.As_C_Form_St_key_info.f_Shift)
+          if (((C_Edit_collage_print)THIS.hard_link.Obj).F_Key.As_C_Form_St_key_info.f_Shift)
           {
             break;
           }
-          if (THIS.hard_link.Obj.F_Selected.IndexOf(__i1) >= 0)
+          if (((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.IndexOf(__i1) >= 0)
           {
-            Object_assign_hard(ref __r1, C_Geometry.M_Inflate(THIS.hard_link.Obj.F_Cards.get_obj(__i1).As_C_Edit_collage_print_St_card.f_Position, Safe_div(3.0, THIS.hard_link.Obj.F_scale), Safe_div(3.0, THIS.hard_link.Obj.F_scale)).Obj);
+            Object_assign_hard(ref __r1, C_Geometry.M_Inflate(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i1).As_C_Edit_collage_print_St_card.f_Position, Safe_div(3.0, ((C_Edit_collage_print)THIS.hard_link.Obj).F_scale), Safe_div(3.0, ((C_Edit_collage_print)THIS.hard_link.Obj).F_scale)).Obj);
             __r1.Ref_dec_hard();
             if (C_Geometry.M_Contains(__r1, __click))
             {
-              Object_assign_hard(ref __pt1, C_Geometry.M_Pt(C_Geometry.M_Right(THIS.hard_link.Obj.F_Cards.get_obj(__i1).As_C_Edit_collage_print_St_card.f_Position), C_Geometry.M_Top(THIS.hard_link.Obj.F_Cards.get_obj(__i1).As_C_Edit_collage_print_St_card.f_Position)).Obj);
+              Object_assign_hard(ref __pt1, C_Geometry.M_Pt(C_Geometry.M_Right(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i1).As_C_Edit_collage_print_St_card.f_Position), C_Geometry.M_Top(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i1).As_C_Edit_collage_print_St_card.f_Position)).Obj);
               __pt1.Ref_dec_hard();
-              Object_assign_hard(ref __pt2, C_Geometry.M_Pt(C_Geometry.M_Right(THIS.hard_link.Obj.F_Cards.get_obj(__i1).As_C_Edit_collage_print_St_card.f_Position), C_Geometry.M_Bottom(THIS.hard_link.Obj.F_Cards.get_obj(__i1).As_C_Edit_collage_print_St_card.f_Position)).Obj);
+              Object_assign_hard(ref __pt2, C_Geometry.M_Pt(C_Geometry.M_Right(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i1).As_C_Edit_collage_print_St_card.f_Position), C_Geometry.M_Bottom(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i1).As_C_Edit_collage_print_St_card.f_Position)).Obj);
               __pt2.Ref_dec_hard();
-              Object_assign_hard(ref __pt3, C_Geometry.M_Pt(C_Geometry.M_Left(THIS.hard_link.Obj.F_Cards.get_obj(__i1).As_C_Edit_collage_print_St_card.f_Position), C_Geometry.M_Bottom(THIS.hard_link.Obj.F_Cards.get_obj(__i1).As_C_Edit_collage_print_St_card.f_Position)).Obj);
+              Object_assign_hard(ref __pt3, C_Geometry.M_Pt(C_Geometry.M_Left(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i1).As_C_Edit_collage_print_St_card.f_Position), C_Geometry.M_Bottom(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i1).As_C_Edit_collage_print_St_card.f_Position)).Obj);
               __pt3.Ref_dec_hard();
-              if (!THIS.hard_link.Obj.F_Key.As_C_Form_St_key_info.f_Shift && C_Geometry.M_Distance(THIS.hard_link.Obj.F_Cards.get_obj(__i1).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Loc, __click) <= __grip)
+              if (!((C_Edit_collage_print)THIS.hard_link.Obj).F_Key.As_C_Form_St_key_info.f_Shift && C_Geometry.M_Distance(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i1).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Loc, __click) <= __grip)
               {
-                THIS.hard_link.Obj.F_want_resize = __i1;
-                THIS.hard_link.Obj.F_resize_corner = 1L;
+                ((C_Edit_collage_print)THIS.hard_link.Obj).F_want_resize = __i1;
+                ((C_Edit_collage_print)THIS.hard_link.Obj).F_resize_corner = 1L;
                 break;
               }
-              if (!THIS.hard_link.Obj.F_Key.As_C_Form_St_key_info.f_Shift && C_Geometry.M_Distance(__pt1, __click) <= __grip)
+              if (!((C_Edit_collage_print)THIS.hard_link.Obj).F_Key.As_C_Form_St_key_info.f_Shift && C_Geometry.M_Distance(__pt1, __click) <= __grip)
               {
-                THIS.hard_link.Obj.F_want_resize = __i1;
-                THIS.hard_link.Obj.F_resize_corner = 2L;
+                ((C_Edit_collage_print)THIS.hard_link.Obj).F_want_resize = __i1;
+                ((C_Edit_collage_print)THIS.hard_link.Obj).F_resize_corner = 2L;
                 break;
               }
-              if (!THIS.hard_link.Obj.F_Key.As_C_Form_St_key_info.f_Shift && C_Geometry.M_Distance(__pt2, __click) <= __grip)
+              if (!((C_Edit_collage_print)THIS.hard_link.Obj).F_Key.As_C_Form_St_key_info.f_Shift && C_Geometry.M_Distance(__pt2, __click) <= __grip)
               {
-                THIS.hard_link.Obj.F_want_resize = __i1;
-                THIS.hard_link.Obj.F_resize_corner = 3L;
+                ((C_Edit_collage_print)THIS.hard_link.Obj).F_want_resize = __i1;
+                ((C_Edit_collage_print)THIS.hard_link.Obj).F_resize_corner = 3L;
                 break;
               }
-              if (!THIS.hard_link.Obj.F_Key.As_C_Form_St_key_info.f_Shift && C_Geometry.M_Distance(__pt3, __click) <= __grip)
+              if (!((C_Edit_collage_print)THIS.hard_link.Obj).F_Key.As_C_Form_St_key_info.f_Shift && C_Geometry.M_Distance(__pt3, __click) <= __grip)
               {
-                THIS.hard_link.Obj.F_want_resize = __i1;
-                THIS.hard_link.Obj.F_resize_corner = 4L;
+                ((C_Edit_collage_print)THIS.hard_link.Obj).F_want_resize = __i1;
+                ((C_Edit_collage_print)THIS.hard_link.Obj).F_resize_corner = 4L;
                 break;
               }
-              if (C_Geometry.M_Contains(THIS.hard_link.Obj.F_Cards.get_obj(__i1).As_C_Edit_collage_print_St_card.f_Position, __click))
+              if (C_Geometry.M_Contains(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i1).As_C_Edit_collage_print_St_card.f_Position, __click))
               {
-                THIS.hard_link.Obj.F_want_dragging = THIS.hard_link.Obj.F_down_button == 1;
+                ((C_Edit_collage_print)THIS.hard_link.Obj).F_want_dragging = ((C_Edit_collage_print)THIS.hard_link.Obj).F_down_button == 1;
                 break;
               }
             }
           }
         }
-        if (THIS.hard_link.Obj.F_want_resize < 0L && !THIS.hard_link.Obj.F_want_dragging && !THIS.hard_link.Obj.F_Key.As_C_Form_St_key_info.f_Shift && THIS.hard_link.Obj.F_down_button == 1)
+        if (((C_Edit_collage_print)THIS.hard_link.Obj).F_want_resize < 0L && !((C_Edit_collage_print)THIS.hard_link.Obj).F_want_dragging && !((C_Edit_collage_print)THIS.hard_link.Obj).F_Key.As_C_Form_St_key_info.f_Shift && ((C_Edit_collage_print)THIS.hard_link.Obj).F_down_button == 1)
         {
-          for (__i1 = THIS.hard_link.Obj.F_Cards.Count - 1L; __i1 > -1L; __i1--)
+          for (__i1 = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count - 1L; __i1 > -1L; __i1--)
           {
-            if (C_Geometry.M_Contains(THIS.hard_link.Obj.F_Cards.get_obj(__i1).As_C_Edit_collage_print_St_card.f_Position, __click))
+            if (C_Geometry.M_Contains(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i1).As_C_Edit_collage_print_St_card.f_Position, __click))
             {
-              if (!THIS.hard_link.Obj.F_Key.As_C_Form_St_key_info.f_Ctrl)
+              if (!((C_Edit_collage_print)THIS.hard_link.Obj).F_Key.As_C_Form_St_key_info.f_Ctrl)
               {
-                THIS.hard_link.Obj.F_Selected.Clear();
+                ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Clear();
               }
-              if (THIS.hard_link.Obj.F_Key.As_C_Form_St_key_info.f_Ctrl && THIS.hard_link.Obj.F_Selected.IndexOf(__i1) >= 0)
+              if (((C_Edit_collage_print)THIS.hard_link.Obj).F_Key.As_C_Form_St_key_info.f_Ctrl && ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.IndexOf(__i1) >= 0)
               {
-                THIS.hard_link.Obj.F_Selected.Remove(__i1);
+                ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Remove(__i1);
               }
-              else if (THIS.hard_link.Obj.F_Selected.IndexOf(__i1) < 0)
+              else if (((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.IndexOf(__i1) < 0)
               {
-                THIS.hard_link.Obj.F_Selected.Add(__i1);
+                ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Add(__i1);
               }
-              THIS.hard_link.Obj.F_want_dragging = true;
+              ((C_Edit_collage_print)THIS.hard_link.Obj).F_want_dragging = true;
               break;
             }
           }
         }
-        if (THIS.hard_link.Obj.F_Key.As_C_Form_St_key_info.f_Shift)
+        if (((C_Edit_collage_print)THIS.hard_link.Obj).F_Key.As_C_Form_St_key_info.f_Shift)
         {
-          THIS.hard_link.Obj.F_want_dragging = false;
-          THIS.hard_link.Obj.F_dragging = false;
+          ((C_Edit_collage_print)THIS.hard_link.Obj).F_want_dragging = false;
+          ((C_Edit_collage_print)THIS.hard_link.Obj).F_dragging = false;
           Object_assign_hard(ref __ss, C_Geometry.St_rect.New().Obj);
-          Object_assign_hard(ref __ss.As_C_Geometry_St_rect.f_Loc, C_Geometry.M_Pt(C_Sorting.M_Minimum_of_two_values(__click.As_C_Geometry_St_point.f_X, THIS.hard_link.Obj.F_last_down_pos.As_C_Geometry_St_point.f_X), C_Sorting.M_Minimum_of_two_values(__click.As_C_Geometry_St_point.f_Y, THIS.hard_link.Obj.F_last_down_pos.As_C_Geometry_St_point.f_Y)).Obj);
+          Object_assign_hard(ref __ss.As_C_Geometry_St_rect.f_Loc, C_Geometry.M_Pt(C_Sorting.M_Minimum_of_two_values(__click.As_C_Geometry_St_point.f_X, ((C_Edit_collage_print)THIS.hard_link.Obj).F_last_down_pos.As_C_Geometry_St_point.f_X), C_Sorting.M_Minimum_of_two_values(__click.As_C_Geometry_St_point.f_Y, ((C_Edit_collage_print)THIS.hard_link.Obj).F_last_down_pos.As_C_Geometry_St_point.f_Y)).Obj);
           __ss.As_C_Geometry_St_rect.f_Loc.Ref_dec_hard();
-          __ss.As_C_Geometry_St_rect.f_Width = C_Mathematics.M_abs(__click.As_C_Geometry_St_point.f_X - THIS.hard_link.Obj.F_last_down_pos.As_C_Geometry_St_point.f_X);
-          __ss.As_C_Geometry_St_rect.f_Height = C_Mathematics.M_abs(__click.As_C_Geometry_St_point.f_Y - THIS.hard_link.Obj.F_last_down_pos.As_C_Geometry_St_point.f_Y);
-          for (__i1 = 0L; __i1 < THIS.hard_link.Obj.F_Cards.Count; __i1++)
+          __ss.As_C_Geometry_St_rect.f_Width = C_Mathematics.M_abs(__click.As_C_Geometry_St_point.f_X - ((C_Edit_collage_print)THIS.hard_link.Obj).F_last_down_pos.As_C_Geometry_St_point.f_X);
+          __ss.As_C_Geometry_St_rect.f_Height = C_Mathematics.M_abs(__click.As_C_Geometry_St_point.f_Y - ((C_Edit_collage_print)THIS.hard_link.Obj).F_last_down_pos.As_C_Geometry_St_point.f_Y);
+          for (__i1 = 0L; __i1 < ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count; __i1++)
           {
-            if (C_Geometry.M_Intersect(THIS.hard_link.Obj.F_Cards.get_obj(__i1).As_C_Edit_collage_print_St_card.f_Position, __ss))
+            if (C_Geometry.M_Intersect(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i1).As_C_Edit_collage_print_St_card.f_Position, __ss))
             {
-              THIS.hard_link.Obj.F_Selected.Add(__i1);
+              ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Add(__i1);
             }
           }
           return;
         }
-        if (THIS.hard_link.Obj.F_want_resize < 0L && !THIS.hard_link.Obj.F_want_dragging && THIS.hard_link.Obj.F_down_button == 1)
+        if (((C_Edit_collage_print)THIS.hard_link.Obj).F_want_resize < 0L && !((C_Edit_collage_print)THIS.hard_link.Obj).F_want_dragging && ((C_Edit_collage_print)THIS.hard_link.Obj).F_down_button == 1)
         {
-          THIS.hard_link.Obj.F_Selected.Clear();
+          ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Clear();
         }
-        if (THIS.hard_link.Obj.F_want_dragging || THIS.hard_link.Obj.F_want_resize >= 0L)
+        if (((C_Edit_collage_print)THIS.hard_link.Obj).F_want_dragging || ((C_Edit_collage_print)THIS.hard_link.Obj).F_want_resize >= 0L)
         {
-          THIS.hard_link.Obj.F_down_card_pos.Clear();
-          for (int __count = THIS.hard_link.Obj.F_Selected.Count, __idx = 0; __idx < __count; __idx++)
+          ((C_Edit_collage_print)THIS.hard_link.Obj).F_down_card_pos.Clear();
+          for (int __count = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Count, __idx = 0; __idx < __count; __idx++)
           {
-            __k = THIS.hard_link.Obj.F_Selected.get_int(__idx);
-            THIS.hard_link.Obj.F_down_card_pos.Add(THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position.As_AL4_Structure_any.Clone().As_AL4_Structure_any.Clone());
+            __k = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.get_int(__idx);
+            ((C_Edit_collage_print)THIS.hard_link.Obj).F_down_card_pos.Add(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position.As_AL4_Structure_any.Clone().As_AL4_Structure_any.Clone());
           }
         }
-        Object_assign_hard(ref THIS.hard_link.Obj.F_last_down_pos, __click.As_AL4_Structure_any.Clone().Obj);
-        THIS.hard_link.Obj.F_last_down_pos.Ref_dec_hard();
+        Object_assign_hard(ref ((C_Edit_collage_print)THIS.hard_link.Obj).F_last_down_pos, __click.As_AL4_Structure_any.Clone().Obj);
+        ((C_Edit_collage_print)THIS.hard_link.Obj).F_last_down_pos.Ref_dec_hard();
         Object_assign_hard(ref __mouse, THIS.Do.M_mouse().Obj);
         __mouse.Ref_dec_hard();
-        Object_assign_hard(ref __box, THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Bounds().Obj);
+        Object_assign_hard(ref __box, ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Bounds().Obj);
         __box.Ref_dec_hard();
-        Object_assign_hard(ref THIS.hard_link.Obj.F_last_down_mouse, C_Geometry.M_Offset(__mouse, -C_Geometry.M_Left(__box), -C_Geometry.M_Top(__box)).Obj);
-        THIS.hard_link.Obj.F_last_down_mouse.Ref_dec_hard();
+        Object_assign_hard(ref ((C_Edit_collage_print)THIS.hard_link.Obj).F_last_down_mouse, C_Geometry.M_Offset(__mouse, -C_Geometry.M_Left(__box), -C_Geometry.M_Top(__box)).Obj);
+        ((C_Edit_collage_print)THIS.hard_link.Obj).F_last_down_mouse.Ref_dec_hard();
       }
       //OO
       catch (System.OutOfMemoryException e)
@@ -1681,11 +1681,11 @@ namespace AL4_project
       //T
       try
       {
-        THIS.hard_link.Obj.F_want_dragging = false;
-        THIS.hard_link.Obj.F_dragging = false;
-        THIS.hard_link.Obj.F_resizing = false;
-        THIS.hard_link.Obj.F_want_resize = -1L;
-        THIS.hard_link.Obj.F_down_button = 0;
+        ((C_Edit_collage_print)THIS.hard_link.Obj).F_want_dragging = false;
+        ((C_Edit_collage_print)THIS.hard_link.Obj).F_dragging = false;
+        ((C_Edit_collage_print)THIS.hard_link.Obj).F_resizing = false;
+        ((C_Edit_collage_print)THIS.hard_link.Obj).F_want_resize = -1L;
+        ((C_Edit_collage_print)THIS.hard_link.Obj).F_down_button = 0;
         base.M_mouse_up();
       }
       //OO
@@ -1722,88 +1722,88 @@ namespace AL4_project
       //T
       try
       {
-        THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
+        ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
         Object_assign_hard(ref __mouse1, THIS.Do.M_mouse().Obj);
         __mouse1.Ref_dec_hard();
         Object_assign_hard(ref __mouse2, THIS.Do.M_mouse().Obj);
         __mouse2.Ref_dec_hard();
-        if (!THIS.hard_link.Obj.F_resizing && !THIS.hard_link.Obj.F_dragging && THIS.hard_link.Obj.F_want_dragging && C_Geometry.M_Distance(__mouse1, THIS.hard_link.Obj.F_down_pos) > 3.0)
+        if (!((C_Edit_collage_print)THIS.hard_link.Obj).F_resizing && !((C_Edit_collage_print)THIS.hard_link.Obj).F_dragging && ((C_Edit_collage_print)THIS.hard_link.Obj).F_want_dragging && C_Geometry.M_Distance(__mouse1, ((C_Edit_collage_print)THIS.hard_link.Obj).F_down_pos) > 3.0)
         {
-          THIS.hard_link.Obj.F_dragging = true;
+          ((C_Edit_collage_print)THIS.hard_link.Obj).F_dragging = true;
         }
-        else if (!THIS.hard_link.Obj.F_resizing && THIS.hard_link.Obj.F_want_resize >= 0L && C_Geometry.M_Distance(__mouse2, THIS.hard_link.Obj.F_down_pos) > 3.0)
+        else if (!((C_Edit_collage_print)THIS.hard_link.Obj).F_resizing && ((C_Edit_collage_print)THIS.hard_link.Obj).F_want_resize >= 0L && C_Geometry.M_Distance(__mouse2, ((C_Edit_collage_print)THIS.hard_link.Obj).F_down_pos) > 3.0)
         {
-          THIS.hard_link.Obj.F_resizing = true;
+          ((C_Edit_collage_print)THIS.hard_link.Obj).F_resizing = true;
         }
         //E
-        if (THIS.hard_link.Obj.F_dragging)
+        if (((C_Edit_collage_print)THIS.hard_link.Obj).F_dragging)
         {
-          for (int __count = THIS.hard_link.Obj.F_Selected.Count, __idx = 0; __idx < __count; __idx++)
+          for (int __count = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Count, __idx = 0; __idx < __count; __idx++)
           {
-            __k = THIS.hard_link.Obj.F_Selected.get_int(__idx);
+            __k = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.get_int(__idx);
             Object_assign_hard(ref __mouse_x, THIS.Do.M_mouse().Obj);
             __mouse_x.Ref_dec_hard();
             Object_assign_hard(ref __mouse_y, THIS.Do.M_mouse().Obj);
             __mouse_y.Ref_dec_hard();
-            Object_assign_hard(ref THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Loc, C_Geometry.M_Offset(THIS.hard_link.Obj.F_down_card_pos.get_obj(__idx).As_C_Geometry_St_rect.f_Loc, Safe_div(__mouse_x.As_C_Geometry_St_point.f_X - THIS.hard_link.Obj.F_down_pos.As_C_Geometry_St_point.f_X, THIS.hard_link.Obj.F_scale), Safe_div(__mouse_y.As_C_Geometry_St_point.f_Y - THIS.hard_link.Obj.F_down_pos.As_C_Geometry_St_point.f_Y, THIS.hard_link.Obj.F_scale)).Obj);
-            THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Loc.Ref_dec_hard();
-            if (THIS.hard_link.Obj.F_Key.As_C_Form_St_key_info.f_Ctrl)
+            Object_assign_hard(ref ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Loc, C_Geometry.M_Offset(((C_Edit_collage_print)THIS.hard_link.Obj).F_down_card_pos.get_obj(__idx).As_C_Geometry_St_rect.f_Loc, Safe_div(__mouse_x.As_C_Geometry_St_point.f_X - ((C_Edit_collage_print)THIS.hard_link.Obj).F_down_pos.As_C_Geometry_St_point.f_X, ((C_Edit_collage_print)THIS.hard_link.Obj).F_scale), Safe_div(__mouse_y.As_C_Geometry_St_point.f_Y - ((C_Edit_collage_print)THIS.hard_link.Obj).F_down_pos.As_C_Geometry_St_point.f_Y, ((C_Edit_collage_print)THIS.hard_link.Obj).F_scale)).Obj);
+            ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Loc.Ref_dec_hard();
+            if (((C_Edit_collage_print)THIS.hard_link.Obj).F_Key.As_C_Form_St_key_info.f_Ctrl)
             {							//TC
-              Object_assign_hard(ref THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Loc, C_Geometry.M_Pt(Math.Truncate(C_Geometry.M_Left(THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position)), Math.Truncate(C_Geometry.M_Top(THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position))).Obj);
-              THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Loc.Ref_dec_hard();
+              Object_assign_hard(ref ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Loc, C_Geometry.M_Pt(Math.Truncate(C_Geometry.M_Left(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position)), Math.Truncate(C_Geometry.M_Top(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position))).Obj);
+              ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Loc.Ref_dec_hard();
             }
           }
           return;
         }
         //E
-        if (!THIS.hard_link.Obj.F_resizing)
+        if (!((C_Edit_collage_print)THIS.hard_link.Obj).F_resizing)
         {
           return;
         }
         Object_assign_hard(ref __mouse_xd, THIS.Do.M_mouse().Obj);
         __mouse_xd.Ref_dec_hard();
-        __xd = Safe_div(__mouse_xd.As_C_Geometry_St_point.f_X - THIS.hard_link.Obj.F_down_pos.As_C_Geometry_St_point.f_X, THIS.hard_link.Obj.F_scale);
+        __xd = Safe_div(__mouse_xd.As_C_Geometry_St_point.f_X - ((C_Edit_collage_print)THIS.hard_link.Obj).F_down_pos.As_C_Geometry_St_point.f_X, ((C_Edit_collage_print)THIS.hard_link.Obj).F_scale);
         Object_assign_hard(ref __mouse_yd, THIS.Do.M_mouse().Obj);
         __mouse_yd.Ref_dec_hard();
-        __yd = Safe_div(__mouse_yd.As_C_Geometry_St_point.f_Y - THIS.hard_link.Obj.F_down_pos.As_C_Geometry_St_point.f_Y, THIS.hard_link.Obj.F_scale);
-        if (ArrayContains(new long[] { 1L, 4L }, THIS.hard_link.Obj.F_resize_corner))
+        __yd = Safe_div(__mouse_yd.As_C_Geometry_St_point.f_Y - ((C_Edit_collage_print)THIS.hard_link.Obj).F_down_pos.As_C_Geometry_St_point.f_Y, ((C_Edit_collage_print)THIS.hard_link.Obj).F_scale);
+        if (ArrayContains(new long[] { 1L, 4L }, ((C_Edit_collage_print)THIS.hard_link.Obj).F_resize_corner))
         {
           __xd = - __xd;
         }
-        if (ArrayContains(new long[] { 1L, 2L }, THIS.hard_link.Obj.F_resize_corner))
+        if (ArrayContains(new long[] { 1L, 2L }, ((C_Edit_collage_print)THIS.hard_link.Obj).F_resize_corner))
         {
           __yd = - __yd;
         }
-        for (int __count = THIS.hard_link.Obj.F_Selected.Count, __idx = 0; __idx < __count; __idx++)
+        for (int __count = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Count, __idx = 0; __idx < __count; __idx++)
         {
-          __k = THIS.hard_link.Obj.F_Selected.get_int(__idx);
+          __k = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.get_int(__idx);
           double __saved_xd = __xd;				//D
           try
           {
             double __saved_yd = __yd;			//D
             try
             {
-              if (ArrayContains(new long[] { 1L, 3L }, THIS.hard_link.Obj.F_resize_corner) || THIS.hard_link.Obj.F_Key.As_C_Form_St_key_info.f_Ctrl)
+              if (ArrayContains(new long[] { 1L, 3L }, ((C_Edit_collage_print)THIS.hard_link.Obj).F_resize_corner) || ((C_Edit_collage_print)THIS.hard_link.Obj).F_Key.As_C_Form_St_key_info.f_Ctrl)
               {	//IC
-                if (THIS.hard_link.Obj.F_Key.As_C_Form_St_key_info.f_Ctrl && THIS.hard_link.Obj.F_resize_corner == 3L)
+                if (((C_Edit_collage_print)THIS.hard_link.Obj).F_Key.As_C_Form_St_key_info.f_Ctrl && ((C_Edit_collage_print)THIS.hard_link.Obj).F_resize_corner == 3L)
                 {
-                  THIS.hard_link.Obj.F_down_card_pos.get_obj(__idx).As_C_Geometry_St_rect.f_Height = Safe_div(THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Height * 1.0, THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Width) * THIS.hard_link.Obj.F_down_card_pos.get_obj(__idx).As_C_Geometry_St_rect.f_Width;
+                  ((C_Edit_collage_print)THIS.hard_link.Obj).F_down_card_pos.get_obj(__idx).As_C_Geometry_St_rect.f_Height = Safe_div(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Height * 1.0, ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Width) * ((C_Edit_collage_print)THIS.hard_link.Obj).F_down_card_pos.get_obj(__idx).As_C_Geometry_St_rect.f_Width;
                 }
                 if (__xd > __yd)
                 {
-                  __yd = Safe_div(THIS.hard_link.Obj.F_down_card_pos.get_obj(__idx).As_C_Geometry_St_rect.f_Height * (THIS.hard_link.Obj.F_down_card_pos.get_obj(__idx).As_C_Geometry_St_rect.f_Width + __xd), THIS.hard_link.Obj.F_down_card_pos.get_obj(__idx).As_C_Geometry_St_rect.f_Width) - THIS.hard_link.Obj.F_down_card_pos.get_obj(__idx).As_C_Geometry_St_rect.f_Height;
+                  __yd = Safe_div(((C_Edit_collage_print)THIS.hard_link.Obj).F_down_card_pos.get_obj(__idx).As_C_Geometry_St_rect.f_Height * (((C_Edit_collage_print)THIS.hard_link.Obj).F_down_card_pos.get_obj(__idx).As_C_Geometry_St_rect.f_Width + __xd), ((C_Edit_collage_print)THIS.hard_link.Obj).F_down_card_pos.get_obj(__idx).As_C_Geometry_St_rect.f_Width) - ((C_Edit_collage_print)THIS.hard_link.Obj).F_down_card_pos.get_obj(__idx).As_C_Geometry_St_rect.f_Height;
                 }
                 else
                 {
-                  __xd = Safe_div(THIS.hard_link.Obj.F_down_card_pos.get_obj(__idx).As_C_Geometry_St_rect.f_Width * (THIS.hard_link.Obj.F_down_card_pos.get_obj(__idx).As_C_Geometry_St_rect.f_Height + __yd), THIS.hard_link.Obj.F_down_card_pos.get_obj(__idx).As_C_Geometry_St_rect.f_Height) - THIS.hard_link.Obj.F_down_card_pos.get_obj(__idx).As_C_Geometry_St_rect.f_Width;
+                  __xd = Safe_div(((C_Edit_collage_print)THIS.hard_link.Obj).F_down_card_pos.get_obj(__idx).As_C_Geometry_St_rect.f_Width * (((C_Edit_collage_print)THIS.hard_link.Obj).F_down_card_pos.get_obj(__idx).As_C_Geometry_St_rect.f_Height + __yd), ((C_Edit_collage_print)THIS.hard_link.Obj).F_down_card_pos.get_obj(__idx).As_C_Geometry_St_rect.f_Height) - ((C_Edit_collage_print)THIS.hard_link.Obj).F_down_card_pos.get_obj(__idx).As_C_Geometry_St_rect.f_Width;
                 }
               }
               Object_assign_hard(ref __new_rect, C_Geometry.St_rect.New().Obj);
-              Object_assign_hard(ref __new_rect.As_C_Geometry_St_rect.f_Loc, THIS.hard_link.Obj.F_down_card_pos.get_obj(__idx).As_C_Geometry_St_rect.f_Loc.As_AL4_Structure_any.Clone().Obj);
+              Object_assign_hard(ref __new_rect.As_C_Geometry_St_rect.f_Loc, ((C_Edit_collage_print)THIS.hard_link.Obj).F_down_card_pos.get_obj(__idx).As_C_Geometry_St_rect.f_Loc.As_AL4_Structure_any.Clone().Obj);
               __new_rect.As_C_Geometry_St_rect.f_Loc.Ref_dec_hard();
-              __new_rect.As_C_Geometry_St_rect.f_Width = THIS.hard_link.Obj.F_down_card_pos.get_obj(__idx).As_C_Geometry_St_rect.f_Width + __xd;
-              __new_rect.As_C_Geometry_St_rect.f_Height = THIS.hard_link.Obj.F_down_card_pos.get_obj(__idx).As_C_Geometry_St_rect.f_Height + __yd;
-              switch (THIS.hard_link.Obj.F_resize_corner)
+              __new_rect.As_C_Geometry_St_rect.f_Width = ((C_Edit_collage_print)THIS.hard_link.Obj).F_down_card_pos.get_obj(__idx).As_C_Geometry_St_rect.f_Width + __xd;
+              __new_rect.As_C_Geometry_St_rect.f_Height = ((C_Edit_collage_print)THIS.hard_link.Obj).F_down_card_pos.get_obj(__idx).As_C_Geometry_St_rect.f_Height + __yd;
+              switch (((C_Edit_collage_print)THIS.hard_link.Obj).F_resize_corner)
               {
                 //SC
                 case 1L:
@@ -1820,7 +1820,7 @@ namespace AL4_project
                   break;
                   //CSE
               }
-              if (THIS.hard_link.Obj.F_Key.As_C_Form_St_key_info.f_Ctrl)
+              if (((C_Edit_collage_print)THIS.hard_link.Obj).F_Key.As_C_Form_St_key_info.f_Ctrl)
               {
                 __new_rect.As_C_Geometry_St_rect.f_Width = Math.Truncate(__new_rect.As_C_Geometry_St_rect.f_Width);
                 __new_rect.As_C_Geometry_St_rect.f_Height = Math.Truncate(__new_rect.As_C_Geometry_St_rect.f_Height);
@@ -1837,8 +1837,8 @@ namespace AL4_project
           {
             __xd = __saved_xd;
           }
-          Object_assign_hard(ref THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position, __new_rect.As_AL4_Structure_any.Clone().Obj);
-          THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position.Ref_dec_hard();
+          Object_assign_hard(ref ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position, __new_rect.As_AL4_Structure_any.Clone().Obj);
+          ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Position.Ref_dec_hard();
         }
       }
       //OO
@@ -1878,7 +1878,7 @@ namespace AL4_project
       //T
       try
       {
-        Object_assign_hard(ref __winA, THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Bounds().Obj);
+        Object_assign_hard(ref __winA, ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Bounds().Obj);
         __winA.Ref_dec_hard();
         Object_assign_hard(ref __loc, THIS.Do.M_mouse().Obj);
         __loc.Ref_dec_hard();
@@ -1888,43 +1888,43 @@ namespace AL4_project
         }
         if (THIS.Do.M_mouse_button() == 1L)
         {
-          for (int __count = THIS.hard_link.Obj.F_Selected.Count, __idx = 0; __idx < __count; __idx++)
+          for (int __count = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Count, __idx = 0; __idx < __count; __idx++)
           {
-            __k = THIS.hard_link.Obj.F_Selected.get_int(__idx);
-            __ids.Add(THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Id);
+            __k = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.get_int(__idx);
+            __ids.Add(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Id);
           }
-          for (__i = THIS.hard_link.Obj.F_Cards.Count - 1L - 1L; __i > -1L; __i--)
+          for (__i = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count - 1L - 1L; __i > -1L; __i--)
           {
-            if (__ids.IndexOf(THIS.hard_link.Obj.F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Id) >= 0)
+            if (__ids.IndexOf(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Id) >= 0)
             {
-              THIS.hard_link.Obj.F_Cards.Swap(THIS.hard_link.Obj.F_Cards.Count - 1, __i);
+              ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Swap(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count - 1, __i);
             }
           }
         }
         else
         {
-          for (int __count = THIS.hard_link.Obj.F_Selected.Count, __idx = 0; __idx < __count; __idx++)
+          for (int __count = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Count, __idx = 0; __idx < __count; __idx++)
           {
-            __k = THIS.hard_link.Obj.F_Selected.get_int(__idx);
-            __ids.Add(THIS.hard_link.Obj.F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Id);
+            __k = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.get_int(__idx);
+            __ids.Add(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Id);
           }
-          for (__i = 1L; __i < THIS.hard_link.Obj.F_Cards.Count; __i++)
+          for (__i = 1L; __i < ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count; __i++)
           {
-            if (__ids.IndexOf(THIS.hard_link.Obj.F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Id) >= 0)
+            if (__ids.IndexOf(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Id) >= 0)
             {
-              THIS.hard_link.Obj.F_Cards.Swap(0L, __i);
+              ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Swap(0L, __i);
             }
           }
         }
-        THIS.hard_link.Obj.F_Selected.Clear();
-        for (__i = 0L; __i < THIS.hard_link.Obj.F_Cards.Count; __i++)
+        ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Clear();
+        for (__i = 0L; __i < ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count; __i++)
         {
-          if (__ids.IndexOf(THIS.hard_link.Obj.F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Id) >= 0)
+          if (__ids.IndexOf(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Id) >= 0)
           {
-            THIS.hard_link.Obj.F_Selected.Add(__i);
+            ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Add(__i);
           }
         }
-        THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
+        ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Invalidate_all();
       }
       //OO
       catch (System.OutOfMemoryException e)
@@ -1978,38 +1978,38 @@ namespace AL4_project
         switch (THIS.Do.M_sender_alias())
         {
           case "PBOX":	//EQ
-            Object_assign_hard(ref __pbox_c, THIS.hard_link.Obj.F_PBox.As_C_Paintbox.F_Canvas.Obj);
+            Object_assign_hard(ref __pbox_c, ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.F_Canvas.Obj);
             __pbox_c.As_C_Canvas.F_Background = 4294967295L;
             __pbox_c.As_C_Canvas.Do.M_Erase();
             __pbox_c.As_C_Canvas.Do.M_Reset_transform();
             Object_assign_hard(ref __extent, C_Geometry.St_point.New().Obj);
-            for (__i = 0L; __i < THIS.hard_link.Obj.F_Cards.Count; __i++)
+            for (__i = 0L; __i < ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count; __i++)
             {
               __pbox_c.As_C_Canvas.Do.M_Reset_transform();
-              __pbox_c.As_C_Canvas.Do.M_Scale(THIS.hard_link.Obj.F_scale, THIS.hard_link.Obj.F_scale);
-              Object_assign_hard(ref __visible, THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Visible_area().Obj);
+              __pbox_c.As_C_Canvas.Do.M_Scale(((C_Edit_collage_print)THIS.hard_link.Obj).F_scale, ((C_Edit_collage_print)THIS.hard_link.Obj).F_scale);
+              Object_assign_hard(ref __visible, ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Visible_area().Obj);
               __visible.Ref_dec_hard();
               __pbox_c.As_C_Canvas.Do.M_Offset(-C_Geometry.M_Left(__visible), - C_Geometry.M_Top(__visible));
               //DB Support rotating images.
-              if (!C_Mathematics.M_Near(THIS.hard_link.Obj.F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Rotation, 0.0))
+              if (!C_Mathematics.M_Near(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Rotation, 0.0))
               {	//IC
-                __pbox_c.As_C_Canvas.Do.M_Offset(THIS.hard_link.Obj.F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Loc.As_C_Geometry_St_point.f_X + Safe_div(THIS.hard_link.Obj.F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Width, 2.0), THIS.hard_link.Obj.F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Loc.As_C_Geometry_St_point.f_Y + Safe_div(THIS.hard_link.Obj.F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Height, 2.0));
-                __pbox_c.As_C_Canvas.Do.M_Rotate(THIS.hard_link.Obj.F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Rotation);
-                __pbox_c.As_C_Canvas.Do.M_Offset(- THIS.hard_link.Obj.F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Loc.As_C_Geometry_St_point.f_X - Safe_div(THIS.hard_link.Obj.F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Width, 2.0), - THIS.hard_link.Obj.F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Loc.As_C_Geometry_St_point.f_Y - Safe_div(THIS.hard_link.Obj.F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Height, 2.0));
+                __pbox_c.As_C_Canvas.Do.M_Offset(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Loc.As_C_Geometry_St_point.f_X + Safe_div(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Width, 2.0), ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Loc.As_C_Geometry_St_point.f_Y + Safe_div(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Height, 2.0));
+                __pbox_c.As_C_Canvas.Do.M_Rotate(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Rotation);
+                __pbox_c.As_C_Canvas.Do.M_Offset(- ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Loc.As_C_Geometry_St_point.f_X - Safe_div(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Width, 2.0), - ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Loc.As_C_Geometry_St_point.f_Y - Safe_div(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Height, 2.0));
               }
-              if (Is_none(THIS.hard_link.Obj.F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Bitmap))
+              if (Is_none(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Bitmap))
               {	//IC
-                THIS.hard_link.Obj.F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.Do.M_Load_bitmap();
+                ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.Do.M_Load_bitmap();
               }
-              if (!Is_none(THIS.hard_link.Obj.F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Gif))
+              if (!Is_none(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Gif))
               {	//IC
-                THIS.hard_link.Obj.F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Gif.As_C_Gif.Do.M_Bitmap().As_C_Bitmap.Do.M_Stretch_draw(__pbox_c, THIS.hard_link.Obj.F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Position);
+                ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Gif.As_C_Gif.Do.M_Bitmap().As_C_Bitmap.Do.M_Stretch_draw(__pbox_c, ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Position);
               }
               else
               {	//EIC
-                THIS.hard_link.Obj.F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Bitmap.As_C_Bitmap.Do.M_Stretch_draw(__pbox_c, THIS.hard_link.Obj.F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Position);
+                ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Image_.As_C_Image.F_Bitmap.As_C_Bitmap.Do.M_Stretch_draw(__pbox_c, ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Position);
               }
-              if (THIS.hard_link.Obj.F_Selected.IndexOf(__i) >= 0)
+              if (((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.IndexOf(__i) >= 0)
               {
                 long __old_foreground = __pbox_c.As_C_Canvas.F_Foreground;
                 try
@@ -2019,27 +2019,27 @@ namespace AL4_project
                   try
                   {
                     __pbox_c.As_C_Canvas.F_Brush = 1;
-                    __pbox_c.As_C_Canvas.Do.M_Rect(THIS.hard_link.Obj.F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Position);
+                    __pbox_c.As_C_Canvas.Do.M_Rect(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Position);
                   }
                   finally
                   {
                     __pbox_c.As_C_Canvas.F_Brush = __old_brush;
                   }
                   //DB Draw controlling dots around the card.
-                  if (C_Mathematics.M_Near(THIS.hard_link.Obj.F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Rotation, 0.0))
+                  if (C_Mathematics.M_Near(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Rotation, 0.0))
                   {
-                    Object_assign_hard(ref __pt, THIS.hard_link.Obj.F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Loc.As_AL4_Structure_any.Clone().Obj);
+                    Object_assign_hard(ref __pt, ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Loc.As_AL4_Structure_any.Clone().Obj);
                     __pt.Ref_dec_hard();
                     THIS.Do.M_draw_corner(__pbox_c, __pt);
                     double __old_x = __pt.As_C_Geometry_St_point.f_X;
                     try
                     {
-                      __pt.As_C_Geometry_St_point.f_X = __pt.As_C_Geometry_St_point.f_X + THIS.hard_link.Obj.F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Width;
+                      __pt.As_C_Geometry_St_point.f_X = __pt.As_C_Geometry_St_point.f_X + ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Width;
                       THIS.Do.M_draw_corner(__pbox_c, __pt);
                       double __old_y = __pt.As_C_Geometry_St_point.f_Y;
                       try
                       {
-                        __pt.As_C_Geometry_St_point.f_Y = __pt.As_C_Geometry_St_point.f_Y + THIS.hard_link.Obj.F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Height;
+                        __pt.As_C_Geometry_St_point.f_Y = __pt.As_C_Geometry_St_point.f_Y + ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Height;
                         THIS.Do.M_draw_corner(__pbox_c, __pt);
                       }
                       finally
@@ -2051,7 +2051,7 @@ namespace AL4_project
                     {
                       __pt.As_C_Geometry_St_point.f_X = __old_x;
                     }
-                    __pt.As_C_Geometry_St_point.f_Y = __pt.As_C_Geometry_St_point.f_Y + THIS.hard_link.Obj.F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Height;
+                    __pt.As_C_Geometry_St_point.f_Y = __pt.As_C_Geometry_St_point.f_Y + ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Height;
                     THIS.Do.M_draw_corner(__pbox_c, __pt);
                   }
                 }
@@ -2060,25 +2060,25 @@ namespace AL4_project
                   __pbox_c.As_C_Canvas.F_Foreground = __old_foreground;
                 }
               }
-              if (C_Mathematics.M_Near(THIS.hard_link.Obj.F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Rotation, 0.0))
+              if (C_Mathematics.M_Near(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Rotation, 0.0))
               {
                 //EIC
-                __extent.As_C_Geometry_St_point.f_X = C_Sorting.M_Maximum_of_two_values(__extent.As_C_Geometry_St_point.f_X, C_Geometry.M_Right(THIS.hard_link.Obj.F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Position));
-                __extent.As_C_Geometry_St_point.f_Y = C_Sorting.M_Maximum_of_two_values(__extent.As_C_Geometry_St_point.f_Y, C_Geometry.M_Bottom(THIS.hard_link.Obj.F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Position));
+                __extent.As_C_Geometry_St_point.f_X = C_Sorting.M_Maximum_of_two_values(__extent.As_C_Geometry_St_point.f_X, C_Geometry.M_Right(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Position));
+                __extent.As_C_Geometry_St_point.f_Y = C_Sorting.M_Maximum_of_two_values(__extent.As_C_Geometry_St_point.f_Y, C_Geometry.M_Bottom(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Position));
               }
               else
               {	//EIC
-                __extent.As_C_Geometry_St_point.f_X = C_Sorting.M_Maximum_of_two_values(__extent.As_C_Geometry_St_point.f_X, C_Sorting.M_Maximum_of_two_values(C_Geometry.M_Right(THIS.hard_link.Obj.F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Position), C_Geometry.M_Left(THIS.hard_link.Obj.F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Position) + THIS.hard_link.Obj.F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Height));
-                __extent.As_C_Geometry_St_point.f_Y = C_Sorting.M_Maximum_of_two_values(__extent.As_C_Geometry_St_point.f_Y, C_Sorting.M_Maximum_of_two_values(C_Geometry.M_Bottom(THIS.hard_link.Obj.F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Position), C_Geometry.M_Top(THIS.hard_link.Obj.F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Position) + THIS.hard_link.Obj.F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Width));
+                __extent.As_C_Geometry_St_point.f_X = C_Sorting.M_Maximum_of_two_values(__extent.As_C_Geometry_St_point.f_X, C_Sorting.M_Maximum_of_two_values(C_Geometry.M_Right(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Position), C_Geometry.M_Left(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Position) + ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Height));
+                __extent.As_C_Geometry_St_point.f_Y = C_Sorting.M_Maximum_of_two_values(__extent.As_C_Geometry_St_point.f_Y, C_Sorting.M_Maximum_of_two_values(C_Geometry.M_Bottom(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Position), C_Geometry.M_Top(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Position) + ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Position.As_C_Geometry_St_rect.f_Width));
               }
             }
-            if (THIS.hard_link.Obj.F_Key.As_C_Form_St_key_info.f_Shift)
+            if (((C_Edit_collage_print)THIS.hard_link.Obj).F_Key.As_C_Form_St_key_info.f_Shift)
             {
               ////HC
               __pbox_c.As_C_Canvas.Do.M_Reset_transform();
               Object_assign_hard(ref __mouse, THIS.Do.M_mouse().Obj);
               __mouse.Ref_dec_hard();
-              Object_assign_hard(ref __box, THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Bounds().Obj);
+              Object_assign_hard(ref __box, ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Bounds().Obj);
               __box.Ref_dec_hard();
               Object_assign_hard(ref __mouse_pos, C_Geometry.M_Offset(__mouse, -C_Geometry.M_Left(__box), -C_Geometry.M_Top(__box)).Obj);
               __mouse_pos.Ref_dec_hard();
@@ -2090,18 +2090,18 @@ namespace AL4_project
                 try
                 {
                   __pbox_c.As_C_Canvas.F_Foreground = 4278190335L;
-                  Object_assign_hard(ref __mpt, C_Geometry.M_Pt(THIS.hard_link.Obj.F_last_down_mouse.As_C_Geometry_St_point.f_X, __mouse_pos.As_C_Geometry_St_point.f_Y).Obj);
+                  Object_assign_hard(ref __mpt, C_Geometry.M_Pt(((C_Edit_collage_print)THIS.hard_link.Obj).F_last_down_mouse.As_C_Geometry_St_point.f_X, __mouse_pos.As_C_Geometry_St_point.f_Y).Obj);
                   __mpt.Ref_dec_hard();
                   THIS.Do.M_stroke_line(__mpt, __mouse_pos);
-                  Object_assign_hard(ref __p21, C_Geometry.M_Pt(__mouse_pos.As_C_Geometry_St_point.f_X, THIS.hard_link.Obj.F_last_down_mouse.As_C_Geometry_St_point.f_Y).Obj);
+                  Object_assign_hard(ref __p21, C_Geometry.M_Pt(__mouse_pos.As_C_Geometry_St_point.f_X, ((C_Edit_collage_print)THIS.hard_link.Obj).F_last_down_mouse.As_C_Geometry_St_point.f_Y).Obj);
                   __p21.Ref_dec_hard();
                   THIS.Do.M_stroke_line(__p21, __mouse_pos);
-                  Object_assign_hard(ref __p, C_Geometry.M_Pt(__mouse_pos.As_C_Geometry_St_point.f_X, THIS.hard_link.Obj.F_last_down_mouse.As_C_Geometry_St_point.f_Y).Obj);
+                  Object_assign_hard(ref __p, C_Geometry.M_Pt(__mouse_pos.As_C_Geometry_St_point.f_X, ((C_Edit_collage_print)THIS.hard_link.Obj).F_last_down_mouse.As_C_Geometry_St_point.f_Y).Obj);
                   __p.Ref_dec_hard();
-                  THIS.Do.M_stroke_line(THIS.hard_link.Obj.F_last_down_mouse, __p);
-                  Object_assign_hard(ref __pp, C_Geometry.M_Pt(THIS.hard_link.Obj.F_last_down_mouse.As_C_Geometry_St_point.f_X, __mouse_pos.As_C_Geometry_St_point.f_Y).Obj);
+                  THIS.Do.M_stroke_line(((C_Edit_collage_print)THIS.hard_link.Obj).F_last_down_mouse, __p);
+                  Object_assign_hard(ref __pp, C_Geometry.M_Pt(((C_Edit_collage_print)THIS.hard_link.Obj).F_last_down_mouse.As_C_Geometry_St_point.f_X, __mouse_pos.As_C_Geometry_St_point.f_Y).Obj);
                   __pp.Ref_dec_hard();
-                  THIS.Do.M_stroke_line(THIS.hard_link.Obj.F_last_down_mouse, __pp);
+                  THIS.Do.M_stroke_line(((C_Edit_collage_print)THIS.hard_link.Obj).F_last_down_mouse, __pp);
                 }
                 finally
                 {
@@ -2113,7 +2113,7 @@ namespace AL4_project
                 __pbox_c.As_C_Canvas.F_Brush = __old_brush2;
               }
             }
-            THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Set_content_size(__extent.As_C_Geometry_St_point.f_X * THIS.hard_link.Obj.F_scale, __extent.As_C_Geometry_St_point.f_Y * THIS.hard_link.Obj.F_scale);
+            ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Set_content_size(__extent.As_C_Geometry_St_point.f_X * ((C_Edit_collage_print)THIS.hard_link.Obj).F_scale, __extent.As_C_Geometry_St_point.f_Y * ((C_Edit_collage_print)THIS.hard_link.Obj).F_scale);
             break;
           default:
             base.M_paint();
@@ -2162,7 +2162,7 @@ namespace AL4_project
       //T
       try
       {
-        Object_assign_hard(ref __pbox_c, THIS.hard_link.Obj.F_PBox.As_C_Paintbox.F_Canvas.Obj);
+        Object_assign_hard(ref __pbox_c, ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.F_Canvas.Obj);
         long __step_x;
         long __first_x;
         long __last_x;
@@ -2276,15 +2276,15 @@ namespace AL4_project
       {
         Object_assign_hard(ref __mouse, THIS.Do.M_mouse().Obj);
         __mouse.Ref_dec_hard();
-        Object_assign_hard(ref __box, THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Bounds().Obj);
+        Object_assign_hard(ref __box, ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Bounds().Obj);
         __box.Ref_dec_hard();
         Object_assign_hard(ref __mouse, C_Geometry.M_Offset(__mouse, -C_Geometry.M_Left(__box), -C_Geometry.M_Top(__box)).Obj);
         __mouse.Ref_dec_hard();
-        Object_assign_hard(ref __visible, THIS.hard_link.Obj.F_PBox.As_C_Paintbox.Do.M_Visible_area().Obj);
+        Object_assign_hard(ref __visible, ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Visible_area().Obj);
         __visible.Ref_dec_hard();
         Object_assign_hard(ref __mouse, C_Geometry.M_Offset(__mouse, C_Geometry.M_Left(__visible), C_Geometry.M_Top(__visible)).Obj);
         __mouse.Ref_dec_hard();
-        Object_assign_hard(ref __mouse, C_Geometry.M_Pt(Safe_div(__mouse.As_C_Geometry_St_point.f_X, THIS.hard_link.Obj.F_scale), Safe_div(__mouse.As_C_Geometry_St_point.f_Y, THIS.hard_link.Obj.F_scale)).Obj);
+        Object_assign_hard(ref __mouse, C_Geometry.M_Pt(Safe_div(__mouse.As_C_Geometry_St_point.f_X, ((C_Edit_collage_print)THIS.hard_link.Obj).F_scale), Safe_div(__mouse.As_C_Geometry_St_point.f_Y, ((C_Edit_collage_print)THIS.hard_link.Obj).F_scale)).Obj);
         __mouse.Ref_dec_hard();
         byte __old_brush = X_c.As_C_Canvas.F_Brush;
         try
@@ -2293,10 +2293,10 @@ namespace AL4_project
           try
           {
             Object_assign_hard(ref __handle, C_Geometry.St_rect.New().Obj);
-            Object_assign_hard(ref __handle.As_C_Geometry_St_rect.f_Loc, C_Geometry.M_Pt(X_p.As_C_Geometry_St_point.f_X - Safe_div(3.0, THIS.hard_link.Obj.F_scale), X_p.As_C_Geometry_St_point.f_Y - Safe_div(3.0, THIS.hard_link.Obj.F_scale)).Obj);
+            Object_assign_hard(ref __handle.As_C_Geometry_St_rect.f_Loc, C_Geometry.M_Pt(X_p.As_C_Geometry_St_point.f_X - Safe_div(3.0, ((C_Edit_collage_print)THIS.hard_link.Obj).F_scale), X_p.As_C_Geometry_St_point.f_Y - Safe_div(3.0, ((C_Edit_collage_print)THIS.hard_link.Obj).F_scale)).Obj);
             __handle.As_C_Geometry_St_rect.f_Loc.Ref_dec_hard();
-            __handle.As_C_Geometry_St_rect.f_Width = Safe_div(6.0, THIS.hard_link.Obj.F_scale);
-            __handle.As_C_Geometry_St_rect.f_Height = Safe_div(6.0, THIS.hard_link.Obj.F_scale);
+            __handle.As_C_Geometry_St_rect.f_Width = Safe_div(6.0, ((C_Edit_collage_print)THIS.hard_link.Obj).F_scale);
+            __handle.As_C_Geometry_St_rect.f_Height = Safe_div(6.0, ((C_Edit_collage_print)THIS.hard_link.Obj).F_scale);
             if (C_Geometry.M_Contains(__handle, __mouse))
             {
               X_c.As_C_Canvas.F_Background = 4294967040L;
@@ -2342,13 +2342,13 @@ namespace AL4_project
         switch (THIS.Do.M_sender_alias())
         {
           case "B_PRINT":	//EQ
-            RESULT = THIS.hard_link.Obj.F_Cards.Count == 0;
+            RESULT = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count == 0;
             break;
           case "B_SELECT":	//EQ
-            RESULT = THIS.hard_link.Obj.F_Cards.Count == 0;
+            RESULT = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count == 0;
             break;
           case "B_SELECTION":	//EQ
-            RESULT = THIS.hard_link.Obj.F_Selected.Count == 0;
+            RESULT = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Count == 0;
             break;
             //CSE
         }
@@ -2381,8 +2381,8 @@ namespace AL4_project
         switch (THIS.Do.M_sender_alias())
         {
           case "TIMER_PRESS_P":	//EQ
-            THIS.hard_link.Obj.F_Timer_press_P.As_C_Timer.Do.M_Set_active(false);
-            THIS.hard_link.Obj.F_B_Print.As_C_Button.Do.M_Click();
+            ((C_Edit_collage_print)THIS.hard_link.Obj).F_Timer_press_P.As_C_Timer.Do.M_Set_active(false);
+            ((C_Edit_collage_print)THIS.hard_link.Obj).F_B_Print.As_C_Button.Do.M_Click();
             break;
           default:
             base.M_timer();
@@ -2412,25 +2412,25 @@ namespace AL4_project
       }
       finally
       {
-        Object_assign_hard(ref THIS.hard_link.Obj.F_PBox, C_Paintbox.NoneObj_C_Paintbox);
-        Object_assign_hard(ref THIS.hard_link.Obj.F_B_Selection, C_Button.NoneObj_C_Button);
-        Object_assign_hard(ref THIS.hard_link.Obj.F_B_Flip, C_Button.NoneObj_C_Button);
-        Object_assign_hard(ref THIS.hard_link.Obj.F_B_Print, C_Button.NoneObj_C_Button);
-        Object_assign_hard(ref THIS.hard_link.Obj.F_B_Save, C_Button.NoneObj_C_Button);
-        Object_assign_hard(ref THIS.hard_link.Obj.F_B_Select, C_Button.NoneObj_C_Button);
-        Object_assign_hard(ref THIS.hard_link.Obj.F_B_Add_text, C_Button.NoneObj_C_Button);
-        Object_assign_hard(ref THIS.hard_link.Obj.F_B_Zoom, C_Button.NoneObj_C_Button);
-        Object_assign_hard(ref THIS.hard_link.Obj.F_Timer_press_P, C_Timer.NoneObj_C_Timer);
-        Object_assign_weak(ref THIS.hard_link.Obj.F_Main_, C_Collage_viewer.NoneObj_C_Collage_viewer);
-        THIS.hard_link.Obj.F_All_im.Clear();
-        THIS.hard_link.Obj.F_All_gr.Clear();
-        THIS.hard_link.Obj.F_Cards.Clear();
-        THIS.hard_link.Obj.F_Selected.Clear();
-        Object_assign_hard(ref THIS.hard_link.Obj.F_Print_dialog, C_Print_dialog.NoneObj_C_Print_dialog);
-        THIS.hard_link.Obj.F_down_pos.Discard_struct();
-        THIS.hard_link.Obj.F_down_card_pos.Clear();
-        THIS.hard_link.Obj.F_last_down_pos.Discard_struct();
-        THIS.hard_link.Obj.F_last_down_mouse.Discard_struct();
+        Object_assign_hard(ref ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox, C_Paintbox.NoneObj_C_Paintbox);
+        Object_assign_hard(ref ((C_Edit_collage_print)THIS.hard_link.Obj).F_B_Selection, C_Button.NoneObj_C_Button);
+        Object_assign_hard(ref ((C_Edit_collage_print)THIS.hard_link.Obj).F_B_Flip, C_Button.NoneObj_C_Button);
+        Object_assign_hard(ref ((C_Edit_collage_print)THIS.hard_link.Obj).F_B_Print, C_Button.NoneObj_C_Button);
+        Object_assign_hard(ref ((C_Edit_collage_print)THIS.hard_link.Obj).F_B_Save, C_Button.NoneObj_C_Button);
+        Object_assign_hard(ref ((C_Edit_collage_print)THIS.hard_link.Obj).F_B_Select, C_Button.NoneObj_C_Button);
+        Object_assign_hard(ref ((C_Edit_collage_print)THIS.hard_link.Obj).F_B_Add_text, C_Button.NoneObj_C_Button);
+        Object_assign_hard(ref ((C_Edit_collage_print)THIS.hard_link.Obj).F_B_Zoom, C_Button.NoneObj_C_Button);
+        Object_assign_hard(ref ((C_Edit_collage_print)THIS.hard_link.Obj).F_Timer_press_P, C_Timer.NoneObj_C_Timer);
+        Object_assign_weak(ref ((C_Edit_collage_print)THIS.hard_link.Obj).F_Main_, C_Collage_viewer.NoneObj_C_Collage_viewer);
+        ((C_Edit_collage_print)THIS.hard_link.Obj).F_All_im.Clear();
+        ((C_Edit_collage_print)THIS.hard_link.Obj).F_All_gr.Clear();
+        ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Clear();
+        ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Clear();
+        Object_assign_hard(ref ((C_Edit_collage_print)THIS.hard_link.Obj).F_Print_dialog, C_Print_dialog.NoneObj_C_Print_dialog);
+        ((C_Edit_collage_print)THIS.hard_link.Obj).F_down_pos.Discard_struct();
+        ((C_Edit_collage_print)THIS.hard_link.Obj).F_down_card_pos.Clear();
+        ((C_Edit_collage_print)THIS.hard_link.Obj).F_last_down_pos.Discard_struct();
+        ((C_Edit_collage_print)THIS.hard_link.Obj).F_last_down_mouse.Discard_struct();
         base.DESTRUCT();
       }
     }

@@ -191,7 +191,7 @@ namespace AL4_project
 		}
         public static  string M_Platform_info() {			/// <summary>vrne informacijo o platformi</summary>
 			string Result = "";
-        	Result = "C#;.Net("+ M_Dot_net_version() +");Windows("+ M_Windows_ver() +")";
+        	Result = "C#;.Net("+ M_Dot_net_version() +");" + (System.Environment.OSVersion.Platform == System.PlatformID.Unix ? "Linux(" + M_windows_version() + ")" : "Windows("+ M_Windows_ver() +")");
 
 			return Result;
 		}

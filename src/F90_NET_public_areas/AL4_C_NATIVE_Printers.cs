@@ -197,6 +197,7 @@ namespace AL4_project
 				  Result = Result + "\n\r" + str;
 			}
 			Result = Result.Trim();
+			if (AL4.Png_printer.Chosen()) Result = AL4.Png_printer.Name;   // no printer installed: the stand-in (stubs/)
 			return Result;
 		}
 		public static void M_Select_printer_index(long X_Printer_handle, long X_Printer_index, string X_Name_of_printer)

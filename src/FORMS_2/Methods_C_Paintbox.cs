@@ -33,20 +33,20 @@ public override void M_create_control()
 {
     try
 {
-    THIS.hard_link.Obj.write.F_Can_anchor_bottom = true;
-if (THIS.hard_link.Obj.F_Has_vertical_scroll)
+    ((C_Paintbox)THIS.hard_link.Obj.write).F_Can_anchor_bottom = true;
+if (((C_Paintbox)THIS.hard_link.Obj).F_Has_vertical_scroll)
     {
       X_type = "V";
           }
-if (THIS.hard_link.Obj.F_Has_horizontal_scroll)
+if (((C_Paintbox)THIS.hard_link.Obj).F_Has_horizontal_scroll)
     {
       X_type += "H";
           }
-if (THIS.hard_link.Obj.F_Can_focus)
+if (((C_Paintbox)THIS.hard_link.Obj).F_Can_focus)
     {
       X_type += "F";
           }
-    THIS.hard_link.Obj.write.F_Handle = C_AL4_drawing.M_Create_paint_box(THIS.hard_link, X_type);
+    ((C_Paintbox)THIS.hard_link.Obj.write).F_Handle = C_AL4_drawing.M_Create_paint_box(THIS.hard_link, X_type);
 if ("Android".Length > 0 && C_System_functions.M_Platform_info().IndexOf("Android", StringComparison.Ordinal) >= 0)
     {
     THIS.Do.M_Set_pan_content(true, true);
@@ -74,39 +74,39 @@ DynAReal X_Rect = new DynAReal();
 try{
 
     X_Rect.Delete_range(0L, 2147483647L);
-    C_AL4_drawing.M_Get_invalid_rect(THIS.hard_link.Obj.F_Handle, X_Rect);
+    C_AL4_drawing.M_Get_invalid_rect(((C_Paintbox)THIS.hard_link.Obj).F_Handle, X_Rect);
 if (X_Rect.Count == 0)
     {
-    AL4_object.Object_assign_hard(ref result, THIS.hard_link.Obj.F_invalid_rect.Obj.Clone().Obj);
+    AL4_object.Object_assign_hard(ref result, ((C_Paintbox)THIS.hard_link.Obj).F_invalid_rect.Obj.Clone().Obj);
     result.Ref_dec_hard();
     return result;
         }
     AL4_object.Object_assign_hard(ref result, C_Geometry.St_rect.New().Obj);
-    AL4_object.Object_assign_hard(ref result.Obj.write.f_Loc, C_Geometry.M_Pt(X_Rect.get_real(0L), X_Rect.get_real(1L)).Obj);
-    result.Obj.f_Loc.Ref_dec_hard();
-    result.Obj.write.f_Width = X_Rect.get_real(2L);
-    result.Obj.write.f_Height = X_Rect.get_real(3L);
-if (THIS.hard_link.Obj.F_invalid_rect.Obj.f_Width <= 0 || THIS.hard_link.Obj.F_invalid_rect.Obj.f_Height <= 0)
+    AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)result.Obj.write).f_Loc, C_Geometry.M_Pt(X_Rect.get_real(0L), X_Rect.get_real(1L)).Obj);
+    ((C_Geometry.St_rect)result.Obj).f_Loc.Ref_dec_hard();
+    ((C_Geometry.St_rect)result.Obj.write).f_Width = X_Rect.get_real(2L);
+    ((C_Geometry.St_rect)result.Obj.write).f_Height = X_Rect.get_real(3L);
+if (((C_Geometry.St_rect)((C_Paintbox)THIS.hard_link.Obj).F_invalid_rect.Obj).f_Width <= 0 || ((C_Geometry.St_rect)((C_Paintbox)THIS.hard_link.Obj).F_invalid_rect.Obj).f_Height <= 0)
       {
       return result;
       }
-if (C_Geometry.M_Left(result) > C_Geometry.M_Left(THIS.hard_link.Obj.F_invalid_rect))
+if (C_Geometry.M_Left(result) > C_Geometry.M_Left(((C_Paintbox)THIS.hard_link.Obj).F_invalid_rect))
     {
-    result.Obj.write.f_Width += C_Geometry.M_Left(result) - C_Geometry.M_Left(THIS.hard_link.Obj.F_invalid_rect);
-    result.Obj.f_Loc.Obj.write.f_X = C_Geometry.M_Left(THIS.hard_link.Obj.F_invalid_rect);
+    ((C_Geometry.St_rect)result.Obj.write).f_Width += C_Geometry.M_Left(result) - C_Geometry.M_Left(((C_Paintbox)THIS.hard_link.Obj).F_invalid_rect);
+    ((C_Geometry.St_point)((C_Geometry.St_rect)result.Obj).f_Loc.Obj.write).f_X = C_Geometry.M_Left(((C_Paintbox)THIS.hard_link.Obj).F_invalid_rect);
           }
-if (C_Geometry.M_Top(result) > C_Geometry.M_Top(THIS.hard_link.Obj.F_invalid_rect))
+if (C_Geometry.M_Top(result) > C_Geometry.M_Top(((C_Paintbox)THIS.hard_link.Obj).F_invalid_rect))
     {
-    result.Obj.write.f_Height += C_Geometry.M_Top(result) - C_Geometry.M_Top(THIS.hard_link.Obj.F_invalid_rect);
-    result.Obj.f_Loc.Obj.write.f_Y = C_Geometry.M_Top(THIS.hard_link.Obj.F_invalid_rect);
+    ((C_Geometry.St_rect)result.Obj.write).f_Height += C_Geometry.M_Top(result) - C_Geometry.M_Top(((C_Paintbox)THIS.hard_link.Obj).F_invalid_rect);
+    ((C_Geometry.St_point)((C_Geometry.St_rect)result.Obj).f_Loc.Obj.write).f_Y = C_Geometry.M_Top(((C_Paintbox)THIS.hard_link.Obj).F_invalid_rect);
           }
-if (C_Geometry.M_Right(result) < C_Geometry.M_Right(THIS.hard_link.Obj.F_invalid_rect))
+if (C_Geometry.M_Right(result) < C_Geometry.M_Right(((C_Paintbox)THIS.hard_link.Obj).F_invalid_rect))
     {
-    result.Obj.write.f_Width = C_Geometry.M_Right(THIS.hard_link.Obj.F_invalid_rect) - C_Geometry.M_Left(result);
+    ((C_Geometry.St_rect)result.Obj.write).f_Width = C_Geometry.M_Right(((C_Paintbox)THIS.hard_link.Obj).F_invalid_rect) - C_Geometry.M_Left(result);
           }
-if (C_Geometry.M_Bottom(result) < C_Geometry.M_Bottom(THIS.hard_link.Obj.F_invalid_rect))
+if (C_Geometry.M_Bottom(result) < C_Geometry.M_Bottom(((C_Paintbox)THIS.hard_link.Obj).F_invalid_rect))
     {
-    result.Obj.write.f_Height = C_Geometry.M_Bottom(THIS.hard_link.Obj.F_invalid_rect) - C_Geometry.M_Top(result);
+    ((C_Geometry.St_rect)result.Obj.write).f_Height = C_Geometry.M_Bottom(((C_Paintbox)THIS.hard_link.Obj).F_invalid_rect) - C_Geometry.M_Top(result);
           }
     return result;
 }
@@ -118,116 +118,116 @@ X_Rect.Clear();
 
 public virtual void M_Invalidate_rect(Ref_obj X_Rect) {
     double d = 0D;
-if (THIS.hard_link.Obj.F_Invalidated)
+if (((C_Paintbox)THIS.hard_link.Obj).F_Invalidated)
     {
 if ("c#".Length <= 0 || C_String_functions.M_Lower(C_System_functions.M_Platform_info()).IndexOf("c#", StringComparison.Ordinal) < 0)
       {
       return;
           }
           }
-if (C_Geometry.M_Left(THIS.hard_link.Obj.F_invalid_rect) >= C_Geometry.M_Right(THIS.hard_link.Obj.F_invalid_rect))
+if (C_Geometry.M_Left(((C_Paintbox)THIS.hard_link.Obj).F_invalid_rect) >= C_Geometry.M_Right(((C_Paintbox)THIS.hard_link.Obj).F_invalid_rect))
     {
-    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_invalid_rect, X_Rect.Obj.Clone().Obj);
-    THIS.hard_link.Obj.F_invalid_rect.Ref_dec_hard();
+    AL4_object.Object_assign_hard(ref ((C_Paintbox)THIS.hard_link.Obj.write).F_invalid_rect, X_Rect.Obj.Clone().Obj);
+    ((C_Paintbox)THIS.hard_link.Obj).F_invalid_rect.Ref_dec_hard();
     }
 else
     {
-if (C_Geometry.M_Left(THIS.hard_link.Obj.F_invalid_rect) > C_Geometry.M_Left(X_Rect))
+if (C_Geometry.M_Left(((C_Paintbox)THIS.hard_link.Obj).F_invalid_rect) > C_Geometry.M_Left(X_Rect))
     {
-    d = C_Geometry.M_Right(THIS.hard_link.Obj.F_invalid_rect);
-    THIS.hard_link.Obj.F_invalid_rect.Obj.f_Loc.Obj.write.f_X = C_Geometry.M_Left(X_Rect);
-    THIS.hard_link.Obj.F_invalid_rect.Obj.write.f_Width = d - C_Geometry.M_Left(X_Rect);
+    d = C_Geometry.M_Right(((C_Paintbox)THIS.hard_link.Obj).F_invalid_rect);
+    ((C_Geometry.St_point)((C_Geometry.St_rect)((C_Paintbox)THIS.hard_link.Obj).F_invalid_rect.Obj).f_Loc.Obj.write).f_X = C_Geometry.M_Left(X_Rect);
+    ((C_Geometry.St_rect)((C_Paintbox)THIS.hard_link.Obj).F_invalid_rect.Obj.write).f_Width = d - C_Geometry.M_Left(X_Rect);
           }
-if (C_Geometry.M_Right(THIS.hard_link.Obj.F_invalid_rect) < C_Geometry.M_Right(X_Rect))
+if (C_Geometry.M_Right(((C_Paintbox)THIS.hard_link.Obj).F_invalid_rect) < C_Geometry.M_Right(X_Rect))
     {
-    THIS.hard_link.Obj.F_invalid_rect.Obj.write.f_Width = C_Geometry.M_Right(X_Rect) - C_Geometry.M_Left(THIS.hard_link.Obj.F_invalid_rect);
+    ((C_Geometry.St_rect)((C_Paintbox)THIS.hard_link.Obj).F_invalid_rect.Obj.write).f_Width = C_Geometry.M_Right(X_Rect) - C_Geometry.M_Left(((C_Paintbox)THIS.hard_link.Obj).F_invalid_rect);
           }
-if (C_Geometry.M_Top(THIS.hard_link.Obj.F_invalid_rect) > C_Geometry.M_Top(X_Rect))
+if (C_Geometry.M_Top(((C_Paintbox)THIS.hard_link.Obj).F_invalid_rect) > C_Geometry.M_Top(X_Rect))
     {
-    d = C_Geometry.M_Bottom(THIS.hard_link.Obj.F_invalid_rect);
-    THIS.hard_link.Obj.F_invalid_rect.Obj.f_Loc.Obj.write.f_Y = C_Geometry.M_Top(X_Rect);
-    THIS.hard_link.Obj.F_invalid_rect.Obj.write.f_Height = d - C_Geometry.M_Top(X_Rect);
+    d = C_Geometry.M_Bottom(((C_Paintbox)THIS.hard_link.Obj).F_invalid_rect);
+    ((C_Geometry.St_point)((C_Geometry.St_rect)((C_Paintbox)THIS.hard_link.Obj).F_invalid_rect.Obj).f_Loc.Obj.write).f_Y = C_Geometry.M_Top(X_Rect);
+    ((C_Geometry.St_rect)((C_Paintbox)THIS.hard_link.Obj).F_invalid_rect.Obj.write).f_Height = d - C_Geometry.M_Top(X_Rect);
           }
-if (C_Geometry.M_Bottom(THIS.hard_link.Obj.F_invalid_rect) < C_Geometry.M_Bottom(X_Rect))
+if (C_Geometry.M_Bottom(((C_Paintbox)THIS.hard_link.Obj).F_invalid_rect) < C_Geometry.M_Bottom(X_Rect))
     {
-    THIS.hard_link.Obj.F_invalid_rect.Obj.write.f_Height = C_Geometry.M_Bottom(X_Rect) - C_Geometry.M_Top(THIS.hard_link.Obj.F_invalid_rect);
+    ((C_Geometry.St_rect)((C_Paintbox)THIS.hard_link.Obj).F_invalid_rect.Obj.write).f_Height = C_Geometry.M_Bottom(X_Rect) - C_Geometry.M_Top(((C_Paintbox)THIS.hard_link.Obj).F_invalid_rect);
           }
           }
-    THIS.hard_link.Obj.write.F_need_repaint = true;
-    C_AL4_drawing.M_Invalidate_paintbox(THIS.hard_link.Obj.F_Handle, THIS.hard_link.Obj.F_invalid_rect);
+    ((C_Paintbox)THIS.hard_link.Obj.write).F_need_repaint = true;
+    C_AL4_drawing.M_Invalidate_paintbox(((C_Paintbox)THIS.hard_link.Obj).F_Handle, ((C_Paintbox)THIS.hard_link.Obj).F_invalid_rect);
 }
 
 public virtual bool M_is_c_sharp() {
     bool result = false;
-if (!THIS.hard_link.Obj.F_detect_if_scharp)
+if (!((C_Paintbox)THIS.hard_link.Obj).F_detect_if_scharp)
 {
-    THIS.hard_link.Obj.write.F_detect_if_scharp = true;
-    THIS.hard_link.Obj.write.F_yes_is_c_sharp = "c#".Length > 0 && C_System_functions.M_platform_info_lowered().IndexOf("c#", StringComparison.Ordinal) >= 0;
+    ((C_Paintbox)THIS.hard_link.Obj.write).F_detect_if_scharp = true;
+    ((C_Paintbox)THIS.hard_link.Obj.write).F_yes_is_c_sharp = "c#".Length > 0 && C_System_functions.M_platform_info_lowered().IndexOf("c#", StringComparison.Ordinal) >= 0;
           }
-    result = THIS.hard_link.Obj.F_yes_is_c_sharp;
+    result = ((C_Paintbox)THIS.hard_link.Obj).F_yes_is_c_sharp;
     return result;
 }
 
 public virtual void M_Invalidate_all() {
-if (THIS.hard_link.Obj.F_Invalidated && !THIS.Do.M_is_c_sharp())
+if (((C_Paintbox)THIS.hard_link.Obj).F_Invalidated && !THIS.Do.M_is_c_sharp())
     {
       return;
           }
-    THIS.hard_link.Obj.write.F_need_repaint = true;
-    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_invalid_rect, C_Geometry.St_rect.New().Obj);
-    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.F_invalid_rect.Obj.write.f_Loc, C_Geometry.M_Pt(0D, 0D).Obj);
-    THIS.hard_link.Obj.F_invalid_rect.Obj.f_Loc.Ref_dec_hard();
-    THIS.hard_link.Obj.F_invalid_rect.Obj.write.f_Width = THIS.Do.M_Width();
-    THIS.hard_link.Obj.F_invalid_rect.Obj.write.f_Height = THIS.Do.M_Height();
-    C_AL4_drawing.M_Invalidate_paintbox(THIS.hard_link.Obj.F_Handle, THIS.hard_link.Obj.F_invalid_rect);
-    THIS.hard_link.Obj.F_invalid_rect.Obj.write.f_Width = 1000000L;
-    THIS.hard_link.Obj.F_invalid_rect.Obj.write.f_Height = 1000000L;
-    THIS.hard_link.Obj.write.F_Invalidated = true;
+    ((C_Paintbox)THIS.hard_link.Obj.write).F_need_repaint = true;
+    AL4_object.Object_assign_hard(ref ((C_Paintbox)THIS.hard_link.Obj.write).F_invalid_rect, C_Geometry.St_rect.New().Obj);
+    AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)((C_Paintbox)THIS.hard_link.Obj).F_invalid_rect.Obj.write).f_Loc, C_Geometry.M_Pt(0D, 0D).Obj);
+    ((C_Geometry.St_rect)((C_Paintbox)THIS.hard_link.Obj).F_invalid_rect.Obj).f_Loc.Ref_dec_hard();
+    ((C_Geometry.St_rect)((C_Paintbox)THIS.hard_link.Obj).F_invalid_rect.Obj.write).f_Width = THIS.Do.M_Width();
+    ((C_Geometry.St_rect)((C_Paintbox)THIS.hard_link.Obj).F_invalid_rect.Obj.write).f_Height = THIS.Do.M_Height();
+    C_AL4_drawing.M_Invalidate_paintbox(((C_Paintbox)THIS.hard_link.Obj).F_Handle, ((C_Paintbox)THIS.hard_link.Obj).F_invalid_rect);
+    ((C_Geometry.St_rect)((C_Paintbox)THIS.hard_link.Obj).F_invalid_rect.Obj.write).f_Width = 1000000L;
+    ((C_Geometry.St_rect)((C_Paintbox)THIS.hard_link.Obj).F_invalid_rect.Obj.write).f_Height = 1000000L;
+    ((C_Paintbox)THIS.hard_link.Obj.write).F_Invalidated = true;
 }
 
 public virtual void M_Reinvalidate_rect(Ref_obj X_Rect) {
-    bool b = THIS.hard_link.Obj.F_need_repaint;
+    bool b = ((C_Paintbox)THIS.hard_link.Obj).F_need_repaint;
 try{
     THIS.Do.M_Invalidate_rect(X_Rect);
 }
 finally
 {
-    THIS.hard_link.Obj.write.F_need_repaint = b;
+    ((C_Paintbox)THIS.hard_link.Obj.write).F_need_repaint = b;
 }
 }
 
 public virtual void M_Reinvalidate_all() {
-    bool b = THIS.hard_link.Obj.F_need_repaint;
+    bool b = ((C_Paintbox)THIS.hard_link.Obj).F_need_repaint;
 try{
     THIS.Do.M_Invalidate_all();
 }
 finally
 {
-    THIS.hard_link.Obj.write.F_need_repaint = b;
+    ((C_Paintbox)THIS.hard_link.Obj.write).F_need_repaint = b;
 }
 }
 
 public virtual void M_Update() {
 
-    C_AL4_drawing.M_Update_paintbox(THIS.hard_link.Obj.F_Handle);
+    C_AL4_drawing.M_Update_paintbox(((C_Paintbox)THIS.hard_link.Obj).F_Handle);
 }
 
 public virtual void M_Set_content_size(double X_Area_w, double X_Area_h) {
     double area_w = 0.0;
 if (X_Area_w > 0.0)
 {
-      THIS.hard_link.Obj.write.F_Content_width = X_Area_w;
+      ((C_Paintbox)THIS.hard_link.Obj.write).F_Content_width = X_Area_w;
           }
 if (X_Area_h > 0.0)
 {
-      THIS.hard_link.Obj.write.F_Content_height = X_Area_h;
+      ((C_Paintbox)THIS.hard_link.Obj.write).F_Content_height = X_Area_h;
           }
     area_w = X_Area_w;
 if (area_w <= 0.0)
 {
       area_w = 1;
           }
-    C_AL4_drawing.M_Set_paintbox_content_area(THIS.hard_link.Obj.F_Handle, THIS.hard_link.Obj.F_Content_width, THIS.hard_link.Obj.F_Content_height, area_w, THIS.hard_link.Obj.F_Line_height);
+    C_AL4_drawing.M_Set_paintbox_content_area(((C_Paintbox)THIS.hard_link.Obj).F_Handle, ((C_Paintbox)THIS.hard_link.Obj).F_Content_width, ((C_Paintbox)THIS.hard_link.Obj).F_Content_height, area_w, ((C_Paintbox)THIS.hard_link.Obj).F_Line_height);
 }
 
 public virtual double M_Visible_size(String X_VH) {
@@ -235,13 +235,13 @@ public virtual double M_Visible_size(String X_VH) {
     double result = 0.0;
 if ("v".Length > 0 && C_String_functions.M_Lower(X_VH).IndexOf("v", StringComparison.Ordinal) >= 0)
     {
-    result = C_AL4_drawing.M_Paintbox_client_height(THIS.hard_link.Obj.F_Handle);
+    result = C_AL4_drawing.M_Paintbox_client_height(((C_Paintbox)THIS.hard_link.Obj).F_Handle);
           }
 else
 {
 if ("h".Length > 0 && C_String_functions.M_Lower(X_VH).IndexOf("h", StringComparison.Ordinal) >= 0)
     {
-    result = C_AL4_drawing.M_Paintbox_client_width(THIS.hard_link.Obj.F_Handle);
+    result = C_AL4_drawing.M_Paintbox_client_width(((C_Paintbox)THIS.hard_link.Obj).F_Handle);
             }
 }
     return result;
@@ -252,32 +252,32 @@ public virtual Ref_obj M_Visible_area() {
     Ref_obj result = C_Geometry.St_rect.New();
     double v = 0.0;
     double h = 0.0;
-if (!THIS.hard_link.Obj.F_Has_vertical_scroll)
+if (!((C_Paintbox)THIS.hard_link.Obj).F_Has_vertical_scroll)
     {
-    v = THIS.hard_link.Obj.F_v_scroll_set;
+    v = ((C_Paintbox)THIS.hard_link.Obj).F_v_scroll_set;
           }
 else
 {
-    v = C_AL4_drawing.M_Get_scroll_position(THIS.hard_link.Obj.F_Handle, "V");
-if (C_Mathematics.M_abs(v - THIS.hard_link.Obj.F_v_scroll_set) <= 1.0)
+    v = C_AL4_drawing.M_Get_scroll_position(((C_Paintbox)THIS.hard_link.Obj).F_Handle, "V");
+if (C_Mathematics.M_abs(v - ((C_Paintbox)THIS.hard_link.Obj).F_v_scroll_set) <= 1.0)
 {
-    v = THIS.hard_link.Obj.F_v_scroll_set;
+    v = ((C_Paintbox)THIS.hard_link.Obj).F_v_scroll_set;
            }
           }
 if (v < 0.0)
     {
     v = 0.0;
           }
-if (!THIS.hard_link.Obj.F_Has_horizontal_scroll)
+if (!((C_Paintbox)THIS.hard_link.Obj).F_Has_horizontal_scroll)
     {
-    h = THIS.hard_link.Obj.F_h_scroll_set;
+    h = ((C_Paintbox)THIS.hard_link.Obj).F_h_scroll_set;
           }
 else
 {
-    h = C_AL4_drawing.M_Get_scroll_position(THIS.hard_link.Obj.F_Handle, "H");
-if (C_Mathematics.M_abs(h - THIS.hard_link.Obj.F_h_scroll_set) <= 1.0)
+    h = C_AL4_drawing.M_Get_scroll_position(((C_Paintbox)THIS.hard_link.Obj).F_Handle, "H");
+if (C_Mathematics.M_abs(h - ((C_Paintbox)THIS.hard_link.Obj).F_h_scroll_set) <= 1.0)
 {
-    h = THIS.hard_link.Obj.F_h_scroll_set;
+    h = ((C_Paintbox)THIS.hard_link.Obj).F_h_scroll_set;
            }
           }
 if (h < 0.0)
@@ -285,10 +285,10 @@ if (h < 0.0)
     h = 0.0;
           }
     AL4_object.Object_assign_hard(ref result, C_Geometry.St_rect.New().Obj);
-    AL4_object.Object_assign_hard(ref result.Obj.write.f_Loc, C_Geometry.M_Pt(h + THIS.hard_link.Obj.F_Pan_position.Obj.f_X, v + THIS.hard_link.Obj.F_Pan_position.Obj.f_Y).Obj);
-    result.Obj.f_Loc.Ref_dec_hard();
-    result.Obj.write.f_Width = THIS.Do.M_Visible_size("H");
-    result.Obj.write.f_Height = THIS.Do.M_Visible_size("V");
+    AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)result.Obj.write).f_Loc, C_Geometry.M_Pt(h + ((C_Geometry.St_point)((C_Paintbox)THIS.hard_link.Obj).F_Pan_position.Obj).f_X, v + ((C_Geometry.St_point)((C_Paintbox)THIS.hard_link.Obj).F_Pan_position.Obj).f_Y).Obj);
+    ((C_Geometry.St_rect)result.Obj).f_Loc.Ref_dec_hard();
+    ((C_Geometry.St_rect)result.Obj.write).f_Width = THIS.Do.M_Visible_size("H");
+    ((C_Geometry.St_rect)result.Obj.write).f_Height = THIS.Do.M_Visible_size("V");
     return result;
 }
 
@@ -296,33 +296,33 @@ public virtual void M_Move_top_left_to(Ref_obj X_N) {
     double in_r = 0.0;
     double in_l = 0.0;
 
-    in_r = X_N.Obj.f_Y;
-if (in_r > THIS.hard_link.Obj.F_Content_height - THIS.Do.M_Visible_size("V"))
+    in_r = ((C_Geometry.St_point)X_N.Obj).f_Y;
+if (in_r > ((C_Paintbox)THIS.hard_link.Obj).F_Content_height - THIS.Do.M_Visible_size("V"))
 {
-      in_r = THIS.hard_link.Obj.F_Content_height - THIS.Do.M_Visible_size("V");
+      in_r = ((C_Paintbox)THIS.hard_link.Obj).F_Content_height - THIS.Do.M_Visible_size("V");
           }
 if (in_r < 0.0)
 {
       in_r = 0.0;
           }
-    in_l = X_N.Obj.f_X;
-if (in_l > THIS.hard_link.Obj.F_Content_width - THIS.Do.M_Visible_size("H"))
+    in_l = ((C_Geometry.St_point)X_N.Obj).f_X;
+if (in_l > ((C_Paintbox)THIS.hard_link.Obj).F_Content_width - THIS.Do.M_Visible_size("H"))
 {
-      in_l = THIS.hard_link.Obj.F_Content_width - THIS.Do.M_Visible_size("H");
+      in_l = ((C_Paintbox)THIS.hard_link.Obj).F_Content_width - THIS.Do.M_Visible_size("H");
           }
 if (in_l < 0.0)
 {
       in_l = 0.0;
           }
-    THIS.hard_link.Obj.write.F_v_scroll_set = in_r;
-if (THIS.hard_link.Obj.F_Has_vertical_scroll)
+    ((C_Paintbox)THIS.hard_link.Obj.write).F_v_scroll_set = in_r;
+if (((C_Paintbox)THIS.hard_link.Obj).F_Has_vertical_scroll)
     {
-    C_AL4_drawing.M_Set_scroll_position(THIS.hard_link.Obj.F_Handle, "V", in_r);
+    C_AL4_drawing.M_Set_scroll_position(((C_Paintbox)THIS.hard_link.Obj).F_Handle, "V", in_r);
           }
-    THIS.hard_link.Obj.write.F_h_scroll_set = in_l;
-if (THIS.hard_link.Obj.F_Has_horizontal_scroll)
+    ((C_Paintbox)THIS.hard_link.Obj.write).F_h_scroll_set = in_l;
+if (((C_Paintbox)THIS.hard_link.Obj).F_Has_horizontal_scroll)
     {
-    C_AL4_drawing.M_Set_scroll_position(THIS.hard_link.Obj.F_Handle, "H", in_l);
+    C_AL4_drawing.M_Set_scroll_position(((C_Paintbox)THIS.hard_link.Obj).F_Handle, "H", in_l);
           }
 }
 
@@ -335,7 +335,7 @@ if (AL4_system.Recursion_counter > AL4_system.Max_recursion_deep)
     double result = 0.0;
     try
 {
-    result = C_AL4_drawing.M_Paintbox_client_width(THIS.hard_link.Obj.F_Handle);
+    result = C_AL4_drawing.M_Paintbox_client_width(((C_Paintbox)THIS.hard_link.Obj).F_Handle);
     return result;
     }
 catch (TooDeepRecursionException rc)
@@ -362,7 +362,7 @@ if (AL4_system.Recursion_counter > AL4_system.Max_recursion_deep)
     double result = 0.0;
     try
 {
-    result = C_AL4_drawing.M_Paintbox_client_height(THIS.hard_link.Obj.F_Handle);
+    result = C_AL4_drawing.M_Paintbox_client_height(((C_Paintbox)THIS.hard_link.Obj).F_Handle);
     return result;
     }
 catch (TooDeepRecursionException rc)
@@ -383,7 +383,7 @@ finally
 public virtual Ref_obj M_get_buffer() {
 
     Ref_obj result = C_Bitmap.NoneObj_C_Bitmap.hard_link;
-    AL4_object.Object_assign_hard(ref result, THIS.hard_link.Obj.F_buffer.Obj);
+    AL4_object.Object_assign_hard(ref result, ((C_Paintbox)THIS.hard_link.Obj).F_buffer.Obj);
     return result;
 }
 
@@ -396,94 +396,94 @@ public virtual void M_before_paint() {
     Ref_obj size = C_Geometry.St_rect.New();
     bool erased = false;
 try{
-if (C_AL4_drawing.M_Direct_draw_canvas(THIS.hard_link.Obj.F_Handle))
+if (C_AL4_drawing.M_Direct_draw_canvas(((C_Paintbox)THIS.hard_link.Obj).F_Handle))
 {
-    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_Canvas, C_Canvas.M_New_paint_canvas(THIS.hard_link).Obj);
-    THIS.hard_link.Obj.F_Canvas.Ref_dec_hard();
-if (!AL4_system.Is_none(THIS.hard_link.Obj.F_Canvas))
+    AL4_object.Object_assign_hard(ref ((C_Paintbox)THIS.hard_link.Obj.write).F_Canvas, C_Canvas.M_New_paint_canvas(THIS.hard_link).Obj);
+    ((C_Paintbox)THIS.hard_link.Obj).F_Canvas.Ref_dec_hard();
+if (!AL4_system.Is_none(((C_Paintbox)THIS.hard_link.Obj).F_Canvas))
     {
       return;
           }
           }
-if (!AL4_system.Is_none(THIS.hard_link.Obj.F_buffer))
+if (!AL4_system.Is_none(((C_Paintbox)THIS.hard_link.Obj).F_buffer))
     {
-if (THIS.hard_link.Obj.F_buffer.Obj.F_Width < C_AL4_form.M_Points(THIS.Do.M_Width()) || THIS.hard_link.Obj.F_buffer.Obj.F_Width > AL4_system.Safe_div_int(C_AL4_form.M_Points(THIS.Do.M_Width()) * (100L + THIS.hard_link.Obj.F_Buffer_oversize_w), 100L) || THIS.hard_link.Obj.F_buffer.Obj.F_Height < C_AL4_form.M_Points(THIS.Do.M_Height()) || THIS.hard_link.Obj.F_buffer.Obj.F_Height > AL4_system.Safe_div_int(C_AL4_form.M_Points(THIS.Do.M_Height()) * (100L + THIS.hard_link.Obj.F_Buffer_oversize_h), 100L))
+if (((C_Bitmap)((C_Paintbox)THIS.hard_link.Obj).F_buffer.Obj).F_Width < C_AL4_form.M_Points(THIS.Do.M_Width()) || ((C_Bitmap)((C_Paintbox)THIS.hard_link.Obj).F_buffer.Obj).F_Width > AL4_system.Safe_div_int(C_AL4_form.M_Points(THIS.Do.M_Width()) * (100L + ((C_Paintbox)THIS.hard_link.Obj).F_Buffer_oversize_w), 100L) || ((C_Bitmap)((C_Paintbox)THIS.hard_link.Obj).F_buffer.Obj).F_Height < C_AL4_form.M_Points(THIS.Do.M_Height()) || ((C_Bitmap)((C_Paintbox)THIS.hard_link.Obj).F_buffer.Obj).F_Height > AL4_system.Safe_div_int(C_AL4_form.M_Points(THIS.Do.M_Height()) * (100L + ((C_Paintbox)THIS.hard_link.Obj).F_Buffer_oversize_h), 100L))
     {
-    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_buffer, C_Bitmap.NoneObj_C_Bitmap.hard_link.Obj);
+    AL4_object.Object_assign_hard(ref ((C_Paintbox)THIS.hard_link.Obj.write).F_buffer, C_Bitmap.NoneObj_C_Bitmap.hard_link.Obj);
           }
           }
     fh = THIS.Do.M_Visible_size("H");
     fv = THIS.Do.M_Visible_size("V");
-if (!AL4_system.Is_none(THIS.hard_link.Obj.F_buffer))
+if (!AL4_system.Is_none(((C_Paintbox)THIS.hard_link.Obj).F_buffer))
     {
-if (THIS.hard_link.Obj.F_buffer.Obj.F_Width != C_AL4_form.M_Points(fh) || THIS.hard_link.Obj.F_buffer.Obj.F_Height != C_AL4_form.M_Points(fv))
+if (((C_Bitmap)((C_Paintbox)THIS.hard_link.Obj).F_buffer.Obj).F_Width != C_AL4_form.M_Points(fh) || ((C_Bitmap)((C_Paintbox)THIS.hard_link.Obj).F_buffer.Obj).F_Height != C_AL4_form.M_Points(fv))
     {
     C_AL4_drawing.M_Adjust_paintbox_components(THIS.hard_link);
     fh = THIS.Do.M_Visible_size("H");
     fv = THIS.Do.M_Visible_size("V");
             }
-if (THIS.hard_link.Obj.F_buffer.Obj.F_Width < C_AL4_form.M_Points(fh) || THIS.hard_link.Obj.F_buffer.Obj.F_Width > AL4_system.Safe_div_int(C_AL4_form.M_Points(fh) * (100L + THIS.hard_link.Obj.F_Buffer_oversize_w), 100L) || THIS.hard_link.Obj.F_buffer.Obj.F_Height < C_AL4_form.M_Points(fv) || THIS.hard_link.Obj.F_buffer.Obj.F_Height > AL4_system.Safe_div_int(C_AL4_form.M_Points(fv) * (100L + THIS.hard_link.Obj.F_Buffer_oversize_h), 100L))
+if (((C_Bitmap)((C_Paintbox)THIS.hard_link.Obj).F_buffer.Obj).F_Width < C_AL4_form.M_Points(fh) || ((C_Bitmap)((C_Paintbox)THIS.hard_link.Obj).F_buffer.Obj).F_Width > AL4_system.Safe_div_int(C_AL4_form.M_Points(fh) * (100L + ((C_Paintbox)THIS.hard_link.Obj).F_Buffer_oversize_w), 100L) || ((C_Bitmap)((C_Paintbox)THIS.hard_link.Obj).F_buffer.Obj).F_Height < C_AL4_form.M_Points(fv) || ((C_Bitmap)((C_Paintbox)THIS.hard_link.Obj).F_buffer.Obj).F_Height > AL4_system.Safe_div_int(C_AL4_form.M_Points(fv) * (100L + ((C_Paintbox)THIS.hard_link.Obj).F_Buffer_oversize_h), 100L))
     {
-    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_buffer, C_Bitmap.NoneObj_C_Bitmap.hard_link.Obj);
+    AL4_object.Object_assign_hard(ref ((C_Paintbox)THIS.hard_link.Obj.write).F_buffer, C_Bitmap.NoneObj_C_Bitmap.hard_link.Obj);
             }
           }
-if (AL4_system.Is_none(THIS.hard_link.Obj.F_buffer))
+if (AL4_system.Is_none(((C_Paintbox)THIS.hard_link.Obj).F_buffer))
     {
     new_bitmap_bpp = C_AL4_drawing.M_Get_control_bitmap_bpp();
-    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_buffer, C_Bitmap.M_New_bitmap(C_AL4_form.M_Points(AL4_system.Safe_div(fh * (100L + THIS.hard_link.Obj.F_Buffer_oversize_w), 100.0)), C_AL4_form.M_Points(AL4_system.Safe_div(fv * (100L + THIS.hard_link.Obj.F_Buffer_oversize_h), 100.0)), new_bitmap_bpp).Obj);
-    THIS.hard_link.Obj.F_buffer.Ref_dec_hard();
+    AL4_object.Object_assign_hard(ref ((C_Paintbox)THIS.hard_link.Obj.write).F_buffer, C_Bitmap.M_New_bitmap(C_AL4_form.M_Points(AL4_system.Safe_div(fh * (100L + ((C_Paintbox)THIS.hard_link.Obj).F_Buffer_oversize_w), 100.0)), C_AL4_form.M_Points(AL4_system.Safe_div(fv * (100L + ((C_Paintbox)THIS.hard_link.Obj).F_Buffer_oversize_h), 100.0)), new_bitmap_bpp).Obj);
+    ((C_Paintbox)THIS.hard_link.Obj).F_buffer.Ref_dec_hard();
     created = true;
-    THIS.hard_link.Obj.write.F_need_repaint = true;
-    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_invalid_rect, C_Geometry.St_rect.New().Obj);
+    ((C_Paintbox)THIS.hard_link.Obj.write).F_need_repaint = true;
+    AL4_object.Object_assign_hard(ref ((C_Paintbox)THIS.hard_link.Obj.write).F_invalid_rect, C_Geometry.St_rect.New().Obj);
     AL4_object.Object_assign_hard(ref p, THIS.Do.M_Bounds().Obj);
     p.Ref_dec_hard();
-    THIS.hard_link.Obj.F_invalid_rect.Obj.write.f_Width = p.Obj.f_Width;
+    ((C_Geometry.St_rect)((C_Paintbox)THIS.hard_link.Obj).F_invalid_rect.Obj.write).f_Width = ((C_Geometry.St_rect)p.Obj).f_Width;
     AL4_object.Object_assign_hard(ref size, THIS.Do.M_Bounds().Obj);
     size.Ref_dec_hard();
-    THIS.hard_link.Obj.F_invalid_rect.Obj.write.f_Height = size.Obj.f_Height;
+    ((C_Geometry.St_rect)((C_Paintbox)THIS.hard_link.Obj).F_invalid_rect.Obj.write).f_Height = ((C_Geometry.St_rect)size.Obj).f_Height;
           }
 else
 {
-if (THIS.hard_link.Obj.F_Form_.Obj.Do.M_paint_skip())
+if (((C_Form)((C_Paintbox)THIS.hard_link.Obj).F_Form_.Obj).Do.M_paint_skip())
     {
-    THIS.hard_link.Obj.write.F_need_repaint = false;
+    ((C_Paintbox)THIS.hard_link.Obj.write).F_need_repaint = false;
           }
           }
-    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_Canvas, THIS.hard_link.Obj.F_buffer.Obj.Do.M_Canvas().Obj);
-    THIS.hard_link.Obj.F_Canvas.Ref_dec_hard();
-if (THIS.hard_link.Obj.F_need_repaint)
+    AL4_object.Object_assign_hard(ref ((C_Paintbox)THIS.hard_link.Obj.write).F_Canvas, ((C_Bitmap)((C_Paintbox)THIS.hard_link.Obj).F_buffer.Obj).Do.M_Canvas().Obj);
+    ((C_Paintbox)THIS.hard_link.Obj).F_Canvas.Ref_dec_hard();
+if (((C_Paintbox)THIS.hard_link.Obj).F_need_repaint)
     {
-if (THIS.hard_link.Obj.F_Custom_background)
+if (((C_Paintbox)THIS.hard_link.Obj).F_Custom_background)
     {
-    THIS.hard_link.Obj.F_Canvas.Obj.write.F_Background = THIS.hard_link.Obj.F_Background;
-    THIS.hard_link.Obj.F_Canvas.Obj.Do.M_Erase();
+    ((C_Canvas)((C_Paintbox)THIS.hard_link.Obj).F_Canvas.Obj.write).F_Background = ((C_Paintbox)THIS.hard_link.Obj).F_Background;
+    ((C_Canvas)((C_Paintbox)THIS.hard_link.Obj).F_Canvas.Obj).Do.M_Erase();
     erased = true;
           }
 else
 {
-if (THIS.hard_link.Obj.F_Form_.Obj.F_Custom_colors)
+if (((C_Form)((C_Paintbox)THIS.hard_link.Obj).F_Form_.Obj).F_Custom_colors)
     {
-    THIS.hard_link.Obj.F_Canvas.Obj.write.F_Background = THIS.hard_link.Obj.F_Form_.Obj.F_Custom_background;
+    ((C_Canvas)((C_Paintbox)THIS.hard_link.Obj).F_Canvas.Obj.write).F_Background = ((C_Form)((C_Paintbox)THIS.hard_link.Obj).F_Form_.Obj).F_Custom_background;
           }
 else
 {
-    THIS.hard_link.Obj.F_Canvas.Obj.write.F_Background = C_Canvas.M_System_color(4);
+    ((C_Canvas)((C_Paintbox)THIS.hard_link.Obj).F_Canvas.Obj.write).F_Background = C_Canvas.M_System_color(4);
           }
           }
 if (!erased)
 {
 if (created && C_AL4_drawing.M_Need_erase_paintbox_1())
     {
-    THIS.hard_link.Obj.F_Canvas.Obj.Do.M_Erase();
+    ((C_Canvas)((C_Paintbox)THIS.hard_link.Obj).F_Canvas.Obj).Do.M_Erase();
           }
           }
-if (THIS.hard_link.Obj.F_clip_next.Obj.f_Width > 0D && THIS.hard_link.Obj.F_clip_next.Obj.f_Height > 0D)
+if (((C_Geometry.St_rect)((C_Paintbox)THIS.hard_link.Obj).F_clip_next.Obj).f_Width > 0D && ((C_Geometry.St_rect)((C_Paintbox)THIS.hard_link.Obj).F_clip_next.Obj).f_Height > 0D)
     {
-    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.F_Canvas.Obj.write.F_Clip, THIS.hard_link.Obj.F_clip_next.Obj.Clone().Obj);
-    THIS.hard_link.Obj.F_Canvas.Obj.F_Clip.Ref_dec_hard();
+    AL4_object.Object_assign_hard(ref ((C_Canvas)((C_Paintbox)THIS.hard_link.Obj).F_Canvas.Obj.write).F_Clip, ((C_Paintbox)THIS.hard_link.Obj).F_clip_next.Obj.Clone().Obj);
+    ((C_Canvas)((C_Paintbox)THIS.hard_link.Obj).F_Canvas.Obj).F_Clip.Ref_dec_hard();
           }
           }
-    THIS.hard_link.Obj.write.F_in_paint = true;
+    ((C_Paintbox)THIS.hard_link.Obj.write).F_in_paint = true;
 }
 finally
 {
@@ -493,57 +493,57 @@ size.Discard_struct();
 }
 
 public virtual void M_after_paint() {
-    THIS.hard_link.Obj.write.F_in_paint = false;
-    THIS.hard_link.Obj.write.F_need_repaint = false;
-    THIS.hard_link.Obj.F_Canvas.Obj.Do.M_Reset_transform();
-if (THIS.hard_link.Obj.F_Pan_content)
+    ((C_Paintbox)THIS.hard_link.Obj.write).F_in_paint = false;
+    ((C_Paintbox)THIS.hard_link.Obj.write).F_need_repaint = false;
+    ((C_Canvas)((C_Paintbox)THIS.hard_link.Obj).F_Canvas.Obj).Do.M_Reset_transform();
+if (((C_Paintbox)THIS.hard_link.Obj).F_Pan_content)
     {
-    byte units = THIS.hard_link.Obj.F_Canvas.Obj.F_Units;
+    byte units = ((C_Canvas)((C_Paintbox)THIS.hard_link.Obj).F_Canvas.Obj).F_Units;
 try{
-    THIS.hard_link.Obj.F_Canvas.Obj.write.F_Units = 0;
-    byte brush = THIS.hard_link.Obj.F_Canvas.Obj.F_Brush;
+    ((C_Canvas)((C_Paintbox)THIS.hard_link.Obj).F_Canvas.Obj.write).F_Units = 0;
+    byte brush = ((C_Canvas)((C_Paintbox)THIS.hard_link.Obj).F_Canvas.Obj).F_Brush;
 try{
-    THIS.hard_link.Obj.F_Canvas.Obj.write.F_Brush = 0;
-    double pen_width = THIS.hard_link.Obj.F_Canvas.Obj.F_Pen_width;
+    ((C_Canvas)((C_Paintbox)THIS.hard_link.Obj).F_Canvas.Obj.write).F_Brush = 0;
+    double pen_width = ((C_Canvas)((C_Paintbox)THIS.hard_link.Obj).F_Canvas.Obj).F_Pen_width;
 try{
-    THIS.hard_link.Obj.F_Canvas.Obj.write.F_Pen_width = 1;
-    long foreground = THIS.hard_link.Obj.F_Canvas.Obj.F_Foreground;
+    ((C_Canvas)((C_Paintbox)THIS.hard_link.Obj).F_Canvas.Obj.write).F_Pen_width = 1;
+    long foreground = ((C_Canvas)((C_Paintbox)THIS.hard_link.Obj).F_Canvas.Obj).F_Foreground;
 try{
-    THIS.hard_link.Obj.F_Canvas.Obj.write.F_Foreground = 4278190080L;
-    long background = THIS.hard_link.Obj.F_Canvas.Obj.F_Background;
+    ((C_Canvas)((C_Paintbox)THIS.hard_link.Obj).F_Canvas.Obj.write).F_Foreground = 4278190080L;
+    long background = ((C_Canvas)((C_Paintbox)THIS.hard_link.Obj).F_Canvas.Obj).F_Background;
 try{
-    THIS.hard_link.Obj.F_Canvas.Obj.write.F_Background = 4294967295L;
+    ((C_Canvas)((C_Paintbox)THIS.hard_link.Obj).F_Canvas.Obj.write).F_Background = 4294967295L;
     THIS.Do.M_draw_indicators();
 }
 finally
 {
-    THIS.hard_link.Obj.F_Canvas.Obj.write.F_Background = background;
+    ((C_Canvas)((C_Paintbox)THIS.hard_link.Obj).F_Canvas.Obj.write).F_Background = background;
 }
 }
 finally
 {
-    THIS.hard_link.Obj.F_Canvas.Obj.write.F_Foreground = foreground;
+    ((C_Canvas)((C_Paintbox)THIS.hard_link.Obj).F_Canvas.Obj.write).F_Foreground = foreground;
 }
 }
 finally
 {
-    THIS.hard_link.Obj.F_Canvas.Obj.write.F_Pen_width = pen_width;
+    ((C_Canvas)((C_Paintbox)THIS.hard_link.Obj).F_Canvas.Obj.write).F_Pen_width = pen_width;
 }
 }
 finally
 {
-    THIS.hard_link.Obj.F_Canvas.Obj.write.F_Brush = brush;
+    ((C_Canvas)((C_Paintbox)THIS.hard_link.Obj).F_Canvas.Obj.write).F_Brush = brush;
 }
 }
 finally
 {
-    THIS.hard_link.Obj.F_Canvas.Obj.write.F_Units = units;
+    ((C_Canvas)((C_Paintbox)THIS.hard_link.Obj).F_Canvas.Obj.write).F_Units = units;
 }
           }
-    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.F_Canvas.Obj.write.F_Clip, C_Geometry.St_rect.New().Obj);
-    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_Canvas, C_Canvas.NoneObj_C_Canvas.hard_link.Obj);
-    THIS.hard_link.Obj.write.F_Invalidated = false;
-    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_invalid_rect, C_Geometry.St_rect.New().Obj);
+    AL4_object.Object_assign_hard(ref ((C_Canvas)((C_Paintbox)THIS.hard_link.Obj).F_Canvas.Obj.write).F_Clip, C_Geometry.St_rect.New().Obj);
+    AL4_object.Object_assign_hard(ref ((C_Paintbox)THIS.hard_link.Obj.write).F_Canvas, C_Canvas.NoneObj_C_Canvas.hard_link.Obj);
+    ((C_Paintbox)THIS.hard_link.Obj.write).F_Invalidated = false;
+    AL4_object.Object_assign_hard(ref ((C_Paintbox)THIS.hard_link.Obj.write).F_invalid_rect, C_Geometry.St_rect.New().Obj);
 }
 
 public override double M_Width() {
@@ -556,9 +556,9 @@ if (AL4_system.Recursion_counter > AL4_system.Max_recursion_deep)
     try
 {
     result = base.M_Width();
-if (THIS.hard_link.Obj.F_in_paint)
+if (((C_Paintbox)THIS.hard_link.Obj).F_in_paint)
     {
-    result = C_AL4_form.M_Pixels(THIS.hard_link.Obj.F_buffer.Obj.F_Width);
+    result = C_AL4_form.M_Pixels(((C_Bitmap)((C_Paintbox)THIS.hard_link.Obj).F_buffer.Obj).F_Width);
           }
     return result;
     }
@@ -587,9 +587,9 @@ if (AL4_system.Recursion_counter > AL4_system.Max_recursion_deep)
     try
 {
     result = base.M_Height();
-if (THIS.hard_link.Obj.F_in_paint)
+if (((C_Paintbox)THIS.hard_link.Obj).F_in_paint)
     {
-    result = C_AL4_form.M_Pixels(THIS.hard_link.Obj.F_buffer.Obj.F_Height);
+    result = C_AL4_form.M_Pixels(((C_Bitmap)((C_Paintbox)THIS.hard_link.Obj).F_buffer.Obj).F_Height);
           }
     return result;
     }
@@ -639,11 +639,11 @@ try{
 
     AL4_object.Object_assign_hard(ref visible_area, THIS.Do.M_Visible_area().Obj);
     visible_area.Ref_dec_hard();
-if (visible_area.Obj.f_Height < THIS.hard_link.Obj.F_Content_height)
+if (((C_Geometry.St_rect)visible_area.Obj).f_Height < ((C_Paintbox)THIS.hard_link.Obj).F_Content_height)
     {
     AL4_object.Object_assign_hard(ref visible_area1, THIS.Do.M_Visible_area().Obj);
     visible_area1.Ref_dec_hard();
-if (visible_area1.Obj.f_Loc.Obj.f_Y > 0.0)
+if (((C_Geometry.St_point)((C_Geometry.St_rect)visible_area1.Obj).f_Loc.Obj).f_Y > 0.0)
     {
     AL4_object.Object_assign_hard(ref visible_area2, THIS.Do.M_Visible_area().Obj);
     visible_area2.Ref_dec_hard();
@@ -651,19 +651,19 @@ if (visible_area1.Obj.f_Loc.Obj.f_Y > 0.0)
     visible_area3.Ref_dec_hard();
     AL4_object.Object_assign_hard(ref visible_area4, THIS.Do.M_Visible_area().Obj);
     visible_area4.Ref_dec_hard();
-    w = visible_area2.Obj.f_Width * 0.1 * (1 + AL4_system.Safe_div(visible_area3.Obj.f_Loc.Obj.f_Y * 8, THIS.hard_link.Obj.F_Content_height - visible_area4.Obj.f_Height));
+    w = ((C_Geometry.St_rect)visible_area2.Obj).f_Width * 0.1 * (1 + AL4_system.Safe_div(((C_Geometry.St_point)((C_Geometry.St_rect)visible_area3.Obj).f_Loc.Obj).f_Y * 8, ((C_Paintbox)THIS.hard_link.Obj).F_Content_height - ((C_Geometry.St_rect)visible_area4.Obj).f_Height));
     AL4_object.Object_assign_hard(ref recta, C_Geometry.St_rect.New().Obj);
     AL4_object.Object_assign_hard(ref visible_area5, THIS.Do.M_Visible_area().Obj);
     visible_area5.Ref_dec_hard();
-    AL4_object.Object_assign_hard(ref recta.Obj.write.f_Loc, C_Geometry.M_Pt(AL4_system.Safe_div(visible_area5.Obj.f_Width - w, 2.0), -1).Obj);
-    recta.Obj.f_Loc.Ref_dec_hard();
-    recta.Obj.write.f_Width = w;
-    recta.Obj.write.f_Height = 3;
-    THIS.hard_link.Obj.F_Canvas.Obj.Do.M_Rect(recta);
+    AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)recta.Obj.write).f_Loc, C_Geometry.M_Pt(AL4_system.Safe_div(((C_Geometry.St_rect)visible_area5.Obj).f_Width - w, 2.0), -1).Obj);
+    ((C_Geometry.St_rect)recta.Obj).f_Loc.Ref_dec_hard();
+    ((C_Geometry.St_rect)recta.Obj.write).f_Width = w;
+    ((C_Geometry.St_rect)recta.Obj.write).f_Height = 3;
+    ((C_Canvas)((C_Paintbox)THIS.hard_link.Obj).F_Canvas.Obj).Do.M_Rect(recta);
           }
     AL4_object.Object_assign_hard(ref visible_area6, THIS.Do.M_Visible_area().Obj);
     visible_area6.Ref_dec_hard();
-if (C_Geometry.M_Bottom(visible_area6) < THIS.hard_link.Obj.F_Content_height)
+if (C_Geometry.M_Bottom(visible_area6) < ((C_Paintbox)THIS.hard_link.Obj).F_Content_height)
     {
     AL4_object.Object_assign_hard(ref visible_area7, THIS.Do.M_Visible_area().Obj);
     visible_area7.Ref_dec_hard();
@@ -671,26 +671,26 @@ if (C_Geometry.M_Bottom(visible_area6) < THIS.hard_link.Obj.F_Content_height)
     visible_area8.Ref_dec_hard();
     AL4_object.Object_assign_hard(ref visible_area9, THIS.Do.M_Visible_area().Obj);
     visible_area9.Ref_dec_hard();
-    w = visible_area7.Obj.f_Width * 0.1 * (9 - AL4_system.Safe_div(visible_area8.Obj.f_Loc.Obj.f_Y * 8, THIS.hard_link.Obj.F_Content_height - visible_area9.Obj.f_Height));
+    w = ((C_Geometry.St_rect)visible_area7.Obj).f_Width * 0.1 * (9 - AL4_system.Safe_div(((C_Geometry.St_point)((C_Geometry.St_rect)visible_area8.Obj).f_Loc.Obj).f_Y * 8, ((C_Paintbox)THIS.hard_link.Obj).F_Content_height - ((C_Geometry.St_rect)visible_area9.Obj).f_Height));
     AL4_object.Object_assign_hard(ref recta, C_Geometry.St_rect.New().Obj);
     AL4_object.Object_assign_hard(ref visible_area10, THIS.Do.M_Visible_area().Obj);
     visible_area10.Ref_dec_hard();
     AL4_object.Object_assign_hard(ref visible_area11, THIS.Do.M_Visible_area().Obj);
     visible_area11.Ref_dec_hard();
-    AL4_object.Object_assign_hard(ref recta.Obj.write.f_Loc, C_Geometry.M_Pt(AL4_system.Safe_div(visible_area10.Obj.f_Width - w, 2.0), visible_area11.Obj.f_Height - 2).Obj);
-    recta.Obj.f_Loc.Ref_dec_hard();
-    recta.Obj.write.f_Width = w;
-    recta.Obj.write.f_Height = 3;
-    THIS.hard_link.Obj.F_Canvas.Obj.Do.M_Rect(recta);
+    AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)recta.Obj.write).f_Loc, C_Geometry.M_Pt(AL4_system.Safe_div(((C_Geometry.St_rect)visible_area10.Obj).f_Width - w, 2.0), ((C_Geometry.St_rect)visible_area11.Obj).f_Height - 2).Obj);
+    ((C_Geometry.St_rect)recta.Obj).f_Loc.Ref_dec_hard();
+    ((C_Geometry.St_rect)recta.Obj.write).f_Width = w;
+    ((C_Geometry.St_rect)recta.Obj.write).f_Height = 3;
+    ((C_Canvas)((C_Paintbox)THIS.hard_link.Obj).F_Canvas.Obj).Do.M_Rect(recta);
           }
           }
     AL4_object.Object_assign_hard(ref visible_area12, THIS.Do.M_Visible_area().Obj);
     visible_area12.Ref_dec_hard();
-if (visible_area12.Obj.f_Width < THIS.hard_link.Obj.F_Content_width)
+if (((C_Geometry.St_rect)visible_area12.Obj).f_Width < ((C_Paintbox)THIS.hard_link.Obj).F_Content_width)
     {
     AL4_object.Object_assign_hard(ref visible_area13, THIS.Do.M_Visible_area().Obj);
     visible_area13.Ref_dec_hard();
-if (visible_area13.Obj.f_Loc.Obj.f_X > 0.0)
+if (((C_Geometry.St_point)((C_Geometry.St_rect)visible_area13.Obj).f_Loc.Obj).f_X > 0.0)
     {
     AL4_object.Object_assign_hard(ref visible_area14, THIS.Do.M_Visible_area().Obj);
     visible_area14.Ref_dec_hard();
@@ -698,19 +698,19 @@ if (visible_area13.Obj.f_Loc.Obj.f_X > 0.0)
     visible_area15.Ref_dec_hard();
     AL4_object.Object_assign_hard(ref visible_area16, THIS.Do.M_Visible_area().Obj);
     visible_area16.Ref_dec_hard();
-    w = visible_area14.Obj.f_Height * 0.1 * (1 + AL4_system.Safe_div(visible_area15.Obj.f_Loc.Obj.f_X * 8, THIS.hard_link.Obj.F_Content_width - visible_area16.Obj.f_Width));
+    w = ((C_Geometry.St_rect)visible_area14.Obj).f_Height * 0.1 * (1 + AL4_system.Safe_div(((C_Geometry.St_point)((C_Geometry.St_rect)visible_area15.Obj).f_Loc.Obj).f_X * 8, ((C_Paintbox)THIS.hard_link.Obj).F_Content_width - ((C_Geometry.St_rect)visible_area16.Obj).f_Width));
     AL4_object.Object_assign_hard(ref recta, C_Geometry.St_rect.New().Obj);
     AL4_object.Object_assign_hard(ref visible_area17, THIS.Do.M_Visible_area().Obj);
     visible_area17.Ref_dec_hard();
-    AL4_object.Object_assign_hard(ref recta.Obj.write.f_Loc, C_Geometry.M_Pt(-1, AL4_system.Safe_div(visible_area17.Obj.f_Height - w, 2.0)).Obj);
-    recta.Obj.f_Loc.Ref_dec_hard();
-    recta.Obj.write.f_Width = 3;
-    recta.Obj.write.f_Height = w;
-    THIS.hard_link.Obj.F_Canvas.Obj.Do.M_Rect(recta);
+    AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)recta.Obj.write).f_Loc, C_Geometry.M_Pt(-1, AL4_system.Safe_div(((C_Geometry.St_rect)visible_area17.Obj).f_Height - w, 2.0)).Obj);
+    ((C_Geometry.St_rect)recta.Obj).f_Loc.Ref_dec_hard();
+    ((C_Geometry.St_rect)recta.Obj.write).f_Width = 3;
+    ((C_Geometry.St_rect)recta.Obj.write).f_Height = w;
+    ((C_Canvas)((C_Paintbox)THIS.hard_link.Obj).F_Canvas.Obj).Do.M_Rect(recta);
           }
     AL4_object.Object_assign_hard(ref visible_area18, THIS.Do.M_Visible_area().Obj);
     visible_area18.Ref_dec_hard();
-if (C_Geometry.M_Right(visible_area18) < THIS.hard_link.Obj.F_Content_width)
+if (C_Geometry.M_Right(visible_area18) < ((C_Paintbox)THIS.hard_link.Obj).F_Content_width)
     {
     AL4_object.Object_assign_hard(ref visible_area19, THIS.Do.M_Visible_area().Obj);
     visible_area19.Ref_dec_hard();
@@ -718,17 +718,17 @@ if (C_Geometry.M_Right(visible_area18) < THIS.hard_link.Obj.F_Content_width)
     visible_area20.Ref_dec_hard();
     AL4_object.Object_assign_hard(ref visible_area21, THIS.Do.M_Visible_area().Obj);
     visible_area21.Ref_dec_hard();
-    w = visible_area19.Obj.f_Height * 0.1 * (9 - AL4_system.Safe_div(visible_area20.Obj.f_Loc.Obj.f_X * 8, THIS.hard_link.Obj.F_Content_width - visible_area21.Obj.f_Width));
+    w = ((C_Geometry.St_rect)visible_area19.Obj).f_Height * 0.1 * (9 - AL4_system.Safe_div(((C_Geometry.St_point)((C_Geometry.St_rect)visible_area20.Obj).f_Loc.Obj).f_X * 8, ((C_Paintbox)THIS.hard_link.Obj).F_Content_width - ((C_Geometry.St_rect)visible_area21.Obj).f_Width));
     AL4_object.Object_assign_hard(ref recta, C_Geometry.St_rect.New().Obj);
     AL4_object.Object_assign_hard(ref visible_area22, THIS.Do.M_Visible_area().Obj);
     visible_area22.Ref_dec_hard();
     AL4_object.Object_assign_hard(ref visible_area23, THIS.Do.M_Visible_area().Obj);
     visible_area23.Ref_dec_hard();
-    AL4_object.Object_assign_hard(ref recta.Obj.write.f_Loc, C_Geometry.M_Pt(visible_area22.Obj.f_Width - 2, AL4_system.Safe_div(visible_area23.Obj.f_Height - w, 2.0)).Obj);
-    recta.Obj.f_Loc.Ref_dec_hard();
-    recta.Obj.write.f_Width = 3;
-    recta.Obj.write.f_Height = w;
-    THIS.hard_link.Obj.F_Canvas.Obj.Do.M_Rect(recta);
+    AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)recta.Obj.write).f_Loc, C_Geometry.M_Pt(((C_Geometry.St_rect)visible_area22.Obj).f_Width - 2, AL4_system.Safe_div(((C_Geometry.St_rect)visible_area23.Obj).f_Height - w, 2.0)).Obj);
+    ((C_Geometry.St_rect)recta.Obj).f_Loc.Ref_dec_hard();
+    ((C_Geometry.St_rect)recta.Obj.write).f_Width = 3;
+    ((C_Geometry.St_rect)recta.Obj.write).f_Height = w;
+    ((C_Canvas)((C_Paintbox)THIS.hard_link.Obj).F_Canvas.Obj).Do.M_Rect(recta);
           }
           }
 }
@@ -764,8 +764,8 @@ visible_area23.Discard_struct();
 
 public virtual void M_Set_cursor(byte X_New_c) {
 
-    THIS.hard_link.Obj.write.F_Cursor = X_New_c;
-    C_AL4_drawing.M_Set_control_cursor_shape(THIS.hard_link.Obj.F_Handle, X_New_c);
+    ((C_Paintbox)THIS.hard_link.Obj.write).F_Cursor = X_New_c;
+    C_AL4_drawing.M_Set_control_cursor_shape(((C_Paintbox)THIS.hard_link.Obj).F_Handle, X_New_c);
 }
 
 public override void M_Set_background(long X_C) {
@@ -796,15 +796,15 @@ finally
 
 public virtual void M_Set_pan_content(bool X_P, bool X_Ind) {
 
-    THIS.hard_link.Obj.write.F_Pan_content = X_P;
-    THIS.hard_link.Obj.write.F_Indicate_pan = X_Ind;
+    ((C_Paintbox)THIS.hard_link.Obj.write).F_Pan_content = X_P;
+    ((C_Paintbox)THIS.hard_link.Obj.write).F_Indicate_pan = X_Ind;
     THIS.Do.M_Invalidate_all();
 }
 
 public virtual void M_Set_pan_pos(Ref_obj X_New) {
 
-    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_Pan_position, X_New.Obj.Clone().Obj);
-    THIS.hard_link.Obj.F_Pan_position.Ref_dec_hard();
+    AL4_object.Object_assign_hard(ref ((C_Paintbox)THIS.hard_link.Obj.write).F_Pan_position, X_New.Obj.Clone().Obj);
+    ((C_Paintbox)THIS.hard_link.Obj).F_Pan_position.Ref_dec_hard();
     THIS.Do.M_Invalidate_all();
 }
 
@@ -818,26 +818,26 @@ if (AL4_system.Recursion_counter > AL4_system.Max_recursion_deep)
 try{
 try
 {
-if (!THIS.hard_link.Obj.F_Pan_content)
+if (!((C_Paintbox)THIS.hard_link.Obj).F_Pan_content)
       {
       return;
           }
-if (THIS.hard_link.Obj.F_frames_rest > 0)
+if (((C_Paintbox)THIS.hard_link.Obj).F_frames_rest > 0)
     {
-    THIS.hard_link.Obj.write.F_frames_rest = 0;
-    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_want_move, C_Geometry.M_Pt(0D, 0D).Obj);
-    THIS.hard_link.Obj.F_want_move.Ref_dec_hard();
+    ((C_Paintbox)THIS.hard_link.Obj.write).F_frames_rest = 0;
+    AL4_object.Object_assign_hard(ref ((C_Paintbox)THIS.hard_link.Obj.write).F_want_move, C_Geometry.M_Pt(0D, 0D).Obj);
+    ((C_Paintbox)THIS.hard_link.Obj).F_want_move.Ref_dec_hard();
           }
-    THIS.hard_link.Obj.write.F_event_count = 0L;
-    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_start, C_Date_time.M_Now().Obj);
-    THIS.hard_link.Obj.F_start.Ref_dec_hard();
+    ((C_Paintbox)THIS.hard_link.Obj.write).F_event_count = 0L;
+    AL4_object.Object_assign_hard(ref ((C_Paintbox)THIS.hard_link.Obj.write).F_start, C_Date_time.M_Now().Obj);
+    ((C_Paintbox)THIS.hard_link.Obj).F_start.Ref_dec_hard();
     AL4_object.Object_assign_hard(ref X_Visible_area, THIS.Do.M_Visible_area().Obj);
     X_Visible_area.Ref_dec_hard();
-    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_start_loc, X_Visible_area.Obj.f_Loc.Obj.Clone().Obj);
-    THIS.hard_link.Obj.F_start_loc.Ref_dec_hard();
-    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_pos_start, THIS.Do.M_mouse().Obj);
-    THIS.hard_link.Obj.F_pos_start.Ref_dec_hard();
-    THIS.hard_link.Obj.write.F_is_mouse_down = true;
+    AL4_object.Object_assign_hard(ref ((C_Paintbox)THIS.hard_link.Obj.write).F_start_loc, ((C_Geometry.St_rect)X_Visible_area.Obj).f_Loc.Obj.Clone().Obj);
+    ((C_Paintbox)THIS.hard_link.Obj).F_start_loc.Ref_dec_hard();
+    AL4_object.Object_assign_hard(ref ((C_Paintbox)THIS.hard_link.Obj.write).F_pos_start, THIS.Do.M_mouse().Obj);
+    ((C_Paintbox)THIS.hard_link.Obj).F_pos_start.Ref_dec_hard();
+    ((C_Paintbox)THIS.hard_link.Obj.write).F_is_mouse_down = true;
 }
 catch (TooDeepRecursionException rc)
 {
@@ -875,26 +875,26 @@ if (AL4_system.Recursion_counter > AL4_system.Max_recursion_deep)
 try{
 try
 {
-if (THIS.hard_link.Obj.F_Invalidated && C_AL4_form.M_Form_mouse_button(THIS.hard_link.Obj.F_Form_.Obj.F_Handle) != 0)
+if (((C_Paintbox)THIS.hard_link.Obj).F_Invalidated && C_AL4_form.M_Form_mouse_button(((C_Form)((C_Paintbox)THIS.hard_link.Obj).F_Form_.Obj).F_Handle) != 0)
       {
-      THIS.hard_link.Obj.write.F_stop_handling = true;
+      ((C_Paintbox)THIS.hard_link.Obj.write).F_stop_handling = true;
       return;
           }
     AL4_object.Object_assign_hard(ref X_Pos, THIS.Do.M_mouse().Obj);
     X_Pos.Ref_dec_hard();
-if (!THIS.hard_link.Obj.F_is_mouse_down)
+if (!((C_Paintbox)THIS.hard_link.Obj).F_is_mouse_down)
       {
       return;
           }
-if (THIS.hard_link.Obj.F_is_panning == false)
+if (((C_Paintbox)THIS.hard_link.Obj).F_is_panning == false)
 {
-if (X_Pos.Obj.f_Y < THIS.hard_link.Obj.F_pos_start.Obj.f_Y)
+if (((C_Geometry.St_point)X_Pos.Obj).f_Y < ((C_Geometry.St_point)((C_Paintbox)THIS.hard_link.Obj).F_pos_start.Obj).f_Y)
     {
     AL4_object.Object_assign_hard(ref visible_area, THIS.Do.M_Visible_area().Obj);
     visible_area.Ref_dec_hard();
-if (C_Geometry.M_Bottom(visible_area) < THIS.hard_link.Obj.F_Content_height)
+if (C_Geometry.M_Bottom(visible_area) < ((C_Paintbox)THIS.hard_link.Obj).F_Content_height)
     {
-    THIS.hard_link.Obj.write.F_is_panning = X_Pos.Obj.f_Y < THIS.hard_link.Obj.F_pos_start.Obj.f_Y - 8D;
+    ((C_Paintbox)THIS.hard_link.Obj.write).F_is_panning = ((C_Geometry.St_point)X_Pos.Obj).f_Y < ((C_Geometry.St_point)((C_Paintbox)THIS.hard_link.Obj).F_pos_start.Obj).f_Y - 8D;
     		}
 else
     {
@@ -903,13 +903,13 @@ else
           }
 else
 {
-if (X_Pos.Obj.f_Y > THIS.hard_link.Obj.F_pos_start.Obj.f_Y)
+if (((C_Geometry.St_point)X_Pos.Obj).f_Y > ((C_Geometry.St_point)((C_Paintbox)THIS.hard_link.Obj).F_pos_start.Obj).f_Y)
     {
     AL4_object.Object_assign_hard(ref visible_area1, THIS.Do.M_Visible_area().Obj);
     visible_area1.Ref_dec_hard();
-if (visible_area1.Obj.f_Loc.Obj.f_Y > 0D)
+if (((C_Geometry.St_point)((C_Geometry.St_rect)visible_area1.Obj).f_Loc.Obj).f_Y > 0D)
     {
-    THIS.hard_link.Obj.write.F_is_panning = X_Pos.Obj.f_Y > THIS.hard_link.Obj.F_pos_start.Obj.f_Y + 8D;
+    ((C_Paintbox)THIS.hard_link.Obj.write).F_is_panning = ((C_Geometry.St_point)X_Pos.Obj).f_Y > ((C_Geometry.St_point)((C_Paintbox)THIS.hard_link.Obj).F_pos_start.Obj).f_Y + 8D;
     		}
 else
     {
@@ -917,13 +917,13 @@ else
     		}
           }
           }
-if (THIS.hard_link.Obj.F_is_panning == false && X_Pos.Obj.f_X < THIS.hard_link.Obj.F_pos_start.Obj.f_X)
+if (((C_Paintbox)THIS.hard_link.Obj).F_is_panning == false && ((C_Geometry.St_point)X_Pos.Obj).f_X < ((C_Geometry.St_point)((C_Paintbox)THIS.hard_link.Obj).F_pos_start.Obj).f_X)
     {
     AL4_object.Object_assign_hard(ref visible_area2, THIS.Do.M_Visible_area().Obj);
     visible_area2.Ref_dec_hard();
-if (C_Geometry.M_Right(visible_area2) < THIS.hard_link.Obj.F_Content_width)
+if (C_Geometry.M_Right(visible_area2) < ((C_Paintbox)THIS.hard_link.Obj).F_Content_width)
     {
-    THIS.hard_link.Obj.write.F_is_panning = X_Pos.Obj.f_X < THIS.hard_link.Obj.F_pos_start.Obj.f_X - 8D;
+    ((C_Paintbox)THIS.hard_link.Obj.write).F_is_panning = ((C_Geometry.St_point)X_Pos.Obj).f_X < ((C_Geometry.St_point)((C_Paintbox)THIS.hard_link.Obj).F_pos_start.Obj).f_X - 8D;
     		}
 else
     {
@@ -932,13 +932,13 @@ else
           }
 else
 {
-if (THIS.hard_link.Obj.F_is_panning == false && X_Pos.Obj.f_X > THIS.hard_link.Obj.F_pos_start.Obj.f_X)
+if (((C_Paintbox)THIS.hard_link.Obj).F_is_panning == false && ((C_Geometry.St_point)X_Pos.Obj).f_X > ((C_Geometry.St_point)((C_Paintbox)THIS.hard_link.Obj).F_pos_start.Obj).f_X)
     {
     AL4_object.Object_assign_hard(ref visible_area3, THIS.Do.M_Visible_area().Obj);
     visible_area3.Ref_dec_hard();
-if (visible_area3.Obj.f_Loc.Obj.f_X > 0D)
+if (((C_Geometry.St_point)((C_Geometry.St_rect)visible_area3.Obj).f_Loc.Obj).f_X > 0D)
     {
-    THIS.hard_link.Obj.write.F_is_panning = X_Pos.Obj.f_X > THIS.hard_link.Obj.F_pos_start.Obj.f_X + 8D;
+    ((C_Paintbox)THIS.hard_link.Obj.write).F_is_panning = ((C_Geometry.St_point)X_Pos.Obj).f_X > ((C_Geometry.St_point)((C_Paintbox)THIS.hard_link.Obj).F_pos_start.Obj).f_X + 8D;
     		}
 else
     {
@@ -946,63 +946,63 @@ else
     		}
           }
           }
-if (THIS.hard_link.Obj.F_is_panning == false)
+if (((C_Paintbox)THIS.hard_link.Obj).F_is_panning == false)
     {
-    THIS.hard_link.Obj.write.F_stop_handling = true;
+    ((C_Paintbox)THIS.hard_link.Obj.write).F_stop_handling = true;
     return;
           }
   }
-    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_Pan_position, C_Geometry.M_Offset_pt(THIS.hard_link.Obj.F_start_loc, -(X_Pos.Obj.f_X - THIS.hard_link.Obj.F_pos_start.Obj.f_X), -(X_Pos.Obj.f_Y - THIS.hard_link.Obj.F_pos_start.Obj.f_Y)).Obj);
-    THIS.hard_link.Obj.F_Pan_position.Ref_dec_hard();
+    AL4_object.Object_assign_hard(ref ((C_Paintbox)THIS.hard_link.Obj.write).F_Pan_position, C_Geometry.M_Offset_pt(((C_Paintbox)THIS.hard_link.Obj).F_start_loc, -(((C_Geometry.St_point)X_Pos.Obj).f_X - ((C_Geometry.St_point)((C_Paintbox)THIS.hard_link.Obj).F_pos_start.Obj).f_X), -(((C_Geometry.St_point)X_Pos.Obj).f_Y - ((C_Geometry.St_point)((C_Paintbox)THIS.hard_link.Obj).F_pos_start.Obj).f_Y)).Obj);
+    ((C_Paintbox)THIS.hard_link.Obj).F_Pan_position.Ref_dec_hard();
     AL4_object.Object_assign_hard(ref visible_area4, THIS.Do.M_Visible_area().Obj);
     visible_area4.Ref_dec_hard();
-if (THIS.hard_link.Obj.F_Pan_position.Obj.f_Y > THIS.hard_link.Obj.F_Content_height - visible_area4.Obj.f_Height)
+if (((C_Geometry.St_point)((C_Paintbox)THIS.hard_link.Obj).F_Pan_position.Obj).f_Y > ((C_Paintbox)THIS.hard_link.Obj).F_Content_height - ((C_Geometry.St_rect)visible_area4.Obj).f_Height)
       {
       AL4_object.Object_assign_hard(ref visible_area5, THIS.Do.M_Visible_area().Obj);
       visible_area5.Ref_dec_hard();
-      THIS.hard_link.Obj.F_Pan_position.Obj.write.f_Y = THIS.hard_link.Obj.F_Content_height - visible_area5.Obj.f_Height;
+      ((C_Geometry.St_point)((C_Paintbox)THIS.hard_link.Obj).F_Pan_position.Obj.write).f_Y = ((C_Paintbox)THIS.hard_link.Obj).F_Content_height - ((C_Geometry.St_rect)visible_area5.Obj).f_Height;
           }
-if (THIS.hard_link.Obj.F_Pan_position.Obj.f_Y < 0D)
+if (((C_Geometry.St_point)((C_Paintbox)THIS.hard_link.Obj).F_Pan_position.Obj).f_Y < 0D)
       {
-      THIS.hard_link.Obj.F_Pan_position.Obj.write.f_Y = 0D;
+      ((C_Geometry.St_point)((C_Paintbox)THIS.hard_link.Obj).F_Pan_position.Obj.write).f_Y = 0D;
           }
     AL4_object.Object_assign_hard(ref visible_area6, THIS.Do.M_Visible_area().Obj);
     visible_area6.Ref_dec_hard();
-if (THIS.hard_link.Obj.F_Pan_position.Obj.f_X > THIS.hard_link.Obj.F_Content_width - visible_area6.Obj.f_Width)
+if (((C_Geometry.St_point)((C_Paintbox)THIS.hard_link.Obj).F_Pan_position.Obj).f_X > ((C_Paintbox)THIS.hard_link.Obj).F_Content_width - ((C_Geometry.St_rect)visible_area6.Obj).f_Width)
       {
       AL4_object.Object_assign_hard(ref visible_area7, THIS.Do.M_Visible_area().Obj);
       visible_area7.Ref_dec_hard();
-      THIS.hard_link.Obj.F_Pan_position.Obj.write.f_X = THIS.hard_link.Obj.F_Content_width - visible_area7.Obj.f_Width;
+      ((C_Geometry.St_point)((C_Paintbox)THIS.hard_link.Obj).F_Pan_position.Obj.write).f_X = ((C_Paintbox)THIS.hard_link.Obj).F_Content_width - ((C_Geometry.St_rect)visible_area7.Obj).f_Width;
           }
-if (THIS.hard_link.Obj.F_Pan_position.Obj.f_X < 0D)
+if (((C_Geometry.St_point)((C_Paintbox)THIS.hard_link.Obj).F_Pan_position.Obj).f_X < 0D)
       {
-      THIS.hard_link.Obj.F_Pan_position.Obj.write.f_X = 0D;
+      ((C_Geometry.St_point)((C_Paintbox)THIS.hard_link.Obj).F_Pan_position.Obj.write).f_X = 0D;
           }
     THIS.Do.M_Invalidate_all();
-    THIS.hard_link.Obj.write.F_stop_handling = true;
-    if (THIS.hard_link.Obj.F_event_count >= 2)
+    ((C_Paintbox)THIS.hard_link.Obj.write).F_stop_handling = true;
+    if (((C_Paintbox)THIS.hard_link.Obj).F_event_count >= 2)
 {
-    THIS.hard_link.Obj.write.F_prev_period = C_Date_time.M_Milliseconds_diff(THIS.hard_link.Obj.F_last_time, THIS.hard_link.Obj.F_prev_time);
+    ((C_Paintbox)THIS.hard_link.Obj.write).F_prev_period = C_Date_time.M_Milliseconds_diff(((C_Paintbox)THIS.hard_link.Obj).F_last_time, ((C_Paintbox)THIS.hard_link.Obj).F_prev_time);
           }
-    if (THIS.hard_link.Obj.F_event_count >= 1)
+    if (((C_Paintbox)THIS.hard_link.Obj).F_event_count >= 1)
 {
     AL4_object.Object_assign_hard(ref now, C_Date_time.M_Now().Obj);
     now.Ref_dec_hard();
-if (C_Date_time.M_Milliseconds_diff(now, THIS.hard_link.Obj.F_last_time) < 100D)
+if (C_Date_time.M_Milliseconds_diff(now, ((C_Paintbox)THIS.hard_link.Obj).F_last_time) < 100D)
       {
       return;
           }
-    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_prev_time, Structure_any.Dismiss_structure(ref THIS.hard_link.Obj.F_last_time).Obj);
-    THIS.hard_link.Obj.F_prev_time.Ref_dec_hard();
-    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_prev_pos, Structure_any.Dismiss_structure(ref THIS.hard_link.Obj.F_last_pos).Obj);
-    THIS.hard_link.Obj.F_prev_pos.Ref_dec_hard();
+    AL4_object.Object_assign_hard(ref ((C_Paintbox)THIS.hard_link.Obj.write).F_prev_time, Structure_any.Dismiss_structure(ref ((C_Paintbox)THIS.hard_link.Obj).F_last_time).Obj);
+    ((C_Paintbox)THIS.hard_link.Obj).F_prev_time.Ref_dec_hard();
+    AL4_object.Object_assign_hard(ref ((C_Paintbox)THIS.hard_link.Obj.write).F_prev_pos, Structure_any.Dismiss_structure(ref ((C_Paintbox)THIS.hard_link.Obj).F_last_pos).Obj);
+    ((C_Paintbox)THIS.hard_link.Obj).F_prev_pos.Ref_dec_hard();
           }
-    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_last_pos, Structure_any.Dismiss_structure(ref X_Pos).Obj);
-    THIS.hard_link.Obj.F_last_pos.Ref_dec_hard();
-    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_last_time, C_Date_time.M_Now().Obj);
-    THIS.hard_link.Obj.F_last_time.Ref_dec_hard();
-    THIS.hard_link.Obj.write.F_event_count = THIS.hard_link.Obj.F_event_count + 1L;
-    C_AL4_drawing.M_Call_form_scrolled(THIS.hard_link.Obj.F_Handle);
+    AL4_object.Object_assign_hard(ref ((C_Paintbox)THIS.hard_link.Obj.write).F_last_pos, Structure_any.Dismiss_structure(ref X_Pos).Obj);
+    ((C_Paintbox)THIS.hard_link.Obj).F_last_pos.Ref_dec_hard();
+    AL4_object.Object_assign_hard(ref ((C_Paintbox)THIS.hard_link.Obj.write).F_last_time, C_Date_time.M_Now().Obj);
+    ((C_Paintbox)THIS.hard_link.Obj).F_last_time.Ref_dec_hard();
+    ((C_Paintbox)THIS.hard_link.Obj.write).F_event_count = ((C_Paintbox)THIS.hard_link.Obj).F_event_count + 1L;
+    C_AL4_drawing.M_Call_form_scrolled(((C_Paintbox)THIS.hard_link.Obj).F_Handle);
 }
 catch (TooDeepRecursionException rc)
 {
@@ -1066,26 +1066,26 @@ if (AL4_system.Recursion_counter > AL4_system.Max_recursion_deep)
 try{
 try
 {
-if (THIS.hard_link.Obj.F_is_panning && THIS.hard_link.Obj.F_event_count >= 2)
+if (((C_Paintbox)THIS.hard_link.Obj).F_is_panning && ((C_Paintbox)THIS.hard_link.Obj).F_event_count >= 2)
 {
-    cond = C_Mathematics.M_abs(THIS.hard_link.Obj.F_last_pos.Obj.f_X - THIS.hard_link.Obj.F_prev_pos.Obj.f_X) > 1D || C_Mathematics.M_abs(THIS.hard_link.Obj.F_last_pos.Obj.f_Y - THIS.hard_link.Obj.F_prev_pos.Obj.f_Y) > 1D;
+    cond = C_Mathematics.M_abs(((C_Geometry.St_point)((C_Paintbox)THIS.hard_link.Obj).F_last_pos.Obj).f_X - ((C_Geometry.St_point)((C_Paintbox)THIS.hard_link.Obj).F_prev_pos.Obj).f_X) > 1D || C_Mathematics.M_abs(((C_Geometry.St_point)((C_Paintbox)THIS.hard_link.Obj).F_last_pos.Obj).f_Y - ((C_Geometry.St_point)((C_Paintbox)THIS.hard_link.Obj).F_prev_pos.Obj).f_Y) > 1D;
 if (cond)
     {
-    cond = THIS.hard_link.Obj.F_prev_period > 1D;
+    cond = ((C_Paintbox)THIS.hard_link.Obj).F_prev_period > 1D;
           }
 if (cond)
 {
-    ms = C_Date_time.M_Milliseconds_diff(THIS.hard_link.Obj.F_last_time, THIS.hard_link.Obj.F_prev_time);
-    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_want_move, C_Geometry.M_Pt(AL4_system.Safe_div((THIS.hard_link.Obj.F_last_pos.Obj.f_X - THIS.hard_link.Obj.F_prev_pos.Obj.f_X) * 1000D, ms), AL4_system.Safe_div((THIS.hard_link.Obj.F_last_pos.Obj.f_Y - THIS.hard_link.Obj.F_prev_pos.Obj.f_Y) * 1000D, ms)).Obj);
-    THIS.hard_link.Obj.F_want_move.Ref_dec_hard();
-    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_last_time, C_Date_time.M_Now().Obj);
-    THIS.hard_link.Obj.F_last_time.Ref_dec_hard();
-    THIS.hard_link.Obj.write.F_frames_rest = 20L;
-    THIS.Do.M_animate(THIS.hard_link.Obj.F_frames_rest, 20L);
+    ms = C_Date_time.M_Milliseconds_diff(((C_Paintbox)THIS.hard_link.Obj).F_last_time, ((C_Paintbox)THIS.hard_link.Obj).F_prev_time);
+    AL4_object.Object_assign_hard(ref ((C_Paintbox)THIS.hard_link.Obj.write).F_want_move, C_Geometry.M_Pt(AL4_system.Safe_div((((C_Geometry.St_point)((C_Paintbox)THIS.hard_link.Obj).F_last_pos.Obj).f_X - ((C_Geometry.St_point)((C_Paintbox)THIS.hard_link.Obj).F_prev_pos.Obj).f_X) * 1000D, ms), AL4_system.Safe_div((((C_Geometry.St_point)((C_Paintbox)THIS.hard_link.Obj).F_last_pos.Obj).f_Y - ((C_Geometry.St_point)((C_Paintbox)THIS.hard_link.Obj).F_prev_pos.Obj).f_Y) * 1000D, ms)).Obj);
+    ((C_Paintbox)THIS.hard_link.Obj).F_want_move.Ref_dec_hard();
+    AL4_object.Object_assign_hard(ref ((C_Paintbox)THIS.hard_link.Obj.write).F_last_time, C_Date_time.M_Now().Obj);
+    ((C_Paintbox)THIS.hard_link.Obj).F_last_time.Ref_dec_hard();
+    ((C_Paintbox)THIS.hard_link.Obj.write).F_frames_rest = 20L;
+    THIS.Do.M_animate(((C_Paintbox)THIS.hard_link.Obj).F_frames_rest, 20L);
           }
           }
-    THIS.hard_link.Obj.write.F_is_panning = false;
-    THIS.hard_link.Obj.write.F_is_mouse_down = false;
+    ((C_Paintbox)THIS.hard_link.Obj.write).F_is_panning = false;
+    ((C_Paintbox)THIS.hard_link.Obj.write).F_is_mouse_down = false;
 }
 catch (TooDeepRecursionException rc)
 {
@@ -1119,45 +1119,45 @@ if (AL4_system.Recursion_counter > AL4_system.Max_recursion_deep)
 try{
 try
 {
-if (THIS.hard_link.Obj.F_frames_rest <= 0)
+if (((C_Paintbox)THIS.hard_link.Obj).F_frames_rest <= 0)
       {
       return;
           }
     AL4_object.Object_assign_hard(ref now1, C_Date_time.M_Now().Obj);
     now1.Ref_dec_hard();
-    dms = C_Date_time.M_Milliseconds_diff(now1, THIS.hard_link.Obj.F_last_time);
-    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_last_time, C_Date_time.M_Now().Obj);
-    THIS.hard_link.Obj.F_last_time.Ref_dec_hard();
-    AL4_object.Object_assign_hard(ref old_position, Structure_any.Dismiss_structure(ref THIS.hard_link.Obj.F_Pan_position).Obj);
+    dms = C_Date_time.M_Milliseconds_diff(now1, ((C_Paintbox)THIS.hard_link.Obj).F_last_time);
+    AL4_object.Object_assign_hard(ref ((C_Paintbox)THIS.hard_link.Obj.write).F_last_time, C_Date_time.M_Now().Obj);
+    ((C_Paintbox)THIS.hard_link.Obj).F_last_time.Ref_dec_hard();
+    AL4_object.Object_assign_hard(ref old_position, Structure_any.Dismiss_structure(ref ((C_Paintbox)THIS.hard_link.Obj).F_Pan_position).Obj);
     old_position.Ref_dec_hard();
-    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_Pan_position, C_Geometry.M_Offset_pt(old_position, (long)Math.Truncate(AL4_system.Safe_div(-THIS.hard_link.Obj.F_want_move.Obj.f_X * dms, 1000D)), (long)Math.Truncate(AL4_system.Safe_div(-THIS.hard_link.Obj.F_want_move.Obj.f_Y * dms, 1000D))).Obj);
-    THIS.hard_link.Obj.F_Pan_position.Ref_dec_hard();
+    AL4_object.Object_assign_hard(ref ((C_Paintbox)THIS.hard_link.Obj.write).F_Pan_position, C_Geometry.M_Offset_pt(old_position, (long)Math.Truncate(AL4_system.Safe_div(-((C_Geometry.St_point)((C_Paintbox)THIS.hard_link.Obj).F_want_move.Obj).f_X * dms, 1000D)), (long)Math.Truncate(AL4_system.Safe_div(-((C_Geometry.St_point)((C_Paintbox)THIS.hard_link.Obj).F_want_move.Obj).f_Y * dms, 1000D))).Obj);
+    ((C_Paintbox)THIS.hard_link.Obj).F_Pan_position.Ref_dec_hard();
     AL4_object.Object_assign_hard(ref visible_area9, THIS.Do.M_Visible_area().Obj);
     visible_area9.Ref_dec_hard();
-if (THIS.hard_link.Obj.F_Pan_position.Obj.f_Y > THIS.hard_link.Obj.F_Content_height - visible_area9.Obj.f_Height)
+if (((C_Geometry.St_point)((C_Paintbox)THIS.hard_link.Obj).F_Pan_position.Obj).f_Y > ((C_Paintbox)THIS.hard_link.Obj).F_Content_height - ((C_Geometry.St_rect)visible_area9.Obj).f_Height)
       {
       AL4_object.Object_assign_hard(ref visible_area10, THIS.Do.M_Visible_area().Obj);
       visible_area10.Ref_dec_hard();
-      THIS.hard_link.Obj.F_Pan_position.Obj.write.f_Y = THIS.hard_link.Obj.F_Content_height - visible_area10.Obj.f_Height;
+      ((C_Geometry.St_point)((C_Paintbox)THIS.hard_link.Obj).F_Pan_position.Obj.write).f_Y = ((C_Paintbox)THIS.hard_link.Obj).F_Content_height - ((C_Geometry.St_rect)visible_area10.Obj).f_Height;
           }
-if (THIS.hard_link.Obj.F_Pan_position.Obj.f_Y < 0D)
+if (((C_Geometry.St_point)((C_Paintbox)THIS.hard_link.Obj).F_Pan_position.Obj).f_Y < 0D)
       {
-      THIS.hard_link.Obj.F_Pan_position.Obj.write.f_Y = 0D;
+      ((C_Geometry.St_point)((C_Paintbox)THIS.hard_link.Obj).F_Pan_position.Obj.write).f_Y = 0D;
           }
     AL4_object.Object_assign_hard(ref visible_area11, THIS.Do.M_Visible_area().Obj);
     visible_area11.Ref_dec_hard();
-if (THIS.hard_link.Obj.F_Pan_position.Obj.f_X > THIS.hard_link.Obj.F_Content_width - visible_area11.Obj.f_Width)
+if (((C_Geometry.St_point)((C_Paintbox)THIS.hard_link.Obj).F_Pan_position.Obj).f_X > ((C_Paintbox)THIS.hard_link.Obj).F_Content_width - ((C_Geometry.St_rect)visible_area11.Obj).f_Width)
       {
       AL4_object.Object_assign_hard(ref visible_area12, THIS.Do.M_Visible_area().Obj);
       visible_area12.Ref_dec_hard();
-      THIS.hard_link.Obj.F_Pan_position.Obj.write.f_X = THIS.hard_link.Obj.F_Content_width - visible_area12.Obj.f_Width;
+      ((C_Geometry.St_point)((C_Paintbox)THIS.hard_link.Obj).F_Pan_position.Obj.write).f_X = ((C_Paintbox)THIS.hard_link.Obj).F_Content_width - ((C_Geometry.St_rect)visible_area12.Obj).f_Width;
           }
-if (THIS.hard_link.Obj.F_Pan_position.Obj.f_X < 0D)
+if (((C_Geometry.St_point)((C_Paintbox)THIS.hard_link.Obj).F_Pan_position.Obj).f_X < 0D)
       {
-      THIS.hard_link.Obj.F_Pan_position.Obj.write.f_X = 0D;
+      ((C_Geometry.St_point)((C_Paintbox)THIS.hard_link.Obj).F_Pan_position.Obj.write).f_X = 0D;
           }
-    THIS.hard_link.Obj.write.F_frames_rest = THIS.hard_link.Obj.F_frames_rest - 1L;
-if (C_Mathematics.M_Near(old_position.Obj.f_X, THIS.hard_link.Obj.F_Pan_position.Obj.f_X) && C_Mathematics.M_Near(old_position.Obj.f_Y, THIS.hard_link.Obj.F_Pan_position.Obj.f_Y))
+    ((C_Paintbox)THIS.hard_link.Obj.write).F_frames_rest = ((C_Paintbox)THIS.hard_link.Obj).F_frames_rest - 1L;
+if (C_Mathematics.M_Near(((C_Geometry.St_point)old_position.Obj).f_X, ((C_Geometry.St_point)((C_Paintbox)THIS.hard_link.Obj).F_Pan_position.Obj).f_X) && C_Mathematics.M_Near(((C_Geometry.St_point)old_position.Obj).f_Y, ((C_Geometry.St_point)((C_Paintbox)THIS.hard_link.Obj).F_Pan_position.Obj).f_Y))
       {
       return;
           }
@@ -1196,40 +1196,40 @@ public virtual void M_Scroll(long X_Delta_x, long X_Delta_y, long X_Invalid_w, l
     Ref_obj rect3 = C_Geometry.St_rect.New();
     Ref_obj rect6 = C_Geometry.St_rect.New();
 try{
-    if (AL4_system.Is_none(THIS.hard_link.Obj.F_buffer))
+    if (AL4_system.Is_none(((C_Paintbox)THIS.hard_link.Obj).F_buffer))
     { THIS.Do.M_Invalidate_all(); return;
     }
-    AL4_object.Object_assign_hard(ref m_canvas, THIS.hard_link.Obj.F_buffer.Obj.Do.M_Canvas().Obj);
+    AL4_object.Object_assign_hard(ref m_canvas, ((C_Bitmap)((C_Paintbox)THIS.hard_link.Obj).F_buffer.Obj).Do.M_Canvas().Obj);
     m_canvas.Ref_dec_hard();
-    byte cur_units = m_canvas.Obj.F_Units;
+    byte cur_units = ((C_Canvas)m_canvas.Obj).F_Units;
 try{
-    m_canvas.Obj.write.F_Units = 1;
+    ((C_Canvas)m_canvas.Obj.write).F_Units = 1;
     dx = X_Delta_x;
     dy = X_Delta_y;
 if (dx == 0)
 {
     AL4_object.Object_assign_hard(ref rect4, C_Geometry.St_rect.New().Obj);
-    rect4.Obj.write.f_Width = THIS.hard_link.Obj.F_buffer.Obj.F_Width;
-    rect4.Obj.write.f_Height = THIS.hard_link.Obj.F_buffer.Obj.F_Height;
+    ((C_Geometry.St_rect)rect4.Obj.write).f_Width = ((C_Bitmap)((C_Paintbox)THIS.hard_link.Obj).F_buffer.Obj).F_Width;
+    ((C_Geometry.St_rect)rect4.Obj.write).f_Height = ((C_Bitmap)((C_Paintbox)THIS.hard_link.Obj).F_buffer.Obj).F_Height;
     AL4_object.Object_assign_hard(ref rect, C_Geometry.M_Offset_rect(rect4, dx, dy).Obj);
     rect.Ref_dec_hard();
     AL4_object.Object_assign_hard(ref rect1, C_Geometry.St_rect.New().Obj);
-    rect1.Obj.write.f_Width = THIS.hard_link.Obj.F_buffer.Obj.F_Width;
-    rect1.Obj.write.f_Height = THIS.hard_link.Obj.F_buffer.Obj.F_Height;
-    m_canvas.Obj.Do.M_Copy_rect(rect, m_canvas, rect1);
+    ((C_Geometry.St_rect)rect1.Obj.write).f_Width = ((C_Bitmap)((C_Paintbox)THIS.hard_link.Obj).F_buffer.Obj).F_Width;
+    ((C_Geometry.St_rect)rect1.Obj.write).f_Height = ((C_Bitmap)((C_Paintbox)THIS.hard_link.Obj).F_buffer.Obj).F_Height;
+    ((C_Canvas)m_canvas.Obj).Do.M_Copy_rect(rect, m_canvas, rect1);
 if (dy > 0)
 {
-    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_clip_next, C_Geometry.St_rect.New().Obj);
-    THIS.hard_link.Obj.F_clip_next.Obj.write.f_Width = THIS.hard_link.Obj.F_buffer.Obj.F_Width;
-    THIS.hard_link.Obj.F_clip_next.Obj.write.f_Height = dy + X_Invalid_h;
+    AL4_object.Object_assign_hard(ref ((C_Paintbox)THIS.hard_link.Obj.write).F_clip_next, C_Geometry.St_rect.New().Obj);
+    ((C_Geometry.St_rect)((C_Paintbox)THIS.hard_link.Obj).F_clip_next.Obj.write).f_Width = ((C_Bitmap)((C_Paintbox)THIS.hard_link.Obj).F_buffer.Obj).F_Width;
+    ((C_Geometry.St_rect)((C_Paintbox)THIS.hard_link.Obj).F_clip_next.Obj.write).f_Height = dy + X_Invalid_h;
 }
 else
 {
-    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_clip_next, C_Geometry.St_rect.New().Obj);
-    THIS.hard_link.Obj.F_clip_next.Obj.write.f_Width = THIS.hard_link.Obj.F_buffer.Obj.F_Width;
-    THIS.hard_link.Obj.F_clip_next.Obj.write.f_Height = -dy + X_Invalid_h;
-    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.F_clip_next.Obj.write.f_Loc, C_Geometry.M_Pt(0D, THIS.hard_link.Obj.F_buffer.Obj.F_Height - X_Invalid_h).Obj);
-    THIS.hard_link.Obj.F_clip_next.Obj.f_Loc.Ref_dec_hard();
+    AL4_object.Object_assign_hard(ref ((C_Paintbox)THIS.hard_link.Obj.write).F_clip_next, C_Geometry.St_rect.New().Obj);
+    ((C_Geometry.St_rect)((C_Paintbox)THIS.hard_link.Obj).F_clip_next.Obj.write).f_Width = ((C_Bitmap)((C_Paintbox)THIS.hard_link.Obj).F_buffer.Obj).F_Width;
+    ((C_Geometry.St_rect)((C_Paintbox)THIS.hard_link.Obj).F_clip_next.Obj.write).f_Height = -dy + X_Invalid_h;
+    AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)((C_Paintbox)THIS.hard_link.Obj).F_clip_next.Obj.write).f_Loc, C_Geometry.M_Pt(0D, ((C_Bitmap)((C_Paintbox)THIS.hard_link.Obj).F_buffer.Obj).F_Height - X_Invalid_h).Obj);
+    ((C_Geometry.St_rect)((C_Paintbox)THIS.hard_link.Obj).F_clip_next.Obj).f_Loc.Ref_dec_hard();
 }
           }
 else
@@ -1237,27 +1237,27 @@ else
 if (dy == 0)
 {
     AL4_object.Object_assign_hard(ref rect5, C_Geometry.St_rect.New().Obj);
-    rect5.Obj.write.f_Width = THIS.hard_link.Obj.F_buffer.Obj.F_Width;
-    rect5.Obj.write.f_Height = THIS.hard_link.Obj.F_buffer.Obj.F_Height;
+    ((C_Geometry.St_rect)rect5.Obj.write).f_Width = ((C_Bitmap)((C_Paintbox)THIS.hard_link.Obj).F_buffer.Obj).F_Width;
+    ((C_Geometry.St_rect)rect5.Obj.write).f_Height = ((C_Bitmap)((C_Paintbox)THIS.hard_link.Obj).F_buffer.Obj).F_Height;
     AL4_object.Object_assign_hard(ref rect3, C_Geometry.M_Offset_rect(rect5, dx, dy).Obj);
     rect3.Ref_dec_hard();
     AL4_object.Object_assign_hard(ref rect6, C_Geometry.St_rect.New().Obj);
-    rect6.Obj.write.f_Width = THIS.hard_link.Obj.F_buffer.Obj.F_Width;
-    rect6.Obj.write.f_Height = THIS.hard_link.Obj.F_buffer.Obj.F_Height;
-    m_canvas.Obj.Do.M_Copy_rect(rect3, m_canvas, rect6);
+    ((C_Geometry.St_rect)rect6.Obj.write).f_Width = ((C_Bitmap)((C_Paintbox)THIS.hard_link.Obj).F_buffer.Obj).F_Width;
+    ((C_Geometry.St_rect)rect6.Obj.write).f_Height = ((C_Bitmap)((C_Paintbox)THIS.hard_link.Obj).F_buffer.Obj).F_Height;
+    ((C_Canvas)m_canvas.Obj).Do.M_Copy_rect(rect3, m_canvas, rect6);
 if (dx < 0)
 {
-    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_clip_next, C_Geometry.St_rect.New().Obj);
-    THIS.hard_link.Obj.F_clip_next.Obj.write.f_Height = THIS.hard_link.Obj.F_buffer.Obj.F_Height;
-    THIS.hard_link.Obj.F_clip_next.Obj.write.f_Width = dx + X_Invalid_w;
+    AL4_object.Object_assign_hard(ref ((C_Paintbox)THIS.hard_link.Obj.write).F_clip_next, C_Geometry.St_rect.New().Obj);
+    ((C_Geometry.St_rect)((C_Paintbox)THIS.hard_link.Obj).F_clip_next.Obj.write).f_Height = ((C_Bitmap)((C_Paintbox)THIS.hard_link.Obj).F_buffer.Obj).F_Height;
+    ((C_Geometry.St_rect)((C_Paintbox)THIS.hard_link.Obj).F_clip_next.Obj.write).f_Width = dx + X_Invalid_w;
 }
 else
 {
-    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_clip_next, C_Geometry.St_rect.New().Obj);
-    THIS.hard_link.Obj.F_clip_next.Obj.write.f_Height = THIS.hard_link.Obj.F_buffer.Obj.F_Height;
-    THIS.hard_link.Obj.F_clip_next.Obj.write.f_Width = dx + X_Invalid_w;
-    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.F_clip_next.Obj.write.f_Loc, C_Geometry.M_Pt(THIS.hard_link.Obj.F_buffer.Obj.F_Width - dx - X_Invalid_w, 0D).Obj);
-    THIS.hard_link.Obj.F_clip_next.Obj.f_Loc.Ref_dec_hard();
+    AL4_object.Object_assign_hard(ref ((C_Paintbox)THIS.hard_link.Obj.write).F_clip_next, C_Geometry.St_rect.New().Obj);
+    ((C_Geometry.St_rect)((C_Paintbox)THIS.hard_link.Obj).F_clip_next.Obj.write).f_Height = ((C_Bitmap)((C_Paintbox)THIS.hard_link.Obj).F_buffer.Obj).F_Height;
+    ((C_Geometry.St_rect)((C_Paintbox)THIS.hard_link.Obj).F_clip_next.Obj.write).f_Width = dx + X_Invalid_w;
+    AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)((C_Paintbox)THIS.hard_link.Obj).F_clip_next.Obj.write).f_Loc, C_Geometry.M_Pt(((C_Bitmap)((C_Paintbox)THIS.hard_link.Obj).F_buffer.Obj).F_Width - dx - X_Invalid_w, 0D).Obj);
+    ((C_Geometry.St_rect)((C_Paintbox)THIS.hard_link.Obj).F_clip_next.Obj).f_Loc.Ref_dec_hard();
 }
           }
 else
@@ -1269,11 +1269,11 @@ else
 }
 finally
 {
-    m_canvas.Obj.write.F_Units = cur_units;
+    ((C_Canvas)m_canvas.Obj.write).F_Units = cur_units;
 }
     THIS.Do.M_Invalidate_all();
-    THIS.hard_link.Obj.F_Form_.Obj.Do.M_Process();
-    AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_clip_next, C_Geometry.St_rect.New().Obj);
+    ((C_Form)((C_Paintbox)THIS.hard_link.Obj).F_Form_.Obj).Do.M_Process();
+    AL4_object.Object_assign_hard(ref ((C_Paintbox)THIS.hard_link.Obj.write).F_clip_next, C_Geometry.St_rect.New().Obj);
 }
 finally
 {

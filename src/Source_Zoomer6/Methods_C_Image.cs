@@ -28,22 +28,22 @@ namespace AL4_project
     // Occupies given size for image
     public virtual void M_Set_size( long X_W, long X_H )
     {
-      THIS.hard_link.Obj.write.F_Width = X_W;
-      THIS.hard_link.Obj.write.F_Height = X_H;
+      ((C_Image)THIS.hard_link.Obj.write).F_Width = X_W;
+      ((C_Image)THIS.hard_link.Obj.write).F_Height = X_H;
     }
 
     // Provides new size on part of window, available for drawing of image.
     public virtual void M_Set_pos( AL4.Ref_obj X_Value )
     {
-      AL4.AL4_object.Object_assign_hard( ref THIS.hard_link.Obj.write.F_Pos, ( (AL4.Structure_any)X_Value.Obj ).Clone().Obj );
-      THIS.hard_link.Obj.F_Pos.Ref_dec_hard();
-      if( THIS.hard_link.Obj.F_Pos.Obj.f_Width > 0 && THIS.hard_link.Obj.F_Pos.Obj.f_Width < 16 )
+      AL4.AL4_object.Object_assign_hard( ref ((C_Image)THIS.hard_link.Obj.write).F_Pos, ( (AL4.Structure_any)X_Value.Obj ).Clone().Obj );
+      ((C_Image)THIS.hard_link.Obj).F_Pos.Ref_dec_hard();
+      if( ((C_Geometry.St_rect)((C_Image)THIS.hard_link.Obj).F_Pos.Obj).f_Width > 0 && ((C_Geometry.St_rect)((C_Image)THIS.hard_link.Obj).F_Pos.Obj).f_Width < 16 )
       {
-        THIS.hard_link.Obj.F_Pos.Obj.write.f_Width = 16;
+        ((C_Geometry.St_rect)((C_Image)THIS.hard_link.Obj).F_Pos.Obj.write).f_Width = 16;
       }
-      if( THIS.hard_link.Obj.F_Pos.Obj.f_Width > 0 && THIS.hard_link.Obj.F_Pos.Obj.f_Height < 16 )
+      if( ((C_Geometry.St_rect)((C_Image)THIS.hard_link.Obj).F_Pos.Obj).f_Width > 0 && ((C_Geometry.St_rect)((C_Image)THIS.hard_link.Obj).F_Pos.Obj).f_Height < 16 )
       {
-        THIS.hard_link.Obj.F_Pos.Obj.write.f_Height = 16;
+        ((C_Geometry.St_rect)((C_Image)THIS.hard_link.Obj).F_Pos.Obj.write).f_Height = 16;
       }
     }
 
@@ -56,14 +56,14 @@ namespace AL4_project
       AL4.Ref_obj tmp_C_Geometry_st_point = C_Geometry.St_point.New();
       try
       {
-        if( ! AL4.AL4_system.Is_none( THIS.hard_link.Obj.F_Bitmap ) || ! AL4.AL4_system.Is_none( THIS.hard_link.Obj.F_Gif ) )
+        if( ! AL4.AL4_system.Is_none( ((C_Image)THIS.hard_link.Obj).F_Bitmap ) || ! AL4.AL4_system.Is_none( ((C_Image)THIS.hard_link.Obj).F_Gif ) )
         {
           return;
         }
         int switch_4 = -1;
         string str_4;
         // Switch begin
-        str_4 = C_Additional_collage.M_Extension_of_image( THIS.hard_link.Obj.F_File_path );
+        str_4 = C_Additional_collage.M_Extension_of_image( ((C_Image)THIS.hard_link.Obj).F_File_path );
         if( ( str_4 + '\0' )[0] == '.' )
         {
           if( str_4 == ".jpg" ) { switch_4 = 0; }
@@ -85,64 +85,64 @@ namespace AL4_project
         switch( switch_4 )
         {
         case 0:
-          AL4.AL4_object.Object_assign_hard( ref THIS.hard_link.Obj.write.F_Bitmap, C_Jpeg.M_From_file( THIS.hard_link.Obj.F_File_path, 0 ) .Obj );
-          THIS.hard_link.Obj.F_Bitmap.Ref_dec_hard();
+          AL4.AL4_object.Object_assign_hard( ref ((C_Image)THIS.hard_link.Obj.write).F_Bitmap, C_Jpeg.M_From_file( ((C_Image)THIS.hard_link.Obj).F_File_path, 0 ) .Obj );
+          ((C_Image)THIS.hard_link.Obj).F_Bitmap.Ref_dec_hard();
           // case 0 ends here
           break;
         case 1:
-          AL4.AL4_object.Object_assign_hard( ref THIS.hard_link.Obj.write.F_Bitmap, C_Png.M_From_file( THIS.hard_link.Obj.F_File_path, 0 ) .Obj );
-          THIS.hard_link.Obj.F_Bitmap.Ref_dec_hard();
+          AL4.AL4_object.Object_assign_hard( ref ((C_Image)THIS.hard_link.Obj.write).F_Bitmap, C_Png.M_From_file( ((C_Image)THIS.hard_link.Obj).F_File_path, 0 ) .Obj );
+          ((C_Image)THIS.hard_link.Obj).F_Bitmap.Ref_dec_hard();
           // case 1 ends here
           break;
         case 2:
-          AL4.AL4_object.Object_assign_hard( ref THIS.hard_link.Obj.write.F_Gif, C_Gif.M_Load( THIS.hard_link.Obj.F_File_path ).Obj );
-          THIS.hard_link.Obj.F_Gif.Ref_dec_hard();
+          AL4.AL4_object.Object_assign_hard( ref ((C_Image)THIS.hard_link.Obj.write).F_Gif, C_Gif.M_Load( ((C_Image)THIS.hard_link.Obj).F_File_path ).Obj );
+          ((C_Image)THIS.hard_link.Obj).F_Gif.Ref_dec_hard();
           // case 2 ends here
           break;
         case 3:
-          AL4.AL4_object.Object_assign_hard( ref obj_icon, C_Icon.M_From_file( THIS.hard_link.Obj.F_File_path ).Obj );
+          AL4.AL4_object.Object_assign_hard( ref obj_icon, C_Icon.M_From_file( ((C_Image)THIS.hard_link.Obj).F_File_path ).Obj );
           obj_icon.Ref_dec_hard();
-          AL4.AL4_object.Object_assign_hard( ref THIS.hard_link.Obj.write.F_Bitmap, obj_icon.Obj );
+          AL4.AL4_object.Object_assign_hard( ref ((C_Image)THIS.hard_link.Obj.write).F_Bitmap, obj_icon.Obj );
           // case 3 ends here
           break;
         case 4:
-          AL4.AL4_object.Object_assign_hard( ref THIS.hard_link.Obj.write.F_Bitmap, C_Bmp.M_From_file( THIS.hard_link.Obj.F_File_path ).Obj );
-          THIS.hard_link.Obj.F_Bitmap.Ref_dec_hard();
+          AL4.AL4_object.Object_assign_hard( ref ((C_Image)THIS.hard_link.Obj.write).F_Bitmap, C_Bmp.M_From_file( ((C_Image)THIS.hard_link.Obj).F_File_path ).Obj );
+          ((C_Image)THIS.hard_link.Obj).F_Bitmap.Ref_dec_hard();
           // case 4 ends here
           break;
         case 5:
-          AL4.AL4_object.Object_assign_hard( ref THIS.hard_link.Obj.write.F_Bitmap, C_Pcd.M_From_file( THIS.hard_link.Obj.F_File_path ).Obj );
-          THIS.hard_link.Obj.F_Bitmap.Ref_dec_hard();
+          AL4.AL4_object.Object_assign_hard( ref ((C_Image)THIS.hard_link.Obj.write).F_Bitmap, C_Pcd.M_From_file( ((C_Image)THIS.hard_link.Obj).F_File_path ).Obj );
+          ((C_Image)THIS.hard_link.Obj).F_Bitmap.Ref_dec_hard();
           // case 5 ends here
           break;
         case 6:
-          AL4.AL4_object.Object_assign_hard( ref THIS.hard_link.Obj.write.F_Bitmap, C_Pcx.M_From_file( THIS.hard_link.Obj.F_File_path ).Obj );
-          THIS.hard_link.Obj.F_Bitmap.Ref_dec_hard();
+          AL4.AL4_object.Object_assign_hard( ref ((C_Image)THIS.hard_link.Obj.write).F_Bitmap, C_Pcx.M_From_file( ((C_Image)THIS.hard_link.Obj).F_File_path ).Obj );
+          ((C_Image)THIS.hard_link.Obj).F_Bitmap.Ref_dec_hard();
           // case 6 ends here
           break;
         case 7:
-          AL4.AL4_object.Object_assign_hard( ref THIS.hard_link.Obj.write.F_Bitmap, C_Psd.M_From_file( THIS.hard_link.Obj.F_File_path ).Obj );
-          THIS.hard_link.Obj.F_Bitmap.Ref_dec_hard();
+          AL4.AL4_object.Object_assign_hard( ref ((C_Image)THIS.hard_link.Obj.write).F_Bitmap, C_Psd.M_From_file( ((C_Image)THIS.hard_link.Obj).F_File_path ).Obj );
+          ((C_Image)THIS.hard_link.Obj).F_Bitmap.Ref_dec_hard();
           // case 7 ends here
           break;
         case 8:
-          AL4.AL4_object.Object_assign_hard( ref THIS.hard_link.Obj.write.F_Bitmap, C_Tga.M_From_file( THIS.hard_link.Obj.F_File_path ).Obj );
-          THIS.hard_link.Obj.F_Bitmap.Ref_dec_hard();
+          AL4.AL4_object.Object_assign_hard( ref ((C_Image)THIS.hard_link.Obj.write).F_Bitmap, C_Tga.M_From_file( ((C_Image)THIS.hard_link.Obj).F_File_path ).Obj );
+          ((C_Image)THIS.hard_link.Obj).F_Bitmap.Ref_dec_hard();
           // case 8 ends here
           break;
         case 9:
-          AL4.AL4_object.Object_assign_hard( ref THIS.hard_link.Obj.write.F_Bitmap, C_Tiff.M_From_file( THIS.hard_link.Obj.F_File_path ).Obj );
-          THIS.hard_link.Obj.F_Bitmap.Ref_dec_hard();
+          AL4.AL4_object.Object_assign_hard( ref ((C_Image)THIS.hard_link.Obj.write).F_Bitmap, C_Tiff.M_From_file( ((C_Image)THIS.hard_link.Obj).F_File_path ).Obj );
+          ((C_Image)THIS.hard_link.Obj).F_Bitmap.Ref_dec_hard();
           // case 9 ends here
           break;
         case 10:
-          AL4.AL4_object.Object_assign_hard( ref THIS.hard_link.Obj.write.F_Bitmap, C_WebP.M_From_file( THIS.hard_link.Obj.F_File_path ).Obj );
-          THIS.hard_link.Obj.F_Bitmap.Ref_dec_hard();
+          AL4.AL4_object.Object_assign_hard( ref ((C_Image)THIS.hard_link.Obj.write).F_Bitmap, C_WebP.M_From_file( ((C_Image)THIS.hard_link.Obj).F_File_path ).Obj );
+          ((C_Image)THIS.hard_link.Obj).F_Bitmap.Ref_dec_hard();
           // case 10 ends here
           break;
         case 11:
-          AL4.AL4_object.Object_assign_hard( ref THIS.hard_link.Obj.write.F_Bitmap, C_Xpm.M_From_file( THIS.hard_link.Obj.F_File_path ).Obj );
-          THIS.hard_link.Obj.F_Bitmap.Ref_dec_hard();
+          AL4.AL4_object.Object_assign_hard( ref ((C_Image)THIS.hard_link.Obj.write).F_Bitmap, C_Xpm.M_From_file( ((C_Image)THIS.hard_link.Obj).F_File_path ).Obj );
+          ((C_Image)THIS.hard_link.Obj).F_Bitmap.Ref_dec_hard();
           // case 11 ends here
           break;
 
@@ -151,26 +151,26 @@ namespace AL4_project
         }
         // Switch end
 
-        if( ! AL4.AL4_system.Is_none( AL4.AL4_system.As_obj( THIS.hard_link.Obj.F_Bitmap, C_Icon.NoneObj_C_Icon.hard_link ) ) )
+        if( ! AL4.AL4_system.Is_none( AL4.AL4_system.As_obj( ((C_Image)THIS.hard_link.Obj).F_Bitmap, C_Icon.NoneObj_C_Icon.hard_link ) ) )
         {
-          AL4.AL4_object.Object_assign_hard( ref obj_bitmap, THIS.hard_link.Obj.F_Bitmap.Obj );
-          AL4.AL4_object.Object_assign_hard( ref THIS.hard_link.Obj.write.F_Bitmap, C_Bitmap.M_New_bitmap( obj_bitmap.Obj.F_Width, obj_bitmap.Obj.F_Height, 0 ) .Obj ); 
-          THIS.hard_link.Obj.F_Bitmap.Ref_dec_hard();
-          THIS.hard_link.Obj.F_Bitmap.Obj.Do.M_Canvas().Obj.write.F_Background = 4278190080;
-          THIS.hard_link.Obj.F_Bitmap.Obj.Do.M_Canvas().Obj.Do.M_Erase();
+          AL4.AL4_object.Object_assign_hard( ref obj_bitmap, ((C_Image)THIS.hard_link.Obj).F_Bitmap.Obj );
+          AL4.AL4_object.Object_assign_hard( ref ((C_Image)THIS.hard_link.Obj.write).F_Bitmap, C_Bitmap.M_New_bitmap( ((C_Bitmap)obj_bitmap.Obj).F_Width, ((C_Bitmap)obj_bitmap.Obj).F_Height, 0 ) .Obj ); 
+          ((C_Image)THIS.hard_link.Obj).F_Bitmap.Ref_dec_hard();
+          ((C_Canvas)((C_Bitmap)((C_Image)THIS.hard_link.Obj).F_Bitmap.Obj).Do.M_Canvas().Obj.write).F_Background = 4278190080;
+          ((C_Canvas)((C_Bitmap)((C_Image)THIS.hard_link.Obj).F_Bitmap.Obj).Do.M_Canvas().Obj).Do.M_Erase();
           AL4.AL4_object.Object_assign_hard( ref tmp_C_Geometry_st_point, C_Geometry.M_Pt( 0, 0 ).Obj );
           tmp_C_Geometry_st_point.Ref_dec_hard();
-          obj_bitmap.Obj.Do.M_Draw( THIS.hard_link.Obj.F_Bitmap.Obj.Do.M_Canvas(), tmp_C_Geometry_st_point );
+          ((C_Bitmap)obj_bitmap.Obj).Do.M_Draw( ((C_Bitmap)((C_Image)THIS.hard_link.Obj).F_Bitmap.Obj).Do.M_Canvas(), tmp_C_Geometry_st_point );
         }
-        if( ! AL4.AL4_system.Is_none( THIS.hard_link.Obj.F_Gif ) )
+        if( ! AL4.AL4_system.Is_none( ((C_Image)THIS.hard_link.Obj).F_Gif ) )
         {
-          THIS.hard_link.Obj.write.F_Width = THIS.hard_link.Obj.F_Gif.Obj.Do.M_Width();
-          THIS.hard_link.Obj.write.F_Height = THIS.hard_link.Obj.F_Gif.Obj.Do.M_Height();
+          ((C_Image)THIS.hard_link.Obj.write).F_Width = ((C_Gif)((C_Image)THIS.hard_link.Obj).F_Gif.Obj).Do.M_Width();
+          ((C_Image)THIS.hard_link.Obj.write).F_Height = ((C_Gif)((C_Image)THIS.hard_link.Obj).F_Gif.Obj).Do.M_Height();
         }
         else
         {
-          THIS.hard_link.Obj.write.F_Width = THIS.hard_link.Obj.F_Bitmap.Obj.F_Width;
-          THIS.hard_link.Obj.write.F_Height = THIS.hard_link.Obj.F_Bitmap.Obj.F_Height;
+          ((C_Image)THIS.hard_link.Obj.write).F_Width = ((C_Bitmap)((C_Image)THIS.hard_link.Obj).F_Bitmap.Obj).F_Width;
+          ((C_Image)THIS.hard_link.Obj.write).F_Height = ((C_Bitmap)((C_Image)THIS.hard_link.Obj).F_Bitmap.Obj).F_Height;
         }
       }
       finally
@@ -185,18 +185,18 @@ namespace AL4_project
     public virtual bool M_is_c_sharp()
     {
       bool Result = false;
-      if( THIS.hard_link.Obj.F_save_is_c_shap < 0 )
+      if( ((C_Image)THIS.hard_link.Obj).F_save_is_c_shap < 0 )
       {
         if( "c#".Length > 0 && C_String_functions.M_Lower( C_System_functions.M_Platform_info() ).IndexOf( "c#" ) >= 0 )
         {
-          THIS.hard_link.Obj.write.F_save_is_c_shap = 1;
+          ((C_Image)THIS.hard_link.Obj.write).F_save_is_c_shap = 1;
         }
         else
         {
-          THIS.hard_link.Obj.write.F_save_is_c_shap = 0;
+          ((C_Image)THIS.hard_link.Obj.write).F_save_is_c_shap = 0;
         }
       }
-      Result = THIS.hard_link.Obj.F_save_is_c_shap > 0;
+      Result = ((C_Image)THIS.hard_link.Obj).F_save_is_c_shap > 0;
       return Result;
     }
 
@@ -207,29 +207,29 @@ namespace AL4_project
       AL4.Ref_obj obj_icon = C_Icon.NoneObj_C_Icon.hard_link;
       try
       {
-        if( ! AL4.AL4_system.Is_none( THIS.hard_link.Obj.F_Bitmap ) && ! THIS.hard_link.Obj.F_Bad )
+        if( ! AL4.AL4_system.Is_none( ((C_Image)THIS.hard_link.Obj).F_Bitmap ) && ! ((C_Image)THIS.hard_link.Obj).F_Bad )
         {
-          if( C_Mathematics.M_Near( THIS.hard_link.Obj.F_Fit_w, 0 ) )
+          if( C_Mathematics.M_Near( ((C_Image)THIS.hard_link.Obj).F_Fit_w, 0 ) )
           {
-            THIS.hard_link.Obj.write.F_Fit_w = THIS.hard_link.Obj.F_Width;
-            THIS.hard_link.Obj.write.F_Fit_h = THIS.hard_link.Obj.F_Height;
+            ((C_Image)THIS.hard_link.Obj.write).F_Fit_w = ((C_Image)THIS.hard_link.Obj).F_Width;
+            ((C_Image)THIS.hard_link.Obj.write).F_Fit_h = ((C_Image)THIS.hard_link.Obj).F_Height;
           }
           return;
         }
-        if( ! ( AL4.AL4_system.ArrayContains( AL4.AL4_system.Create_array_str( ".jpg", ".jpeg", ".png" ), C_Additional_collage.M_Extension_of_image( THIS.hard_link.Obj.F_File_path ) ) && X_W <= AL4.AL4_system.Safe_div_int( THIS.hard_link.Obj.F_Width, 2 ) && X_H <= AL4.AL4_system.Safe_div_int( THIS.hard_link.Obj.F_Height, 2 ) ) )
+        if( ! ( AL4.AL4_system.ArrayContains( AL4.AL4_system.Create_array_str( ".jpg", ".jpeg", ".png" ), C_Additional_collage.M_Extension_of_image( ((C_Image)THIS.hard_link.Obj).F_File_path ) ) && X_W <= AL4.AL4_system.Safe_div_int( ((C_Image)THIS.hard_link.Obj).F_Width, 2 ) && X_H <= AL4.AL4_system.Safe_div_int( ((C_Image)THIS.hard_link.Obj).F_Height, 2 ) ) )
         {
           THIS.Do.M_Load_bitmap();
-          if( C_Mathematics.M_Near( THIS.hard_link.Obj.F_Fit_w, 0 ) )
+          if( C_Mathematics.M_Near( ((C_Image)THIS.hard_link.Obj).F_Fit_w, 0 ) )
           {
-            THIS.hard_link.Obj.write.F_Fit_w = THIS.hard_link.Obj.F_Width;
-            THIS.hard_link.Obj.write.F_Fit_h = THIS.hard_link.Obj.F_Height;
+            ((C_Image)THIS.hard_link.Obj.write).F_Fit_w = ((C_Image)THIS.hard_link.Obj).F_Width;
+            ((C_Image)THIS.hard_link.Obj.write).F_Fit_h = ((C_Image)THIS.hard_link.Obj).F_Height;
           }
           return;
         }
         int switch_6 = -1;
         string str_6;
         // Switch begin
-        str_6 = C_Additional_collage.M_Extension_of_image( THIS.hard_link.Obj.F_File_path );
+        str_6 = C_Additional_collage.M_Extension_of_image( ((C_Image)THIS.hard_link.Obj).F_File_path );
         if( ( str_6 + '\0' )[0] == '.' )
         {
           if( str_6 == ".jpg" ) { switch_6 = 0; }
@@ -253,90 +253,90 @@ namespace AL4_project
           {
             tmp_C_Image_Auto = 1;
           }
-          if( X_W <= AL4.AL4_system.Safe_div_int( THIS.hard_link.Obj.F_Width, 8 ) * tmp_C_Image_Auto && X_H <= AL4.AL4_system.Safe_div_int( THIS.hard_link.Obj.F_Height, 8 ) * tmp_C_Image_Auto )
+          if( X_W <= AL4.AL4_system.Safe_div_int( ((C_Image)THIS.hard_link.Obj).F_Width, 8 ) * tmp_C_Image_Auto && X_H <= AL4.AL4_system.Safe_div_int( ((C_Image)THIS.hard_link.Obj).F_Height, 8 ) * tmp_C_Image_Auto )
           {
-            if( THIS.hard_link.Obj.F_Thumb.Obj.F_Width >= AL4.AL4_system.Safe_div_int( THIS.hard_link.Obj.F_Width, 8 ) * tmp_C_Image_Auto && THIS.hard_link.Obj.F_Thumb.Obj.F_Height >= AL4.AL4_system.Safe_div_int( THIS.hard_link.Obj.F_Height, 8 ) * tmp_C_Image_Auto )
+            if( ((C_Bitmap)((C_Image)THIS.hard_link.Obj).F_Thumb.Obj).F_Width >= AL4.AL4_system.Safe_div_int( ((C_Image)THIS.hard_link.Obj).F_Width, 8 ) * tmp_C_Image_Auto && ((C_Bitmap)((C_Image)THIS.hard_link.Obj).F_Thumb.Obj).F_Height >= AL4.AL4_system.Safe_div_int( ((C_Image)THIS.hard_link.Obj).F_Height, 8 ) * tmp_C_Image_Auto )
             {
               return;
             }
-            AL4.AL4_object.Object_assign_hard( ref THIS.hard_link.Obj.write.F_Thumb, C_Jpeg.M_From_file( THIS.hard_link.Obj.F_File_path, 3 ).Obj );
-            THIS.hard_link.Obj.F_Thumb.Ref_dec_hard();
+            AL4.AL4_object.Object_assign_hard( ref ((C_Image)THIS.hard_link.Obj.write).F_Thumb, C_Jpeg.M_From_file( ((C_Image)THIS.hard_link.Obj).F_File_path, 3 ).Obj );
+            ((C_Image)THIS.hard_link.Obj).F_Thumb.Ref_dec_hard();
           }
-          else if( X_W <= AL4.AL4_system.Safe_div_int( THIS.hard_link.Obj.F_Width, 4 ) * tmp_C_Image_Auto && X_H <= AL4.AL4_system.Safe_div_int( THIS.hard_link.Obj.F_Height, 4 ) * tmp_C_Image_Auto )
+          else if( X_W <= AL4.AL4_system.Safe_div_int( ((C_Image)THIS.hard_link.Obj).F_Width, 4 ) * tmp_C_Image_Auto && X_H <= AL4.AL4_system.Safe_div_int( ((C_Image)THIS.hard_link.Obj).F_Height, 4 ) * tmp_C_Image_Auto )
           {
-            if( THIS.hard_link.Obj.F_Thumb.Obj.F_Width >= AL4.AL4_system.Safe_div_int( THIS.hard_link.Obj.F_Width, 4 ) * tmp_C_Image_Auto && THIS.hard_link.Obj.F_Thumb.Obj.F_Height >= AL4.AL4_system.Safe_div_int( THIS.hard_link.Obj.F_Height, 4 ) * tmp_C_Image_Auto )
+            if( ((C_Bitmap)((C_Image)THIS.hard_link.Obj).F_Thumb.Obj).F_Width >= AL4.AL4_system.Safe_div_int( ((C_Image)THIS.hard_link.Obj).F_Width, 4 ) * tmp_C_Image_Auto && ((C_Bitmap)((C_Image)THIS.hard_link.Obj).F_Thumb.Obj).F_Height >= AL4.AL4_system.Safe_div_int( ((C_Image)THIS.hard_link.Obj).F_Height, 4 ) * tmp_C_Image_Auto )
             {
               return;
             }
-            AL4.AL4_object.Object_assign_hard( ref THIS.hard_link.Obj.write.F_Thumb, C_Jpeg.M_From_file( THIS.hard_link.Obj.F_File_path, 2 ).Obj );
-            THIS.hard_link.Obj.F_Thumb.Ref_dec_hard();
+            AL4.AL4_object.Object_assign_hard( ref ((C_Image)THIS.hard_link.Obj.write).F_Thumb, C_Jpeg.M_From_file( ((C_Image)THIS.hard_link.Obj).F_File_path, 2 ).Obj );
+            ((C_Image)THIS.hard_link.Obj).F_Thumb.Ref_dec_hard();
           }
-          else if( X_W <= AL4.AL4_system.Safe_div_int( THIS.hard_link.Obj.F_Width, 2 ) * tmp_C_Image_Auto && X_H <= AL4.AL4_system.Safe_div_int( THIS.hard_link.Obj.F_Height, 2 ) * tmp_C_Image_Auto )
+          else if( X_W <= AL4.AL4_system.Safe_div_int( ((C_Image)THIS.hard_link.Obj).F_Width, 2 ) * tmp_C_Image_Auto && X_H <= AL4.AL4_system.Safe_div_int( ((C_Image)THIS.hard_link.Obj).F_Height, 2 ) * tmp_C_Image_Auto )
           {
-            if( THIS.hard_link.Obj.F_Thumb.Obj.F_Width >= AL4.AL4_system.Safe_div_int( THIS.hard_link.Obj.F_Width, 2 ) * tmp_C_Image_Auto && THIS.hard_link.Obj.F_Thumb.Obj.F_Height >= AL4.AL4_system.Safe_div_int( THIS.hard_link.Obj.F_Height, 2 ) * tmp_C_Image_Auto )
+            if( ((C_Bitmap)((C_Image)THIS.hard_link.Obj).F_Thumb.Obj).F_Width >= AL4.AL4_system.Safe_div_int( ((C_Image)THIS.hard_link.Obj).F_Width, 2 ) * tmp_C_Image_Auto && ((C_Bitmap)((C_Image)THIS.hard_link.Obj).F_Thumb.Obj).F_Height >= AL4.AL4_system.Safe_div_int( ((C_Image)THIS.hard_link.Obj).F_Height, 2 ) * tmp_C_Image_Auto )
             {
               return;
             }
-            AL4.AL4_object.Object_assign_hard( ref THIS.hard_link.Obj.write.F_Thumb, C_Jpeg.M_From_file( THIS.hard_link.Obj.F_File_path, 1 ).Obj );
-            THIS.hard_link.Obj.F_Thumb.Ref_dec_hard();
+            AL4.AL4_object.Object_assign_hard( ref ((C_Image)THIS.hard_link.Obj.write).F_Thumb, C_Jpeg.M_From_file( ((C_Image)THIS.hard_link.Obj).F_File_path, 1 ).Obj );
+            ((C_Image)THIS.hard_link.Obj).F_Thumb.Ref_dec_hard();
           }
           else
           {
-            AL4.AL4_object.Object_assign_hard( ref THIS.hard_link.Obj.write.F_Bitmap, C_Jpeg.M_From_file( THIS.hard_link.Obj.F_File_path, 0 ).Obj );
-            THIS.hard_link.Obj.F_Bitmap.Ref_dec_hard();
+            AL4.AL4_object.Object_assign_hard( ref ((C_Image)THIS.hard_link.Obj.write).F_Bitmap, C_Jpeg.M_From_file( ((C_Image)THIS.hard_link.Obj).F_File_path, 0 ).Obj );
+            ((C_Image)THIS.hard_link.Obj).F_Bitmap.Ref_dec_hard();
           }
 
           // case 0 ends here
           break;
         case 1:
-          if( X_W <= AL4.AL4_system.Safe_div_int( THIS.hard_link.Obj.F_Width, 8 ) && X_H <= AL4.AL4_system.Safe_div_int( THIS.hard_link.Obj.F_Height, 8 ) )
+          if( X_W <= AL4.AL4_system.Safe_div_int( ((C_Image)THIS.hard_link.Obj).F_Width, 8 ) && X_H <= AL4.AL4_system.Safe_div_int( ((C_Image)THIS.hard_link.Obj).F_Height, 8 ) )
           {
-            if( THIS.hard_link.Obj.F_Thumb.Obj.F_Width >= AL4.AL4_system.Safe_div_int( THIS.hard_link.Obj.F_Width, 8 ) && THIS.hard_link.Obj.F_Thumb.Obj.F_Height >= AL4.AL4_system.Safe_div_int( THIS.hard_link.Obj.F_Height, 8 ) )
+            if( ((C_Bitmap)((C_Image)THIS.hard_link.Obj).F_Thumb.Obj).F_Width >= AL4.AL4_system.Safe_div_int( ((C_Image)THIS.hard_link.Obj).F_Width, 8 ) && ((C_Bitmap)((C_Image)THIS.hard_link.Obj).F_Thumb.Obj).F_Height >= AL4.AL4_system.Safe_div_int( ((C_Image)THIS.hard_link.Obj).F_Height, 8 ) )
             {
               return;
             }
-            AL4.AL4_object.Object_assign_hard( ref THIS.hard_link.Obj.write.F_Thumb, C_Png.M_From_file( THIS.hard_link.Obj.F_File_path, 3 ).Obj );
-            THIS.hard_link.Obj.F_Thumb.Ref_dec_hard();
+            AL4.AL4_object.Object_assign_hard( ref ((C_Image)THIS.hard_link.Obj.write).F_Thumb, C_Png.M_From_file( ((C_Image)THIS.hard_link.Obj).F_File_path, 3 ).Obj );
+            ((C_Image)THIS.hard_link.Obj).F_Thumb.Ref_dec_hard();
           }
-          else if( X_W <= AL4.AL4_system.Safe_div_int( THIS.hard_link.Obj.F_Width, 4 ) && X_H <= AL4.AL4_system.Safe_div_int( THIS.hard_link.Obj.F_Height, 4 ) )
+          else if( X_W <= AL4.AL4_system.Safe_div_int( ((C_Image)THIS.hard_link.Obj).F_Width, 4 ) && X_H <= AL4.AL4_system.Safe_div_int( ((C_Image)THIS.hard_link.Obj).F_Height, 4 ) )
           {
-            if( THIS.hard_link.Obj.F_Thumb.Obj.F_Width >= AL4.AL4_system.Safe_div_int( THIS.hard_link.Obj.F_Width, 4 ) && THIS.hard_link.Obj.F_Thumb.Obj.F_Height >= AL4.AL4_system.Safe_div_int( THIS.hard_link.Obj.F_Height, 4 ) )
+            if( ((C_Bitmap)((C_Image)THIS.hard_link.Obj).F_Thumb.Obj).F_Width >= AL4.AL4_system.Safe_div_int( ((C_Image)THIS.hard_link.Obj).F_Width, 4 ) && ((C_Bitmap)((C_Image)THIS.hard_link.Obj).F_Thumb.Obj).F_Height >= AL4.AL4_system.Safe_div_int( ((C_Image)THIS.hard_link.Obj).F_Height, 4 ) )
             {
               return;
             }
-            AL4.AL4_object.Object_assign_hard( ref THIS.hard_link.Obj.write.F_Thumb, C_Png.M_From_file( THIS.hard_link.Obj.F_File_path, 2 ).Obj );
-            THIS.hard_link.Obj.F_Thumb.Ref_dec_hard();
+            AL4.AL4_object.Object_assign_hard( ref ((C_Image)THIS.hard_link.Obj.write).F_Thumb, C_Png.M_From_file( ((C_Image)THIS.hard_link.Obj).F_File_path, 2 ).Obj );
+            ((C_Image)THIS.hard_link.Obj).F_Thumb.Ref_dec_hard();
           }
-          else if( X_W <= AL4.AL4_system.Safe_div_int( THIS.hard_link.Obj.F_Width, 2 ) && X_H <= AL4.AL4_system.Safe_div_int( THIS.hard_link.Obj.F_Height, 2 ) )
+          else if( X_W <= AL4.AL4_system.Safe_div_int( ((C_Image)THIS.hard_link.Obj).F_Width, 2 ) && X_H <= AL4.AL4_system.Safe_div_int( ((C_Image)THIS.hard_link.Obj).F_Height, 2 ) )
           {
-            if( THIS.hard_link.Obj.F_Thumb.Obj.F_Width >= AL4.AL4_system.Safe_div_int( THIS.hard_link.Obj.F_Width, 2 ) && THIS.hard_link.Obj.F_Thumb.Obj.F_Height >= AL4.AL4_system.Safe_div_int( THIS.hard_link.Obj.F_Height, 2 ) )
+            if( ((C_Bitmap)((C_Image)THIS.hard_link.Obj).F_Thumb.Obj).F_Width >= AL4.AL4_system.Safe_div_int( ((C_Image)THIS.hard_link.Obj).F_Width, 2 ) && ((C_Bitmap)((C_Image)THIS.hard_link.Obj).F_Thumb.Obj).F_Height >= AL4.AL4_system.Safe_div_int( ((C_Image)THIS.hard_link.Obj).F_Height, 2 ) )
             {
               return;
             }
-            AL4.AL4_object.Object_assign_hard( ref THIS.hard_link.Obj.write.F_Thumb, C_Png.M_From_file( THIS.hard_link.Obj.F_File_path, 1 ).Obj );
-            THIS.hard_link.Obj.F_Thumb.Ref_dec_hard();
+            AL4.AL4_object.Object_assign_hard( ref ((C_Image)THIS.hard_link.Obj.write).F_Thumb, C_Png.M_From_file( ((C_Image)THIS.hard_link.Obj).F_File_path, 1 ).Obj );
+            ((C_Image)THIS.hard_link.Obj).F_Thumb.Ref_dec_hard();
           }
           // case 1 ends here
           break;
         case 2:
-          AL4.AL4_object.Object_assign_hard( ref THIS.hard_link.Obj.write.F_Gif, C_Gif.M_Load( THIS.hard_link.Obj.F_File_path ).Obj );
-          THIS.hard_link.Obj.F_Gif.Ref_dec_hard();
+          AL4.AL4_object.Object_assign_hard( ref ((C_Image)THIS.hard_link.Obj.write).F_Gif, C_Gif.M_Load( ((C_Image)THIS.hard_link.Obj).F_File_path ).Obj );
+          ((C_Image)THIS.hard_link.Obj).F_Gif.Ref_dec_hard();
           // case 2 ends here
           break;
         case 3:
-          AL4.AL4_object.Object_assign_hard( ref THIS.hard_link.Obj.write.F_Bitmap, C_Bmp.M_From_file( THIS.hard_link.Obj.F_File_path ).Obj );
-          THIS.hard_link.Obj.F_Bitmap.Ref_dec_hard();
+          AL4.AL4_object.Object_assign_hard( ref ((C_Image)THIS.hard_link.Obj.write).F_Bitmap, C_Bmp.M_From_file( ((C_Image)THIS.hard_link.Obj).F_File_path ).Obj );
+          ((C_Image)THIS.hard_link.Obj).F_Bitmap.Ref_dec_hard();
           // case 3 ends here
           break;
         case 4:
-          AL4.AL4_object.Object_assign_hard( ref obj_icon, C_Icon.M_From_file( THIS.hard_link.Obj.F_File_path ).Obj );
+          AL4.AL4_object.Object_assign_hard( ref obj_icon, C_Icon.M_From_file( ((C_Image)THIS.hard_link.Obj).F_File_path ).Obj );
           obj_icon.Ref_dec_hard();
-          AL4.AL4_object.Object_assign_hard( ref THIS.hard_link.Obj.write.F_Bitmap, obj_icon.Obj );
+          AL4.AL4_object.Object_assign_hard( ref ((C_Image)THIS.hard_link.Obj.write).F_Bitmap, obj_icon.Obj );
           // case 4 ends here
           break;
         case 5:
-          AL4.AL4_object.Object_assign_hard( ref THIS.hard_link.Obj.write.F_Bitmap, C_WebP.M_From_file( THIS.hard_link.Obj.F_File_path ).Obj );
-          THIS.hard_link.Obj.F_Bitmap.Ref_dec_hard();
+          AL4.AL4_object.Object_assign_hard( ref ((C_Image)THIS.hard_link.Obj.write).F_Bitmap, C_WebP.M_From_file( ((C_Image)THIS.hard_link.Obj).F_File_path ).Obj );
+          ((C_Image)THIS.hard_link.Obj).F_Bitmap.Ref_dec_hard();
           // case 5 ends here
           break;
 
@@ -345,10 +345,10 @@ namespace AL4_project
           break;
         }
         // Switch end
-        if( C_Mathematics.M_Near( THIS.hard_link.Obj.F_Fit_w, 0 ) )
+        if( C_Mathematics.M_Near( ((C_Image)THIS.hard_link.Obj).F_Fit_w, 0 ) )
         {
-          THIS.hard_link.Obj.write.F_Fit_w = THIS.hard_link.Obj.F_Width;
-          THIS.hard_link.Obj.write.F_Fit_h = THIS.hard_link.Obj.F_Height;
+          ((C_Image)THIS.hard_link.Obj.write).F_Fit_w = ((C_Image)THIS.hard_link.Obj).F_Width;
+          ((C_Image)THIS.hard_link.Obj.write).F_Fit_h = ((C_Image)THIS.hard_link.Obj).F_Height;
         }
       }
       finally
@@ -367,19 +367,19 @@ namespace AL4_project
       AL4.Ref_obj obj_bitmap = C_Bitmap.NoneObj_C_Bitmap.hard_link;
       try
       {
-        if( ! AL4.AL4_system.Is_none( THIS.hard_link.Obj.F_Gif ) )
+        if( ! AL4.AL4_system.Is_none( ((C_Image)THIS.hard_link.Obj).F_Gif ) )
         {
-          AL4.AL4_object.Object_assign_hard( ref obj_bitmap, THIS.hard_link.Obj.F_Gif.Obj.Do.M_Bitmap().Obj );
+          AL4.AL4_object.Object_assign_hard( ref obj_bitmap, ((C_Gif)((C_Image)THIS.hard_link.Obj).F_Gif.Obj).Do.M_Bitmap().Obj );
           obj_bitmap.Ref_dec_hard();
         }
         else
         {
           THIS.Do.M_Load_bitmap();
-          AL4.AL4_object.Object_assign_hard( ref obj_bitmap, THIS.hard_link.Obj.F_Bitmap.Obj );
+          AL4.AL4_object.Object_assign_hard( ref obj_bitmap, ((C_Image)THIS.hard_link.Obj).F_Bitmap.Obj );
         }
         if( AL4.AL4_system.Is_none( obj_bitmap ) )
         {
-          X_Form.Obj.Do.M_message( AL4.AL4_system.Localize_str[C_Image.First_localize_item_C_Image] );
+          ((C_Form)X_Form.Obj).Do.M_message( AL4.AL4_system.Localize_str[C_Image.First_localize_item_C_Image] );
           return Result;
         }
 
@@ -443,21 +443,21 @@ namespace AL4_project
       double fit;
       try
       {
-        if( THIS.hard_link.Obj.F_Width == 0 && THIS.hard_link.Obj.F_Height == 0 && X_Max_width > 0 && X_Max_height > 0 )
+        if( ((C_Image)THIS.hard_link.Obj).F_Width == 0 && ((C_Image)THIS.hard_link.Obj).F_Height == 0 && X_Max_width > 0 && X_Max_height > 0 )
         {
-          AL4.AL4_object.Object_assign_hard( ref obj_C_File_stream, C_File_stream.M_Read_file_stream( THIS.hard_link.Obj.F_File_path ).Obj );
+          AL4.AL4_object.Object_assign_hard( ref obj_C_File_stream, C_File_stream.M_Read_file_stream( ((C_Image)THIS.hard_link.Obj).F_File_path ).Obj );
           obj_C_File_stream.Ref_dec_hard();
           AL4.AL4_object.Object_assign_hard( ref obj_C_Memory_stream, C_Memory_stream.New().Obj );
           obj_C_Memory_stream.Obj.Do.CONSTRUCT();
           AL4.AL4_object.Object_assign_hard( ref tmp_C_Long_int_st_long, C_Long_int.M_To_long_from_int( 512 ).Obj );
           tmp_C_Long_int_st_long.Ref_dec_hard();
-          obj_C_Memory_stream.Obj.Do.M_Copy_part_of_stream( obj_C_File_stream, tmp_C_Long_int_st_long );
-          obj_C_Memory_stream.Obj.Do.M_Rewind();
-          obj_C_File_stream.Obj.Do.M_Rewind();
+          ((C_Memory_stream)obj_C_Memory_stream.Obj).Do.M_Copy_part_of_stream( obj_C_File_stream, tmp_C_Long_int_st_long );
+          ((C_Memory_stream)obj_C_Memory_stream.Obj).Do.M_Rewind();
+          ((C_File_stream)obj_C_File_stream.Obj).Do.M_Rewind();
           int switch_13 = -1;
           string str_13;
           // Switch begin
-          str_13 = C_Additional_collage.M_Extension_of_image( THIS.hard_link.Obj.F_File_path );
+          str_13 = C_Additional_collage.M_Extension_of_image( ((C_Image)THIS.hard_link.Obj).F_File_path );
           if( ( str_13 + '\0' )[0] == '.' )
           {
             if( str_13 == ".jpg" ) { switch_13 = 0; }
@@ -481,7 +481,7 @@ namespace AL4_project
           {
           case 0:
             THIS.Do.M_extract_size_jpg( obj_C_Memory_stream );
-            if( THIS.hard_link.Obj.F_Width == 0 || THIS.hard_link.Obj.F_Height == 0 )
+            if( ((C_Image)THIS.hard_link.Obj).F_Width == 0 || ((C_Image)THIS.hard_link.Obj).F_Height == 0 )
             {
               THIS.Do.M_extract_size_jpg( obj_C_File_stream );
             }
@@ -528,50 +528,50 @@ namespace AL4_project
             // Switch end
           }
         }
-        if( C_Mathematics.M_Near( THIS.hard_link.Obj.F_Size, 0 ) )
+        if( C_Mathematics.M_Near( ((C_Image)THIS.hard_link.Obj).F_Size, 0 ) )
         {
-          AL4.AL4_object.Object_assign_hard( ref tmp_C_File_path_st_file_detail, C_File_path.M_File_detail( THIS.hard_link.Obj.F_File_path ).Obj );
+          AL4.AL4_object.Object_assign_hard( ref tmp_C_File_path_st_file_detail, C_File_path.M_File_detail( ((C_Image)THIS.hard_link.Obj).F_File_path ).Obj );
           tmp_C_File_path_st_file_detail.Ref_dec_hard();
-          THIS.hard_link.Obj.write.F_Size = tmp_C_File_path_st_file_detail.Obj.f_Size;
-          AL4.AL4_object.Object_assign_hard( ref THIS.hard_link.Obj.write.F_Modified, C_Date_time.M_Date_time( tmp_C_File_path_st_file_detail.Obj.f_Modified ).Obj );
-          THIS.hard_link.Obj.F_Modified.Ref_dec_hard();
-          AL4.AL4_object.Object_assign_hard( ref THIS.hard_link.Obj.write.F_Created, C_Date_time.M_Date_time( tmp_C_File_path_st_file_detail.Obj.f_Creation ).Obj );
-          THIS.hard_link.Obj.F_Created.Ref_dec_hard();
+          ((C_Image)THIS.hard_link.Obj.write).F_Size = ((C_File_path.St_file_detail)tmp_C_File_path_st_file_detail.Obj).f_Size;
+          AL4.AL4_object.Object_assign_hard( ref ((C_Image)THIS.hard_link.Obj.write).F_Modified, C_Date_time.M_Date_time( ((C_File_path.St_file_detail)tmp_C_File_path_st_file_detail.Obj).f_Modified ).Obj );
+          ((C_Image)THIS.hard_link.Obj).F_Modified.Ref_dec_hard();
+          AL4.AL4_object.Object_assign_hard( ref ((C_Image)THIS.hard_link.Obj.write).F_Created, C_Date_time.M_Date_time( ((C_File_path.St_file_detail)tmp_C_File_path_st_file_detail.Obj).f_Creation ).Obj );
+          ((C_Image)THIS.hard_link.Obj).F_Created.Ref_dec_hard();
         }
 
-        if( AL4.AL4_system.ArrayContains( AL4.AL4_system.Create_array_str( ".wmf", ".emf", ".flic", ".webp" ), C_Additional_collage.M_Extension_of_image( THIS.hard_link.Obj.F_File_path ) ) )
+        if( AL4.AL4_system.ArrayContains( AL4.AL4_system.Create_array_str( ".wmf", ".emf", ".flic", ".webp" ), C_Additional_collage.M_Extension_of_image( ((C_Image)THIS.hard_link.Obj).F_File_path ) ) )
         {
           return;
         }
-        if( THIS.hard_link.Obj.F_Width <= 0 || THIS.hard_link.Obj.F_Height <= 0 || THIS.hard_link.Obj.F_Width >= 1000000 || THIS.hard_link.Obj.F_Height >= 1000000 )
+        if( ((C_Image)THIS.hard_link.Obj).F_Width <= 0 || ((C_Image)THIS.hard_link.Obj).F_Height <= 0 || ((C_Image)THIS.hard_link.Obj).F_Width >= 1000000 || ((C_Image)THIS.hard_link.Obj).F_Height >= 1000000 )
         {
-          THIS.hard_link.Obj.write.F_Bad = X_Max_width > 0 && X_Max_height > 0;
+          ((C_Image)THIS.hard_link.Obj.write).F_Bad = X_Max_width > 0 && X_Max_height > 0;
         }
         else
         {
-          THIS.hard_link.Obj.write.F_Fit_w = THIS.hard_link.Obj.F_Width;
-          THIS.hard_link.Obj.write.F_Fit_h = THIS.hard_link.Obj.F_Height;
-          if( THIS.hard_link.Obj.F_Width > X_Max_width || THIS.hard_link.Obj.F_Height > X_Max_height )
+          ((C_Image)THIS.hard_link.Obj.write).F_Fit_w = ((C_Image)THIS.hard_link.Obj).F_Width;
+          ((C_Image)THIS.hard_link.Obj.write).F_Fit_h = ((C_Image)THIS.hard_link.Obj).F_Height;
+          if( ((C_Image)THIS.hard_link.Obj).F_Width > X_Max_width || ((C_Image)THIS.hard_link.Obj).F_Height > X_Max_height )
           {
             if( C_Mathematics.M_Near( X_Max_height, 1 ) && C_Mathematics.M_Near( X_Max_width, 1 ) )
             {
-              THIS.hard_link.Obj.write.F_Fit_w = THIS.hard_link.Obj.F_Width;
-              THIS.hard_link.Obj.write.F_Fit_h = THIS.hard_link.Obj.F_Height;
+              ((C_Image)THIS.hard_link.Obj.write).F_Fit_w = ((C_Image)THIS.hard_link.Obj).F_Width;
+              ((C_Image)THIS.hard_link.Obj.write).F_Fit_h = ((C_Image)THIS.hard_link.Obj).F_Height;
             }
             else
             {
-              tmp_C_Image_Auto = AL4.AL4_system.Safe_div( X_Max_width, THIS.hard_link.Obj.F_Fit_w );
-              tmp_C_Image_Auto_0 = AL4.AL4_system.Safe_div( X_Max_height, THIS.hard_link.Obj.F_Fit_h );
+              tmp_C_Image_Auto = AL4.AL4_system.Safe_div( X_Max_width, ((C_Image)THIS.hard_link.Obj).F_Fit_w );
+              tmp_C_Image_Auto_0 = AL4.AL4_system.Safe_div( X_Max_height, ((C_Image)THIS.hard_link.Obj).F_Fit_h );
               fit = C_Sorting.M_Minimum_of_two_values( tmp_C_Image_Auto, tmp_C_Image_Auto_0 );
-              THIS.hard_link.Obj.write.F_Fit_w = (long)( System.Math.Truncate( THIS.hard_link.Obj.F_Width * fit ) );
-              THIS.hard_link.Obj.write.F_Fit_h = (long)( System.Math.Truncate( THIS.hard_link.Obj.F_Height * fit ) );
+              ((C_Image)THIS.hard_link.Obj.write).F_Fit_w = (long)( System.Math.Truncate( ((C_Image)THIS.hard_link.Obj).F_Width * fit ) );
+              ((C_Image)THIS.hard_link.Obj.write).F_Fit_h = (long)( System.Math.Truncate( ((C_Image)THIS.hard_link.Obj).F_Height * fit ) );
             }
           }
         }
-        if( THIS.hard_link.Obj.F_Fit_w <= 0 || THIS.hard_link.Obj.F_Fit_h <= 0 )
+        if( ((C_Image)THIS.hard_link.Obj).F_Fit_w <= 0 || ((C_Image)THIS.hard_link.Obj).F_Fit_h <= 0 )
         {
-          THIS.hard_link.Obj.write.F_Fit_w = 100;
-          THIS.hard_link.Obj.write.F_Fit_h = 100;
+          ((C_Image)THIS.hard_link.Obj.write).F_Fit_w = 100;
+          ((C_Image)THIS.hard_link.Obj.write).F_Fit_h = 100;
         }
       }
       finally
@@ -596,7 +596,7 @@ namespace AL4_project
       long cnt = 0;
       try
       {
-        AL4.AL4_object.Object_assign_hard( ref tmp_C_Long_int_st_long, X_MS.Obj.Do.M_Size().Obj );
+        AL4.AL4_object.Object_assign_hard( ref tmp_C_Long_int_st_long, ((C_Stream)X_MS.Obj).Do.M_Size().Obj );
         tmp_C_Long_int_st_long.Ref_dec_hard();
         cnt = C_Long_int.M_To_int( tmp_C_Long_int_st_long );
         for( stream_end_terminutation_point = 0; stream_end_terminutation_point <= cnt; stream_end_terminutation_point++ )
@@ -644,7 +644,7 @@ namespace AL4_project
             {
               AL4.AL4_object.Object_assign_hard( ref tmp_C_Long_int_st_long_0, C_Long_int.M_To_long_from_int( -1 ).Obj );
               tmp_C_Long_int_st_long_0.Ref_dec_hard();
-              X_MS.Obj.Do.M_Set_pos( tmp_C_Long_int_st_long_0, 1 );
+              ((C_Stream)X_MS.Obj).Do.M_Set_pos( tmp_C_Long_int_st_long_0, 1 );
             }
             else
             {
@@ -652,7 +652,7 @@ namespace AL4_project
               lstmp = lstmp * 256 + C_Image.M_get( X_MS );
               AL4.AL4_object.Object_assign_hard( ref tmp_C_Long_int_st_long_1, C_Long_int.M_To_long_from_int( lstmp - 2 ).Obj );
               tmp_C_Long_int_st_long_1.Ref_dec_hard();
-              X_MS.Obj.Do.M_Set_pos( tmp_C_Long_int_st_long_1, 1 );
+              ((C_Stream)X_MS.Obj).Do.M_Set_pos( tmp_C_Long_int_st_long_1, 1 );
             }
             // case 1 ends here
             // case 208 ends here
@@ -672,11 +672,11 @@ namespace AL4_project
           {
             AL4.AL4_object.Object_assign_hard( ref tmp_C_Long_int_st_long_2, C_Long_int.M_To_long_from_int( 3 ).Obj );
             tmp_C_Long_int_st_long_2.Ref_dec_hard();
-            X_MS.Obj.Do.M_Set_pos( tmp_C_Long_int_st_long_2, 1 );
-            THIS.hard_link.Obj.write.F_Height = C_Image.M_get( X_MS );
-            THIS.hard_link.Obj.write.F_Height = THIS.hard_link.Obj.F_Height * 256 + C_Image.M_get( X_MS );
-            THIS.hard_link.Obj.write.F_Width = C_Image.M_get( X_MS );
-            THIS.hard_link.Obj.write.F_Width = THIS.hard_link.Obj.F_Width * 256 + C_Image.M_get( X_MS );
+            ((C_Stream)X_MS.Obj).Do.M_Set_pos( tmp_C_Long_int_st_long_2, 1 );
+            ((C_Image)THIS.hard_link.Obj.write).F_Height = C_Image.M_get( X_MS );
+            ((C_Image)THIS.hard_link.Obj.write).F_Height = ((C_Image)THIS.hard_link.Obj).F_Height * 256 + C_Image.M_get( X_MS );
+            ((C_Image)THIS.hard_link.Obj.write).F_Width = C_Image.M_get( X_MS );
+            ((C_Image)THIS.hard_link.Obj.write).F_Width = ((C_Image)THIS.hard_link.Obj).F_Width * 256 + C_Image.M_get( X_MS );
             break;
           }
         }
@@ -698,11 +698,11 @@ namespace AL4_project
       {
         AL4.AL4_object.Object_assign_hard( ref tmp_C_Long_int_st_long, C_Long_int.M_To_long_from_int( 6 ).Obj );
         tmp_C_Long_int_st_long.Ref_dec_hard();
-        X_MS.Obj.Do.M_Set_pos( tmp_C_Long_int_st_long, 0 );
-        THIS.hard_link.Obj.write.F_Width = C_Image.M_get( X_MS );
-        THIS.hard_link.Obj.write.F_Width = THIS.hard_link.Obj.F_Width + C_Image.M_get( X_MS ) * 256;
-        THIS.hard_link.Obj.write.F_Height = C_Image.M_get( X_MS );
-        THIS.hard_link.Obj.write.F_Height = THIS.hard_link.Obj.F_Height + C_Image.M_get( X_MS ) * 256;
+        ((C_Memory_stream)X_MS.Obj).Do.M_Set_pos( tmp_C_Long_int_st_long, 0 );
+        ((C_Image)THIS.hard_link.Obj.write).F_Width = C_Image.M_get( X_MS );
+        ((C_Image)THIS.hard_link.Obj.write).F_Width = ((C_Image)THIS.hard_link.Obj).F_Width + C_Image.M_get( X_MS ) * 256;
+        ((C_Image)THIS.hard_link.Obj.write).F_Height = C_Image.M_get( X_MS );
+        ((C_Image)THIS.hard_link.Obj.write).F_Height = ((C_Image)THIS.hard_link.Obj).F_Height + C_Image.M_get( X_MS ) * 256;
       }
       finally
       {
@@ -721,7 +721,7 @@ namespace AL4_project
       {
         AL4.AL4_object.Object_assign_hard( ref tmp_C_Long_int_st_long, C_Long_int.M_To_long_from_int( 8 ).Obj );
         tmp_C_Long_int_st_long.Ref_dec_hard();
-        X_MS.Obj.Do.M_Set_pos( tmp_C_Long_int_st_long, 0 );
+        ((C_Memory_stream)X_MS.Obj).Do.M_Set_pos( tmp_C_Long_int_st_long, 0 );
         chunk_length = C_Image.M_get( X_MS );
         for( stream_end_terminutation_point = 1; stream_end_terminutation_point <= 3; stream_end_terminutation_point++ )
         {
@@ -736,11 +736,11 @@ namespace AL4_project
         {
           for( stream_end_terminutation_point = 1; stream_end_terminutation_point <= 4; stream_end_terminutation_point++ )
           {
-            THIS.hard_link.Obj.write.F_Width = THIS.hard_link.Obj.F_Width * 256 + C_Image.M_get( X_MS );
+            ((C_Image)THIS.hard_link.Obj.write).F_Width = ((C_Image)THIS.hard_link.Obj).F_Width * 256 + C_Image.M_get( X_MS );
           }
           for( stream_end_terminutation_point = 1; stream_end_terminutation_point <= 4; stream_end_terminutation_point++ )
           {
-            THIS.hard_link.Obj.write.F_Height = THIS.hard_link.Obj.F_Height * 256 + C_Image.M_get( X_MS );
+            ((C_Image)THIS.hard_link.Obj.write).F_Height = ((C_Image)THIS.hard_link.Obj).F_Height * 256 + C_Image.M_get( X_MS );
           }
         }
       }
@@ -764,16 +764,16 @@ namespace AL4_project
         {
           AL4.AL4_object.Object_assign_hard( ref tmp_C_Long_int_st_long, C_Long_int.M_To_long_from_int( 18 ).Obj );
           tmp_C_Long_int_st_long.Ref_dec_hard();
-          X_MS.Obj.Do.M_Set_pos( tmp_C_Long_int_st_long, 0 );
+          ((C_Memory_stream)X_MS.Obj).Do.M_Set_pos( tmp_C_Long_int_st_long, 0 );
           for( stream_end_terminutation_point = 0
 ; stream_end_terminutation_point < 4; stream_end_terminutation_point++ )
           {
-            THIS.hard_link.Obj.write.F_Width = THIS.hard_link.Obj.F_Width + ( C_Image.M_get( X_MS ) << (int)( 8 * stream_end_terminutation_point ) );
+            ((C_Image)THIS.hard_link.Obj.write).F_Width = ((C_Image)THIS.hard_link.Obj).F_Width + ( C_Image.M_get( X_MS ) << (int)( 8 * stream_end_terminutation_point ) );
           }
           for( stream_end_terminutation_point = 0
 ; stream_end_terminutation_point < 4; stream_end_terminutation_point++ )
           {
-            THIS.hard_link.Obj.write.F_Height = THIS.hard_link.Obj.F_Height + ( C_Image.M_get( X_MS ) << (int)( 8 * stream_end_terminutation_point ) );
+            ((C_Image)THIS.hard_link.Obj.write).F_Height = ((C_Image)THIS.hard_link.Obj).F_Height + ( C_Image.M_get( X_MS ) << (int)( 8 * stream_end_terminutation_point ) );
           }
         }
       }
@@ -796,24 +796,24 @@ namespace AL4_project
       {
         AL4.AL4_object.Object_assign_hard( ref tmp_C_Long_int_st_long, C_Long_int.M_To_long_from_int( 4 ).Obj );
         tmp_C_Long_int_st_long.Ref_dec_hard();
-        X_MS.Obj.Do.M_Set_pos( tmp_C_Long_int_st_long, 0 );
+        ((C_Memory_stream)X_MS.Obj).Do.M_Set_pos( tmp_C_Long_int_st_long, 0 );
         count_of_icons = C_Image.M_get( X_MS );
         count_of_icons += C_Image.M_get( X_MS ) * 256;
         for( stream_end_terminutation_point = 0; stream_end_terminutation_point < count_of_icons; stream_end_terminutation_point++ )
         {
           localWidth = C_Image.M_get( X_MS );
           localHeight = C_Image.M_get( X_MS );
-          if( localWidth > THIS.hard_link.Obj.F_Width )
+          if( localWidth > ((C_Image)THIS.hard_link.Obj).F_Width )
           {
-            THIS.hard_link.Obj.write.F_Width = localWidth;
+            ((C_Image)THIS.hard_link.Obj.write).F_Width = localWidth;
           }
-          if( localHeight > THIS.hard_link.Obj.F_Height )
+          if( localHeight > ((C_Image)THIS.hard_link.Obj).F_Height )
           {
-            THIS.hard_link.Obj.write.F_Height = localHeight;
+            ((C_Image)THIS.hard_link.Obj.write).F_Height = localHeight;
           }
           AL4.AL4_object.Object_assign_hard( ref tmp_C_Long_int_st_long_0, C_Long_int.M_To_long_from_int( 14 ).Obj );
           tmp_C_Long_int_st_long_0.Ref_dec_hard();
-          X_MS.Obj.Do.M_Set_pos( tmp_C_Long_int_st_long_0, 1 );
+          ((C_Memory_stream)X_MS.Obj).Do.M_Set_pos( tmp_C_Long_int_st_long_0, 1 );
         }
       }
       finally
@@ -829,25 +829,25 @@ namespace AL4_project
     {
       AL4.Ref_obj result = C_Image.NoneObj_C_Image.hard_link;
       AL4.AL4_object.Object_assign_hard( ref result, C_Image.New().Obj );
-      result.Obj.write.F_File_path = THIS.hard_link.Obj.F_File_path;
-      result.Obj.write.F_Width = THIS.hard_link.Obj.F_Width;
-      result.Obj.write.F_Height = THIS.hard_link.Obj.F_Height;
-      result.Obj.write.F_Fit_w = THIS.hard_link.Obj.F_Fit_w;
-      result.Obj.write.F_Fit_h = THIS.hard_link.Obj.F_Fit_h;
-      result.Obj.write.F_Size = THIS.hard_link.Obj.F_Size;
-      AL4.AL4_object.Object_assign_hard( ref result.Obj.write.F_Pos, ( (AL4.Structure_any)THIS.hard_link.Obj.F_Pos.Obj ).Clone().Obj );
-      result.Obj.F_Pos.Ref_dec_hard();
-      result.Obj.write.F_Rotation = THIS.hard_link.Obj.F_Rotation;
-      result.Obj.write.F_Flip_w = THIS.hard_link.Obj.F_Flip_w;
-      result.Obj.write.F_Flip_h = THIS.hard_link.Obj.F_Flip_h;
-      AL4.AL4_object.Object_assign_hard( ref result.Obj.write.F_Modified, ( (AL4.Structure_any)THIS.hard_link.Obj.F_Modified.Obj ).Clone().Obj );
-      result.Obj.F_Modified.Ref_dec_hard();
-      AL4.AL4_object.Object_assign_hard( ref result.Obj.write.F_Created, ( (AL4.Structure_any)THIS.hard_link.Obj.F_Created.Obj ).Clone().Obj );
-      result.Obj.F_Created.Ref_dec_hard();
+      ((C_Image)result.Obj.write).F_File_path = ((C_Image)THIS.hard_link.Obj).F_File_path;
+      ((C_Image)result.Obj.write).F_Width = ((C_Image)THIS.hard_link.Obj).F_Width;
+      ((C_Image)result.Obj.write).F_Height = ((C_Image)THIS.hard_link.Obj).F_Height;
+      ((C_Image)result.Obj.write).F_Fit_w = ((C_Image)THIS.hard_link.Obj).F_Fit_w;
+      ((C_Image)result.Obj.write).F_Fit_h = ((C_Image)THIS.hard_link.Obj).F_Fit_h;
+      ((C_Image)result.Obj.write).F_Size = ((C_Image)THIS.hard_link.Obj).F_Size;
+      AL4.AL4_object.Object_assign_hard( ref ((C_Image)result.Obj.write).F_Pos, ( (AL4.Structure_any)((C_Image)THIS.hard_link.Obj).F_Pos.Obj ).Clone().Obj );
+      ((C_Image)result.Obj).F_Pos.Ref_dec_hard();
+      ((C_Image)result.Obj.write).F_Rotation = ((C_Image)THIS.hard_link.Obj).F_Rotation;
+      ((C_Image)result.Obj.write).F_Flip_w = ((C_Image)THIS.hard_link.Obj).F_Flip_w;
+      ((C_Image)result.Obj.write).F_Flip_h = ((C_Image)THIS.hard_link.Obj).F_Flip_h;
+      AL4.AL4_object.Object_assign_hard( ref ((C_Image)result.Obj.write).F_Modified, ( (AL4.Structure_any)((C_Image)THIS.hard_link.Obj).F_Modified.Obj ).Clone().Obj );
+      ((C_Image)result.Obj).F_Modified.Ref_dec_hard();
+      AL4.AL4_object.Object_assign_hard( ref ((C_Image)result.Obj.write).F_Created, ( (AL4.Structure_any)((C_Image)THIS.hard_link.Obj).F_Created.Obj ).Clone().Obj );
+      ((C_Image)result.Obj).F_Created.Ref_dec_hard();
       result.Obj.Do.CONSTRUCT();
-      AL4.AL4_object.Object_assign_hard( ref THIS.hard_link.Obj.write.F_Bitmap, C_Bitmap.NoneObj_C_Bitmap.hard_link.Obj );
-      AL4.AL4_object.Object_assign_hard( ref THIS.hard_link.Obj.write.F_Gif, C_Gif.NoneObj_C_Gif.hard_link.Obj );
-      AL4.AL4_object.Object_assign_hard( ref THIS.hard_link.Obj.write.F_Thumb, C_Bitmap.NoneObj_C_Bitmap.hard_link.Obj );
+      AL4.AL4_object.Object_assign_hard( ref ((C_Image)THIS.hard_link.Obj.write).F_Bitmap, C_Bitmap.NoneObj_C_Bitmap.hard_link.Obj );
+      AL4.AL4_object.Object_assign_hard( ref ((C_Image)THIS.hard_link.Obj.write).F_Gif, C_Gif.NoneObj_C_Gif.hard_link.Obj );
+      AL4.AL4_object.Object_assign_hard( ref ((C_Image)THIS.hard_link.Obj.write).F_Thumb, C_Bitmap.NoneObj_C_Bitmap.hard_link.Obj );
       return result;
     }
 
@@ -862,19 +862,19 @@ namespace AL4_project
       try
       {
         if(
-X_MS.Obj.Do.M_Read_byte() != 10 )
+((C_Memory_stream)X_MS.Obj).Do.M_Read_byte() != 10 )
         {
           return;
         }
         AL4.AL4_object.Object_assign_hard( ref tmp_C_Long_int_st_long, C_Long_int.M_To_long_from_int( 4 ).Obj );
         tmp_C_Long_int_st_long.Ref_dec_hard();
-        X_MS.Obj.Do.M_Set_pos( tmp_C_Long_int_st_long, 0 );
-        lxMin = X_MS.Obj.Do.M_Read_word();
-        lyMin = X_MS.Obj.Do.M_Read_word();
-        lxMax = X_MS.Obj.Do.M_Read_word();
-        lyMax = X_MS.Obj.Do.M_Read_word();
-        THIS.hard_link.Obj.write.F_Width = lxMax - lxMin + 1;
-        THIS.hard_link.Obj.write.F_Height = lyMax - lyMin + 1;
+        ((C_Memory_stream)X_MS.Obj).Do.M_Set_pos( tmp_C_Long_int_st_long, 0 );
+        lxMin = ((C_Memory_stream)X_MS.Obj).Do.M_Read_word();
+        lyMin = ((C_Memory_stream)X_MS.Obj).Do.M_Read_word();
+        lxMax = ((C_Memory_stream)X_MS.Obj).Do.M_Read_word();
+        lyMax = ((C_Memory_stream)X_MS.Obj).Do.M_Read_word();
+        ((C_Image)THIS.hard_link.Obj.write).F_Width = lxMax - lxMin + 1;
+        ((C_Image)THIS.hard_link.Obj.write).F_Height = lyMax - lyMin + 1;
       }
       finally
       {
@@ -894,27 +894,27 @@ X_MS.Obj.Do.M_Read_byte() != 10 )
         for( stream_end_terminutation_point = 0
 ; stream_end_terminutation_point < 4; stream_end_terminutation_point++ )
         {
-          if( X_MS.Obj.Do.M_Read_byte() != C_String_functions.M_Ord( AL4.AL4_system.Single_symbol( b_8bps, (int)( stream_end_terminutation_point ) ) ) )
+          if( ((C_Memory_stream)X_MS.Obj).Do.M_Read_byte() != C_String_functions.M_Ord( AL4.AL4_system.Single_symbol( b_8bps, (int)( stream_end_terminutation_point ) ) ) )
           {
             return;
           }
         }
-        if( X_MS.Obj.Do.M_Read_word() != 256 )
+        if( ((C_Memory_stream)X_MS.Obj).Do.M_Read_word() != 256 )
         {
           return;
         }
         AL4.AL4_object.Object_assign_hard( ref tmp_C_Long_int_st_long, C_Long_int.M_To_long_from_int( 14 ).Obj );
         tmp_C_Long_int_st_long.Ref_dec_hard();
-        X_MS.Obj.Do.M_Set_pos( tmp_C_Long_int_st_long, 0 );
+        ((C_Memory_stream)X_MS.Obj).Do.M_Set_pos( tmp_C_Long_int_st_long, 0 );
         for( stream_end_terminutation_point = 0
 ; stream_end_terminutation_point < 4; stream_end_terminutation_point++ )
         {
-          THIS.hard_link.Obj.write.F_Width = THIS.hard_link.Obj.F_Width * 256 + X_MS.Obj.Do.M_Read_byte();
+          ((C_Image)THIS.hard_link.Obj.write).F_Width = ((C_Image)THIS.hard_link.Obj).F_Width * 256 + ((C_Memory_stream)X_MS.Obj).Do.M_Read_byte();
         }
         for( stream_end_terminutation_point = 0
 ; stream_end_terminutation_point < 4; stream_end_terminutation_point++ )
         {
-          THIS.hard_link.Obj.write.F_Height = THIS.hard_link.Obj.F_Height * 256 + X_MS.Obj.Do.M_Read_byte();
+          ((C_Image)THIS.hard_link.Obj.write).F_Height = ((C_Image)THIS.hard_link.Obj).F_Height * 256 + ((C_Memory_stream)X_MS.Obj).Do.M_Read_byte();
         }
       }
       finally
@@ -931,9 +931,9 @@ X_MS.Obj.Do.M_Read_byte() != 10 )
       {
         AL4.AL4_object.Object_assign_hard( ref tmp_C_Long_int_st_long, C_Long_int.M_To_long_from_int( 12 ).Obj );
         tmp_C_Long_int_st_long.Ref_dec_hard();
-        X_MS.Obj.Do.M_Set_pos( tmp_C_Long_int_st_long, 0 );
-        THIS.hard_link.Obj.write.F_Width = X_MS.Obj.Do.M_Read_word();
-        THIS.hard_link.Obj.write.F_Height = X_MS.Obj.Do.M_Read_word();
+        ((C_Memory_stream)X_MS.Obj).Do.M_Set_pos( tmp_C_Long_int_st_long, 0 );
+        ((C_Image)THIS.hard_link.Obj.write).F_Width = ((C_Memory_stream)X_MS.Obj).Do.M_Read_word();
+        ((C_Image)THIS.hard_link.Obj.write).F_Height = ((C_Memory_stream)X_MS.Obj).Do.M_Read_word();
       }
       finally
       {
@@ -959,10 +959,10 @@ X_MS.Obj.Do.M_Read_byte() != 10 )
         for( stream_end_terminutation_point = 0
 ; stream_end_terminutation_point < 2; stream_end_terminutation_point++ )
         {
-          b_tiff += C_Basic_types.M_As_char( X_MS.Obj.Do.M_Read_byte() );
+          b_tiff += C_Basic_types.M_As_char( ((C_File_stream)X_MS.Obj).Do.M_Read_byte() );
         }
-        us = X_MS.Obj.Do.M_Read_byte();
-        us = us * 256 + X_MS.Obj.Do.M_Read_byte();
+        us = ((C_File_stream)X_MS.Obj).Do.M_Read_byte();
+        us = us * 256 + ((C_File_stream)X_MS.Obj).Do.M_Read_byte();
         if( ! "II".Equals( b_tiff ) || us != 10752 )
         {
           if( ! "MM".Equals( b_tiff ) || us != 42 )
@@ -970,24 +970,24 @@ X_MS.Obj.Do.M_Read_byte() != 10 )
             return;
           }
         }
-        k = C_Image.M_swap_if( X_MS.Obj.Do.M_Read_dword(), "MM".Equals( b_tiff ) );
+        k = C_Image.M_swap_if( ((C_File_stream)X_MS.Obj).Do.M_Read_dword(), "MM".Equals( b_tiff ) );
         AL4.AL4_object.Object_assign_hard( ref tmp_C_Long_int_st_long, C_Long_int.M_To_long_from_int( k ).Obj );
         tmp_C_Long_int_st_long.Ref_dec_hard();
-        X_MS.Obj.Do.M_Set_pos( tmp_C_Long_int_st_long, 0 );
-        k = C_Image.M_word_swap_if( X_MS.Obj.Do.M_Read_word(), "MM".Equals( b_tiff ) );
+        ((C_File_stream)X_MS.Obj).Do.M_Set_pos( tmp_C_Long_int_st_long, 0 );
+        k = C_Image.M_word_swap_if( ((C_File_stream)X_MS.Obj).Do.M_Read_word(), "MM".Equals( b_tiff ) );
         for( s = 0; s < k; s++ )
         {
-          tag_id = C_Image.M_word_swap_if( X_MS.Obj.Do.M_Read_word(), "MM".Equals( b_tiff ) );
+          tag_id = C_Image.M_word_swap_if( ((C_File_stream)X_MS.Obj).Do.M_Read_word(), "MM".Equals( b_tiff ) );
           long switch_16 = tag_id;
           // Switch begin
           if( switch_16 == 256 )
           {
-            THIS.hard_link.Obj.write.F_Width = C_Image.M_tiff_read_value( X_MS, b_tiff );
+            ((C_Image)THIS.hard_link.Obj.write).F_Width = C_Image.M_tiff_read_value( X_MS, b_tiff );
             // case 256 ends here
           }
           else if( switch_16 == 257 )
           {
-            THIS.hard_link.Obj.write.F_Height = C_Image.M_tiff_read_value( X_MS, b_tiff );
+            ((C_Image)THIS.hard_link.Obj.write).F_Height = C_Image.M_tiff_read_value( X_MS, b_tiff );
             // case 257 ends here
           }
           else if( switch_16 == 259 )
@@ -995,18 +995,18 @@ X_MS.Obj.Do.M_Read_byte() != 10 )
             v = C_Image.M_tiff_read_value( X_MS, b_tiff );
             if( AL4.AL4_system.ArrayContains( AL4.AL4_system.Create_array_long( 3, 4 ), v ) )
             {
-              THIS.hard_link.Obj.write.F_Black_white = true;
+              ((C_Image)THIS.hard_link.Obj.write).F_Black_white = true;
             }
             // case 259 ends here
           }
           // Switch end
-          if( THIS.hard_link.Obj.F_Width > 0 && THIS.hard_link.Obj.F_Height > 0 && v > 0 )
+          if( ((C_Image)THIS.hard_link.Obj).F_Width > 0 && ((C_Image)THIS.hard_link.Obj).F_Height > 0 && v > 0 )
           {
             break;
           }
           AL4.AL4_object.Object_assign_hard( ref tmp_C_Long_int_st_long_0, C_Long_int.M_To_long_from_int( 10 ).Obj );
           tmp_C_Long_int_st_long_0.Ref_dec_hard();
-          X_MS.Obj.Do.M_Set_pos( tmp_C_Long_int_st_long_0, 1 );
+          ((C_File_stream)X_MS.Obj).Do.M_Set_pos( tmp_C_Long_int_st_long_0, 1 );
         }
       }
       finally

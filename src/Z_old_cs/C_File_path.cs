@@ -548,7 +548,7 @@ public class C_File_path : AL4_object
 		for (i = X_Path.Length - 1; i > 0 - 1; i--)
 		{
 			a = AL4_system.Single_symbol(X_Path, (int)i);
-			if ("\\".Equals(a) || "|".Equals(a) || ":".Equals(a)) { Result = AL4_system.Substring(X_Path, 0, (int) (i - 1)) + C_String_functions.M_Path_sep(); return Result; }
+			if ("\\".Equals(a) || "/".Equals(a) || "|".Equals(a) || ":".Equals(a)) { Result = AL4_system.Substring(X_Path, 0, (int) (i - 1)) + C_String_functions.M_Path_sep(); return Result; }
 		}
 		return Result;
 	}

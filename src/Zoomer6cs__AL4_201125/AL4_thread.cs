@@ -16,6 +16,8 @@ public static object lock_All_threads = new object();
 public static int Total_count_running_threads = 0;
 
 public int C11 = 0;
+// references to this thread handle (creator + thread); the slot in All_threads is freed at 0
+public int count = 0;
 public Thread thread = null;
 public bool started_in_thread = false;
 public int Thread_handle = 0;

@@ -20,12 +20,12 @@ bool X_F
             try
             {
                 C_Screen.M_List_monitors();
-                bool V_fps = THIS.hard_link.Obj.F_Viewer_.Obj.F_Prevent_save; //  prevents that F_Div_to_save is saved
+                bool V_fps = ((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj).F_Prevent_save; //  prevents that F_Div_to_save is saved
                 try
                 {
-                    THIS.hard_link.Obj.F_Viewer_.Obj.write.F_Prevent_save = true; //  is necessary when bounds are switched back to the old
+                    ((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj.write).F_Prevent_save = true; //  is necessary when bounds are switched back to the old
                                                                                   //  view, the F_Div_to_save values are ok but wrong
-                    THIS.hard_link.Obj.F_Viewer_.Obj.Do.M_Suspend_layout();
+                    ((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj).Do.M_Suspend_layout();
                     try
                     {
                         if (X_F)
@@ -40,7 +40,7 @@ bool X_F
                                 //  When adjustWindowRect is called, then the bottom part is out of the viewable
                                 AL4.AL4_object.Object_assign_hard (ref V_r, C_Screen.M_Monitor(V_i ).Obj);
                                 V_r.Ref_dec_hard();
-                                AL4.AL4_object.Object_assign_hard (ref V_rb, THIS.hard_link.Obj.F_Viewer_.Obj.Do.M_Bounds().Obj);
+                                AL4.AL4_object.Object_assign_hard (ref V_rb, ((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj).Do.M_Bounds().Obj);
                                 V_rb.Ref_dec_hard();
                                 AL4.AL4_object.Object_assign_hard (ref V_Pt, C_Geometry.M_Offset_pt(((C_Geometry.St_rect)(V_rb.Obj)).f_Loc , 20, 20).Obj);
                                 V_Pt.Ref_dec_hard();
@@ -52,31 +52,31 @@ bool X_F
                             } //  for V_i
                             if (V_Found)
                             {
-                                THIS.hard_link.Obj.F_Viewer_.Obj.Do.M_Set_bounds(V_r );
+                                ((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj).Do.M_Set_bounds(V_r );
                             }   //  if V_Found
-                            THIS.hard_link.Obj.F_Viewer_.Obj.Do.M_Set_state(2);
-                            THIS.hard_link.Obj.F_Viewer_.Obj.Do.M_Set_no_frame(true);
-                            THIS.hard_link.Obj.write.F_first_tick = true;
-                            THIS.hard_link.Obj.F_Viewer_.Obj.Do.M_Activate_timer_1();
+                            ((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj).Do.M_Set_state(2);
+                            ((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj).Do.M_Set_no_frame(true);
+                            ((C_Additional_collage)THIS.hard_link.Obj.write).F_first_tick = true;
+                            ((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj).Do.M_Activate_timer_1();
                         }
                         else
                         {
-                            THIS.hard_link.Obj.F_Viewer_.Obj.Do.M_Set_no_frame(false);
-                            THIS.hard_link.Obj.F_Viewer_.Obj.Do.M_Set_state(((long)FormWindowState.Normal) );
-                            THIS.hard_link.Obj.F_Viewer_.Obj.Do.M_Restore_bounds("Collage_viewer","Main","");
-                            THIS.Do.M_Set_caption(THIS.hard_link.Obj.F_stored_caption );
+                            ((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj).Do.M_Set_no_frame(false);
+                            ((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj).Do.M_Set_state(((long)FormWindowState.Normal) );
+                            ((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj).Do.M_Restore_bounds("Collage_viewer","Main","");
+                            THIS.Do.M_Set_caption(((C_Additional_collage)THIS.hard_link.Obj).F_stored_caption );
                         }
                     }
                     finally
                     {
-                        THIS.hard_link.Obj.F_Viewer_.Obj.Do.M_resume_layout();
+                        ((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj).Do.M_resume_layout();
                     }
                 }
                 finally
                 {
-                    THIS.hard_link.Obj.F_Viewer_.Obj.write.F_Prevent_save = V_fps;
+                    ((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj.write).F_Prevent_save = V_fps;
                 }
-                THIS.hard_link.Obj.write.F_Full_screen = X_F;
+                ((C_Additional_collage)THIS.hard_link.Obj.write).F_Full_screen = X_F;
                 THIS.Do.M_save_mode();
             }
             finally
@@ -96,13 +96,13 @@ string X_V
             string V_sf = "";
             V_sf = C_File_path.M_Change_ext(C_System_functions.M_Application_name(), "");
             V_sf = AL4.AL4_system.Change_single_symbol(V_sf, 0, C_String_functions.M_Upper(AL4.AL4_system.Single_symbol(V_sf, 0)));
-            THIS.hard_link.Obj.write.F_stored_caption = C_String_functions.M_Replace(X_V, "Zoomer", V_sf);
-            if (THIS.hard_link.Obj.F_Full_screen )
+            ((C_Additional_collage)THIS.hard_link.Obj.write).F_stored_caption = C_String_functions.M_Replace(X_V, "Zoomer", V_sf);
+            if (((C_Additional_collage)THIS.hard_link.Obj).F_Full_screen )
             {  //  caption is not visible
 
                 return;
             }   //  if
-            THIS.hard_link.Obj.F_Viewer_.Obj.Do.M_Set_caption(THIS.hard_link.Obj.F_stored_caption );
+            ((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj).Do.M_Set_caption(((C_Additional_collage)THIS.hard_link.Obj).F_stored_caption );
         }
 
         public virtual void M_Explore_dir
@@ -153,21 +153,21 @@ string X_Sel
             AL4.Ref_obj V_r4 = C_Geometry.St_rect.New();
             try
             {
-                switch (THIS.hard_link.Obj.F_mode )
+                switch (((C_Additional_collage)THIS.hard_link.Obj).F_mode )
                 {
                     case 0:
-                        if (THIS.hard_link.Obj.F_sort_by == 0)
+                        if (((C_Additional_collage)THIS.hard_link.Obj).F_sort_by == 0)
                         {   //  no sorting and no additional code
                             return V_r;
                         }   //  if
                         V_y_pos = 0;
                         int
                         FORLMT2
-                        = THIS.hard_link.Obj.F_Viewer_.Obj.F_All_images.Count;
+                        = ((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj).F_All_images.Count;
                         for (int V_i = 0; V_i < FORLMT2; V_i++)
                         {
-                            AL4.AL4_object.Object_assign_hard (ref V_im, THIS.hard_link.Obj.F_Viewer_.Obj.F_All_images.get_obj(V_i ).Obj);
-                            V_new_sub_dir = V_i == 0 || V_i > 0 && !THIS.hard_link.Obj.F_Viewer_.Obj.Do.M_same_path(V_i - 1, V_i );  //  calculate new sort when path changes
+                            AL4.AL4_object.Object_assign_hard (ref V_im, ((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj).F_All_images.get_obj(V_i ).Obj);
+                            V_new_sub_dir = V_i == 0 || V_i > 0 && !((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj).Do.M_same_path(V_i - 1, V_i );  //  calculate new sort when path changes
                             if (V_new_sub_dir)
                             {
                                 THIS.Do.M_resort_of_path (C_File_path.M_Extract_path( ((C_Image)(V_im.Obj)).F_File_path ), V_i );
@@ -180,21 +180,21 @@ string X_Sel
                         V_y_pos = 0; //  the thumb y position
                         int
                         FORLMT3
-                        = THIS.hard_link.Obj.F_Viewer_.Obj.F_All_images.Count;
+                        = ((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj).F_All_images.Count;
                         for (int V_i = 0; V_i < FORLMT3; V_i++)
                         {
-                            AL4.AL4_object.Object_assign_hard (ref V_im, THIS.hard_link.Obj.F_Viewer_.Obj.F_All_images.get_obj(V_i ).Obj);
-                            V_new_sub_dir = V_i > 0 && !THIS.hard_link.Obj.F_Viewer_.Obj.Do.M_same_path(V_i - 1, V_i );  //  calculate new sort when path changes
+                            AL4.AL4_object.Object_assign_hard (ref V_im, ((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj).F_All_images.get_obj(V_i ).Obj);
+                            V_new_sub_dir = V_i > 0 && !((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj).Do.M_same_path(V_i - 1, V_i );  //  calculate new sort when path changes
                             if (V_new_sub_dir)
                             {
                                 THIS.Do.M_resort_of_path (C_File_path.M_Extract_path( ((C_Image)(V_im.Obj)).F_File_path ), V_i );
                             }   //  if
-                            AL4.AL4_object.Object_assign_hard (ref V_im, THIS.hard_link.Obj.F_Viewer_.Obj.F_All_images.get_obj(V_i ).Obj);
+                            AL4.AL4_object.Object_assign_hard (ref V_im, ((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj).F_All_images.get_obj(V_i ).Obj);
                             AL4.AL4_object.Object_assign_hard (ref V_r1, C_Geometry.St_rect.New().Obj);
-                            AL4.AL4_object.Object_assign_hard (ref V_r1.Obj.write.f_Loc, C_Geometry.M_Pt(0, V_y_pos).Obj);
-                            V_r1.Obj.f_Loc.Ref_dec_hard();
-                            V_r1.Obj.write.f_Width = THIS.hard_link.Obj.F_Thumb_w ;
-                            V_r1.Obj.write.f_Height = THIS.hard_link.Obj.F_Thumb_h ;
+                            AL4.AL4_object.Object_assign_hard (ref ((C_Geometry.St_rect)V_r1.Obj.write).f_Loc, C_Geometry.M_Pt(0, V_y_pos).Obj);
+                            ((C_Geometry.St_rect)V_r1.Obj).f_Loc.Ref_dec_hard();
+                            ((C_Geometry.St_rect)V_r1.Obj.write).f_Width = ((C_Additional_collage)THIS.hard_link.Obj).F_Thumb_w ;
+                            ((C_Geometry.St_rect)V_r1.Obj.write).f_Height = ((C_Additional_collage)THIS.hard_link.Obj).F_Thumb_h ;
                             ((C_Image)(V_im.Obj)).Do.M_Set_pos(V_r1 ); //  used in M_Top
                             //  extra space before new dir:
                             if (V_new_sub_dir)
@@ -205,29 +205,29 @@ string X_Sel
                             }   //  if
                             V_y_pos = C_Geometry.M_Bottom(((C_Image)(V_im.Obj)).F_Pos );
                         } //  for V_i
-                        THIS.hard_link.Obj.F_Viewer_.Obj.write.F_bottom_y = V_y_pos;
-                        THIS.hard_link.Obj.F_Viewer_.Obj.Do.M_Set_next (THIS.hard_link.Obj.F_Viewer_.Obj.F_All_images.Count ); //  draws all images
+                        ((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj.write).F_bottom_y = V_y_pos;
+                        ((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj).Do.M_Set_next (((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj).F_All_images.Count ); //  draws all images
                         V_r = true;
                         break;
                     case 2:
                         V_y_pos = 0; //  the thumb y position
                         int
                         FORLMT4
-                        = THIS.hard_link.Obj.F_Viewer_.Obj.F_All_images.Count;
+                        = ((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj).F_All_images.Count;
                         for (int V_i = 0; V_i < FORLMT4; V_i++)
                         {
-                            AL4.AL4_object.Object_assign_hard (ref V_im, THIS.hard_link.Obj.F_Viewer_.Obj.F_All_images.get_obj(V_i ).Obj);
-                            V_new_sub_dir = V_i > 0 && !THIS.hard_link.Obj.F_Viewer_.Obj.Do.M_same_path(V_i - 1, V_i );  //  calculate new sort when path changes
+                            AL4.AL4_object.Object_assign_hard (ref V_im, ((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj).F_All_images.get_obj(V_i ).Obj);
+                            V_new_sub_dir = V_i > 0 && !((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj).Do.M_same_path(V_i - 1, V_i );  //  calculate new sort when path changes
                             if (V_new_sub_dir)
                             {
                                 THIS.Do.M_resort_of_path (C_File_path.M_Extract_path( ((C_Image)(V_im.Obj)).F_File_path ), V_i );
                             }   //  if
-                            AL4.AL4_object.Object_assign_hard (ref V_im, THIS.hard_link.Obj.F_Viewer_.Obj.F_All_images.get_obj(V_i ).Obj);
+                            AL4.AL4_object.Object_assign_hard (ref V_im, ((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj).F_All_images.get_obj(V_i ).Obj);
                             AL4.AL4_object.Object_assign_hard (ref V_r3, C_Geometry.St_rect.New().Obj);
-                            AL4.AL4_object.Object_assign_hard (ref V_r3.Obj.write.f_Loc, C_Geometry.M_Pt(0, V_y_pos).Obj);
-                            V_r3.Obj.f_Loc.Ref_dec_hard();
-                            V_r3.Obj.write.f_Width = 0;
-                            V_r3.Obj.write.f_Height = C_Canvas.M_Points_to_pixels(10);
+                            AL4.AL4_object.Object_assign_hard (ref ((C_Geometry.St_rect)V_r3.Obj.write).f_Loc, C_Geometry.M_Pt(0, V_y_pos).Obj);
+                            ((C_Geometry.St_rect)V_r3.Obj).f_Loc.Ref_dec_hard();
+                            ((C_Geometry.St_rect)V_r3.Obj.write).f_Width = 0;
+                            ((C_Geometry.St_rect)V_r3.Obj.write).f_Height = C_Canvas.M_Points_to_pixels(10);
                             ((C_Image)(V_im.Obj)).Do.M_Set_pos(V_r3 ); //  used in M_Top
                             //  extra space before new dir:
                             if (V_new_sub_dir)
@@ -238,8 +238,8 @@ string X_Sel
                             }   //  if
                             V_y_pos = C_Geometry.M_Bottom(((C_Image)(V_im.Obj)).F_Pos ) + C_Canvas.M_Points_to_pixels(3);
                         } //  for V_i
-                        THIS.hard_link.Obj.F_Viewer_.Obj.write.F_bottom_y = V_y_pos;
-                        THIS.hard_link.Obj.F_Viewer_.Obj.Do.M_Set_next (THIS.hard_link.Obj.F_Viewer_.Obj.F_All_images.Count ); //  draws all images
+                        ((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj.write).F_bottom_y = V_y_pos;
+                        ((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj).Do.M_Set_next (((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj).F_All_images.Count ); //  draws all images
                         V_r = true;
                         break;
                 } //  end switch
@@ -264,31 +264,31 @@ string X_path, long X_From
             long V_i = 0;
             try
             {
-                THIS.hard_link.Obj.F_levels_stack.Clear();
+                ((C_Additional_collage)THIS.hard_link.Obj).F_levels_stack.Clear();
                 int
                 FORLMT5
-                = THIS.hard_link.Obj.F_Viewer_.Obj.F_All_images.Count - 1+1;
+                = ((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj).F_All_images.Count - 1+1;
                 for (int V_i2 = (int)(AL4.AL4_system.imax(X_From, 0)); V_i2 < FORLMT5; V_i2++)
                 {
-                    AL4.AL4_object.Object_assign_hard (ref V_im, THIS.hard_link.Obj.F_Viewer_.Obj.F_All_images.get_obj(V_i2).Obj);
-                    if (V_i2 > X_From && !THIS.hard_link.Obj.F_Viewer_.Obj.Do.M_same_path(V_i2, X_From ) )
+                    AL4.AL4_object.Object_assign_hard (ref V_im, ((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj).F_All_images.get_obj(V_i2).Obj);
+                    if (V_i2 > X_From && !((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj).Do.M_same_path(V_i2, X_From ) )
                     {
-                        THIS.hard_link.Obj.write.F_levels_stack.Add( X_From );
-                        THIS.hard_link.Obj.write.F_levels_stack.Add( V_i2 - X_From );
+                        ((C_Additional_collage)THIS.hard_link.Obj.write).F_levels_stack.Add( X_From );
+                        ((C_Additional_collage)THIS.hard_link.Obj.write).F_levels_stack.Add( V_i2 - X_From );
                         break;
                     }   //  if
                 } //  for V_i2
-                if (THIS.hard_link.Obj.F_levels_stack.Count == 0 && THIS.hard_link.Obj.F_Viewer_.Obj.F_All_images.Count - X_From > 1)
+                if (((C_Additional_collage)THIS.hard_link.Obj).F_levels_stack.Count == 0 && ((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj).F_All_images.Count - X_From > 1)
                 {
-                    THIS.hard_link.Obj.write.F_levels_stack.Add( X_From );
-                    THIS.hard_link.Obj.write.F_levels_stack.Add( THIS.hard_link.Obj.F_Viewer_.Obj.F_All_images.Count - X_From );
+                    ((C_Additional_collage)THIS.hard_link.Obj.write).F_levels_stack.Add( X_From );
+                    ((C_Additional_collage)THIS.hard_link.Obj.write).F_levels_stack.Add( ((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj).F_All_images.Count - X_From );
                 }   //  if
                 long
                 FORLMT6
-                = THIS.hard_link.Obj.F_Viewer_.Obj.F_All_images.Count+1;
+                = ((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj).F_All_images.Count+1;
                 for (V_i = 0; V_i < FORLMT6; V_i++)
                 {
-                    if (THIS.hard_link.Obj.F_levels_stack.Count == 0)
+                    if (((C_Additional_collage)THIS.hard_link.Obj).F_levels_stack.Count == 0)
                     {
                         break;
                     }   //  if
@@ -322,9 +322,9 @@ long X_E1, long X_E2
             string V_s2 = "";
             try
             {
-                AL4.AL4_object.Object_assign_hard (ref V_im_1, THIS.hard_link.Obj.F_Viewer_.Obj.F_All_images.get_obj((int)(X_E1 )).Obj);
-                AL4.AL4_object.Object_assign_hard (ref V_im_2, THIS.hard_link.Obj.F_Viewer_.Obj.F_All_images.get_obj((int)(X_E2 )).Obj);
-                switch (THIS.hard_link.Obj.F_sort_by )
+                AL4.AL4_object.Object_assign_hard (ref V_im_1, ((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj).F_All_images.get_obj((int)(X_E1 )).Obj);
+                AL4.AL4_object.Object_assign_hard (ref V_im_2, ((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj).F_All_images.get_obj((int)(X_E2 )).Obj);
+                switch (((C_Additional_collage)THIS.hard_link.Obj).F_sort_by )
                 {
                     case 0:
                     case 2:
@@ -342,18 +342,18 @@ long X_E1, long X_E2
                         }
                         else
                         {     //  within the same path:
-                            if (THIS.hard_link.Obj.F_sort_by == 0)
+                            if (((C_Additional_collage)THIS.hard_link.Obj).F_sort_by == 0)
                             {   //  no sort is needed
                                          }
-                            else if (THIS.hard_link.Obj.F_sort_by == 2)
+                            else if (((C_Additional_collage)THIS.hard_link.Obj).F_sort_by == 2)
                             {   //  size:
                                 V_r = C_Mathematics.M_sign(((C_Image)(V_im_1.Obj)).F_Size - ((C_Image)(V_im_2.Obj)).F_Size );
                             }
-                            else if (THIS.hard_link.Obj.F_sort_by == 3)
+                            else if (((C_Additional_collage)THIS.hard_link.Obj).F_sort_by == 3)
                             {   //  created
                                 V_r = C_Mathematics.M_sign(C_Date_time.M_Compare (((C_Image)(V_im_1.Obj)).F_Created, ((C_Image)(V_im_2.Obj)).F_Created ) );
                             }
-                            else if (THIS.hard_link.Obj.F_sort_by == 4)
+                            else if (((C_Additional_collage)THIS.hard_link.Obj).F_sort_by == 4)
                             {   //  modified
                                 V_r = C_Mathematics.M_sign(C_Date_time.M_Compare (((C_Image)(V_im_1.Obj)).F_Modified, ((C_Image)(V_im_2.Obj)).F_Modified ) );
                             } //  if
@@ -373,7 +373,7 @@ long X_E1, long X_E2
                         break;
                 } //  end switch
                  //  now descendant or not
-                if (THIS.hard_link.Obj.F_sort_descendant )
+                if (((C_Additional_collage)THIS.hard_link.Obj).F_sort_descendant )
                 {
                     V_r =  -V_r;
                 } //  do descendant sorting
@@ -403,7 +403,7 @@ long X_E1, long X_E2
             AL4.AL4_system.Recursion_counter++;
             try
             {
-                THIS.hard_link.Obj.F_Viewer_.Obj.F_All_images.Swap ((int)(X_E1), (int)(X_E2));
+                ((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj).F_All_images.Swap ((int)(X_E1), (int)(X_E2));
             }
             catch (TooDeepRecursionException V_e)
             {
@@ -425,13 +425,13 @@ long X_E1, long X_E2
             {
                 AL4.AL4_object.Object_assign_hard (ref V_con, C_Config.M_New_write_config("Collage_viewer",0,"Main" ).Obj);
                 V_con.Ref_dec_hard();
-                ((C_Config)(V_con.Obj)).Do.M_Set_i("Mode",THIS.hard_link.Obj.F_mode );
-                ((C_Config)(V_con.Obj)).Do.M_Set_i("Order",THIS.hard_link.Obj.F_sort_by );
-                ((C_Config)(V_con.Obj)).Do.M_Set_b("Descendant",THIS.hard_link.Obj.F_sort_descendant );
-                ((C_Config)(V_con.Obj)).Do.M_Set_i("Thumb_w",THIS.hard_link.Obj.F_Thumb_w );
-                ((C_Config)(V_con.Obj)).Do.M_Set_i("Thumb_h",THIS.hard_link.Obj.F_Thumb_h );
-                ((C_Config)(V_con.Obj)).Do.M_Set_b("Full_screen",THIS.hard_link.Obj.F_Full_screen );
-                ((C_Config)(V_con.Obj)).Do.M_Set_b("Single_always",THIS.hard_link.Obj.F_Single_always );
+                ((C_Config)(V_con.Obj)).Do.M_Set_i("Mode",((C_Additional_collage)THIS.hard_link.Obj).F_mode );
+                ((C_Config)(V_con.Obj)).Do.M_Set_i("Order",((C_Additional_collage)THIS.hard_link.Obj).F_sort_by );
+                ((C_Config)(V_con.Obj)).Do.M_Set_b("Descendant",((C_Additional_collage)THIS.hard_link.Obj).F_sort_descendant );
+                ((C_Config)(V_con.Obj)).Do.M_Set_i("Thumb_w",((C_Additional_collage)THIS.hard_link.Obj).F_Thumb_w );
+                ((C_Config)(V_con.Obj)).Do.M_Set_i("Thumb_h",((C_Additional_collage)THIS.hard_link.Obj).F_Thumb_h );
+                ((C_Config)(V_con.Obj)).Do.M_Set_b("Full_screen",((C_Additional_collage)THIS.hard_link.Obj).F_Full_screen );
+                ((C_Config)(V_con.Obj)).Do.M_Set_b("Single_always",((C_Additional_collage)THIS.hard_link.Obj).F_Single_always );
             }
             finally
             {
@@ -455,15 +455,15 @@ long X_E1, long X_E2
                     = FORLMT7;
                     if (switchexpr == 0)
                     {
-                        THIS.hard_link.Obj.write.F_mode = 0;
+                        ((C_Additional_collage)THIS.hard_link.Obj.write).F_mode = 0;
                     }
                     else if (switchexpr == 1)
                     {
-                        THIS.hard_link.Obj.write.F_mode = 1;
+                        ((C_Additional_collage)THIS.hard_link.Obj.write).F_mode = 1;
                     }
                     else if (switchexpr == 2)
                     {
-                        THIS.hard_link.Obj.write.F_mode = 2;
+                        ((C_Additional_collage)THIS.hard_link.Obj.write).F_mode = 2;
                     }
                 } //  switch
                 long
@@ -475,44 +475,44 @@ long X_E1, long X_E2
                     = FORLMT8;
                     if (switchexpr == 0)
                     {
-                        THIS.hard_link.Obj.write.F_sort_by = 0;
+                        ((C_Additional_collage)THIS.hard_link.Obj.write).F_sort_by = 0;
                     }
                     else if (switchexpr == 1)
                     {
-                        THIS.hard_link.Obj.write.F_sort_by = 1;
+                        ((C_Additional_collage)THIS.hard_link.Obj.write).F_sort_by = 1;
                     }
                     else if (switchexpr == 2)
                     {
-                        THIS.hard_link.Obj.write.F_sort_by = 2;
+                        ((C_Additional_collage)THIS.hard_link.Obj.write).F_sort_by = 2;
                     }
                     else if (switchexpr == 3)
                     {
-                        THIS.hard_link.Obj.write.F_sort_by = 3;
+                        ((C_Additional_collage)THIS.hard_link.Obj.write).F_sort_by = 3;
                     }
                     else if (switchexpr == 4)
                     {
-                        THIS.hard_link.Obj.write.F_sort_by = 4;
+                        ((C_Additional_collage)THIS.hard_link.Obj.write).F_sort_by = 4;
                     }
                 } //  switch
-                THIS.hard_link.Obj.write.F_sort_descendant = ((C_Config)(V_con.Obj)).Do.M_Bool("Descendant");
-                THIS.hard_link.Obj.write.F_Thumb_w = ((C_Config)(V_con.Obj)).Do.M_Int("Thumb_w");
-                if (THIS.hard_link.Obj.F_Thumb_w < 8 || THIS.hard_link.Obj.F_Thumb_w >= 2048)
+                ((C_Additional_collage)THIS.hard_link.Obj.write).F_sort_descendant = ((C_Config)(V_con.Obj)).Do.M_Bool("Descendant");
+                ((C_Additional_collage)THIS.hard_link.Obj.write).F_Thumb_w = ((C_Config)(V_con.Obj)).Do.M_Int("Thumb_w");
+                if (((C_Additional_collage)THIS.hard_link.Obj).F_Thumb_w < 8 || ((C_Additional_collage)THIS.hard_link.Obj).F_Thumb_w >= 2048)
                 {
-                    THIS.hard_link.Obj.write.F_Thumb_w = 256;
+                    ((C_Additional_collage)THIS.hard_link.Obj.write).F_Thumb_w = 256;
                 }   //  if
-                THIS.hard_link.Obj.write.F_Thumb_h = ((C_Config)(V_con.Obj)).Do.M_Int("Thumb_h");
-                if (THIS.hard_link.Obj.F_Thumb_h < 8 || THIS.hard_link.Obj.F_Thumb_h >= 1600)
+                ((C_Additional_collage)THIS.hard_link.Obj.write).F_Thumb_h = ((C_Config)(V_con.Obj)).Do.M_Int("Thumb_h");
+                if (((C_Additional_collage)THIS.hard_link.Obj).F_Thumb_h < 8 || ((C_Additional_collage)THIS.hard_link.Obj).F_Thumb_h >= 1600)
                 {
-                    THIS.hard_link.Obj.write.F_Thumb_h = 192;
+                    ((C_Additional_collage)THIS.hard_link.Obj.write).F_Thumb_h = 192;
                 }   //  if
-                THIS.hard_link.Obj.F_Viewer_.Obj.write.F_K_main = C_Sorting.M_Maximum_of_two_values(C_Sorting.M_Minimum_of_two_values(((double)(AL4.AL4_system.Safe_div((THIS.hard_link.Obj.F_Thumb_h), ((double)(192))))), ((double)(2))), ((double)(0.2)));
-                THIS.hard_link.Obj.F_Viewer_.Obj.F_PB.Obj.Do.M_Invalidate_all();
-                THIS.hard_link.Obj.write.F_Full_screen = ((C_Config)(V_con.Obj)).Do.M_Bool("Full_screen");
-                THIS.hard_link.Obj.write.F_Single_always = ((C_Config)(V_con.Obj)).Do.M_Bool("Single_always");
+                ((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj.write).F_K_main = C_Sorting.M_Maximum_of_two_values(C_Sorting.M_Minimum_of_two_values(((double)(AL4.AL4_system.Safe_div((((C_Additional_collage)THIS.hard_link.Obj).F_Thumb_h), ((double)(192))))), ((double)(2))), ((double)(0.2)));
+                ((C_Paintbox)((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj).F_PB.Obj).Do.M_Invalidate_all();
+                ((C_Additional_collage)THIS.hard_link.Obj.write).F_Full_screen = ((C_Config)(V_con.Obj)).Do.M_Bool("Full_screen");
+                ((C_Additional_collage)THIS.hard_link.Obj.write).F_Single_always = ((C_Config)(V_con.Obj)).Do.M_Bool("Single_always");
                 C_Screen.M_List_monitors();
-                if (THIS.hard_link.Obj.F_Full_screen )
+                if (((C_Additional_collage)THIS.hard_link.Obj).F_Full_screen )
                 {
-                    THIS.hard_link.Obj.F_Viewer_.Obj.Do.M_Activate_timer_1();
+                    ((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj).Do.M_Activate_timer_1();
                 }   //  if
             }
             finally
@@ -528,8 +528,8 @@ long X_E1, long X_E2
             string V_sf = "";
             try
             {
-                AL4.AL4_object.Object_assign_hard (ref THIS.hard_link.Obj.write.F_Dialog, C_Dialog_file.M_New_dialog_save(THIS.hard_link.Obj.F_Viewer_,"DLGSAV" ).Obj);
-                THIS.hard_link.Obj.F_Dialog.Ref_dec_hard();
+                AL4.AL4_object.Object_assign_hard (ref ((C_Additional_collage)THIS.hard_link.Obj.write).F_Dialog, C_Dialog_file.M_New_dialog_save(((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_,"DLGSAV" ).Obj);
+                ((C_Additional_collage)THIS.hard_link.Obj).F_Dialog.Ref_dec_hard();
                 //  filter
                 V_L.Add(".jpg");
                 V_L.Add(".jpeg");
@@ -546,13 +546,13 @@ long X_E1, long X_E2
                     if (C_Bitmap.M_Can_save_format(C_String_functions.M_Upper(AL4.AL4_system.Substring(V_sf, 1, V_sf.Length - 1))))
                     {
                         V_f = V_f + "|" + AL4.AL4_system.Localize_str[34 + C_Additional_collage.First_localize_item_C_Additional_collage] + " *" + V_sf + "|*" + V_sf;
-                        if ("".Equals(THIS.hard_link.Obj.F_Dialog.Obj.F_Default_ext ))
+                        if ("".Equals(((C_Dialog_file)((C_Additional_collage)THIS.hard_link.Obj).F_Dialog.Obj).F_Default_ext ))
                         {
-                            THIS.hard_link.Obj.F_Dialog.Obj.write.F_Default_ext = V_sf;
+                            ((C_Dialog_file)((C_Additional_collage)THIS.hard_link.Obj).F_Dialog.Obj.write).F_Default_ext = V_sf;
                         }   //  if
                     }   //  if
                 } //  for V_i
-                THIS.hard_link.Obj.F_Dialog.Obj.write.F_Filter = AL4.AL4_system.Substring(V_f, 1, V_f.Length - 1);
+                ((C_Dialog_file)((C_Additional_collage)THIS.hard_link.Obj).F_Dialog.Obj.write).F_Filter = AL4.AL4_system.Substring(V_f, 1, V_f.Length - 1);
             }
             catch (System.OutOfMemoryException V_e)
             {

@@ -244,6 +244,23 @@ public override bool RTTI_object_set_string(int index, string Value, int Index_i
     }
 }
 /*Fields------------------------------------------------------------*/
+// E_type_kind: kinds answered by C_NATIVE_RTTI.M_RTTI_type_kind (AL4_object.RTTI_type_kind); object references are 3,
+// as AL4_thread expects, so RTTI_OBJECT and RTTI_REAL swap places against the order of Names_E_type_kind
+public const byte RTTI_BOOL = 0;
+public const byte RTTI_BYTE = 1;
+public const byte RTTI_INT = 2;
+public const byte RTTI_OBJECT = 3;
+public const byte RTTI_STR = 4;
+public const byte RTTI_ENUM = 5;
+public const byte RTTI_RECORD = 6;
+public const byte RTTI_REAL = 7;
+public const byte RTTI_STRUCTURE = 8;
+// E_kind_info: the `What` selectors of RTTI_object_info_field
+public const byte RTTI_type_kind_index = 0;
+public const byte RTTI_is_array_index = 1;
+public const byte RTTI_is_fixed_index = 2;
+public const byte RTTI_is_public_index = 3;
+public const byte RTTI_size_array = 4;
 public static string[] Names_E_flags_name = new string[]{"'SHORT_NAME'", "'LONG_NAME'", "'BEAM_SEPARATED'"};
 public static string[] Names_E_type_kind = new string[]{"'RTTI_BOOL'", "'RTTI_BYTE'", "'RTTI_INT'", "'RTTI_REAL'", "'RTTI_STR'", "'RTTI_ENUM'", "'RTTI_RECORD'", "'RTTI_OBJECT'", "'RTTI_STRUCTURE'"};
 public static string[] Names_E_kind_info = new string[]{"'TYPE_INDEX'", "'IS_ARRAY'", "'IS_FIXED'", "'IS_PUBLIC'", "'SIZE_ARRAY'"};

@@ -60,6 +60,21 @@ namespace AL4
          {
          this.This_obj = obj_this ;
          }
+      // the object's hard link and store target, for method bodies that name them unqualified
+      public Ref_obj hard_link
+         {
+         get 
+            {
+            return this.This_obj.hard_link ;
+            }
+         }
+      public Write_target write
+         {
+         get 
+            {
+            return new Write_target(this.This_obj.write) ;
+            }
+         }
       public virtual void CONSTRUCT( )
          {
          CNT_CONSTRUCT++;
@@ -101,6 +116,63 @@ namespace AL4
          this.Obj = obj ;
          this.Count = count ;
          }
+      public Ref_obj(AL4_object  obj, uint  count) : this(obj, (int)count)
+         {
+         }
+      // a variable that holds a hard reference to obj (z_logic.cs style: new Ref_obj(x); v.Assign_hard(y); v.Ref_dec_hard())
+      public Ref_obj(AL4_object  obj) : this(obj, 2)
+         {
+         obj.hard_link.Count +=  2;
+         }
+      public Ref_obj(Ref_obj  initial) : this(initial.Obj)
+         {
+         }
+      // this := o (hard reference). When this Ref_obj is the old object's own hard link (a field holding a structure),
+      // the old object gets a handle of its own first, so that only this variable is rebound.
+      public void Assign_hard( AL4_object  o)
+         {
+         AL4_object old = this.Obj ;
+         if (old == o )
+            {
+            return;
+            }
+         if (old.hard_link == this )
+            {
+            if (old.Is_NONE_object || this.Count < 0 )
+               {
+               // the shared handle of a NONE (protected) object can not be rebound
+               return;
+               }
+            old.hard_link = new Ref_obj(old, this.Count) ;
+            }
+         o.hard_link.Count +=  2;
+         this.Obj = o ;
+         old.hard_link.Ref_dec_hard();
+         }
+      // the store target of the object (r.write._obj == r.Obj.write)
+      public Write_target write
+         {
+         get 
+            {
+            return new Write_target(this.Obj.write) ;
+            }
+         }
+      // typed accessors used by Methods_C_Edit_collage_print.cs: r.As_C_X == (C_X)r.Obj
+      public AL4.Structure_any As_AL4_Structure_any => (AL4.Structure_any)Obj;
+      public AL4_project.C_Additional_collage As_C_Additional_collage => (AL4_project.C_Additional_collage)Obj;
+      public AL4_project.C_Bitmap As_C_Bitmap => (AL4_project.C_Bitmap)Obj;
+      public AL4_project.C_Button As_C_Button => (AL4_project.C_Button)Obj;
+      public AL4_project.C_Canvas As_C_Canvas => (AL4_project.C_Canvas)Obj;
+      public AL4_project.C_Collage_viewer As_C_Collage_viewer => (AL4_project.C_Collage_viewer)Obj;
+      public AL4_project.C_Edit_collage_print.St_card As_C_Edit_collage_print_St_card => (AL4_project.C_Edit_collage_print.St_card)Obj;
+      public AL4_project.C_Form.St_key_info As_C_Form_St_key_info => (AL4_project.C_Form.St_key_info)Obj;
+      public AL4_project.C_Geometry.St_point As_C_Geometry_St_point => (AL4_project.C_Geometry.St_point)Obj;
+      public AL4_project.C_Geometry.St_rect As_C_Geometry_St_rect => (AL4_project.C_Geometry.St_rect)Obj;
+      public AL4_project.C_Gif As_C_Gif => (AL4_project.C_Gif)Obj;
+      public AL4_project.C_Image As_C_Image => (AL4_project.C_Image)Obj;
+      public AL4_project.C_Paintbox As_C_Paintbox => (AL4_project.C_Paintbox)Obj;
+      public AL4_project.C_Print_dialog As_C_Print_dialog => (AL4_project.C_Print_dialog)Obj;
+      public AL4_project.C_Timer As_C_Timer => (AL4_project.C_Timer)Obj;
       public void Ref_dec_weak( )
          {
          this.Obj.weak_link.Count -= 2;
@@ -146,6 +218,15 @@ namespace AL4
          return this;
          }
       }
+   // what `write` names in the z_logic.cs style (r.write._obj, write._obj)
+   public struct Write_target
+      {
+      public AL4_object _obj ;
+      public Write_target( AL4_object  obj)
+         {
+         this._obj = obj ;
+         }
+      }
    public static class Handle_list<T>
       {
       public static int Count( List<T>  list)
@@ -184,7 +265,7 @@ namespace AL4
             }
          return Obj_source.hard_link ;
          }
-      public virtual Ref_obj Clone( )
+      public override Ref_obj Clone( )
          {
          return null;
          }
@@ -287,6 +368,19 @@ namespace AL4
             del_count++ ;
             }
          }
+      // AL4 ints are 64-bit: the generated code also passes long indexes
+      public static int Index( long index)
+         {
+         return index < int.MinValue ? int.MinValue : index > int.MaxValue ? int.MaxValue : (int)index;
+         }
+      public void Delete_range( long index, long count)
+         {
+         Delete_range(Index(index), count);
+         }
+      public void Delete( long index)
+         {
+         Delete(Index(index));
+         }
       //create empty array
       public virtual ArrayAny Create_empty_array( )
          {
@@ -319,6 +413,18 @@ namespace AL4
          }
       public virtual void set_obj( int index, Ref_obj  value)
          {
+         }
+      public Ref_obj get_obj( long index)
+         {
+         return get_obj(Index(index));
+         }
+      public void set_obj( long index, Ref_obj  value)
+         {
+         set_obj(Index(index),value);
+         }
+      public void Swap( long i, long j)
+         {
+         Swap(Index(i),Index(j));
          }
       public virtual void Add( Ref_obj  X)
          {
@@ -591,6 +697,10 @@ namespace AL4
             {
             Delete(i);
             }
+         }
+      public void Del_struc( long index)
+         {
+         Del_struc(Index(index));
          }
       public void Del_struc( int index)
          {
@@ -968,6 +1078,18 @@ namespace AL4
          }
       public virtual void set_int( int index, long value)
          {
+         }
+      public long get_int( long index)
+         {
+         return get_int(Index(index));
+         }
+      public void set_int( long index, long value)
+         {
+         set_int(Index(index),value);
+         }
+      public void Swap( long i, long j)
+         {
+         Swap(Index(i),Index(j));
          }
       public virtual void Add( long X)
          {
