@@ -52,13 +52,13 @@ namespace AL4_project
         THIS.Do.M_before_CONSTRUCT();
         Object_assign_hard(ref __St_sizes_col, C_Form.M_DEFAULT_SIZES().Obj);
         __St_sizes_col.Ref_dec_hard();
-        THIS.Do.M_new_column("", 0L, __St_sizes_col);
+        THIS.Do.M_new_column("", (byte)0, __St_sizes_col);
         Object_assign_hard(ref ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox, C_Paintbox.M_New_paintbox(THIS.hard_link, "PBOX", "VH").Obj);
         ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.Ref_dec_hard();
         ((C_Edit_collage_print)THIS.hard_link.Obj).F_PBox.As_C_Paintbox.Do.M_Set_anchor_bottom(true);
         Object_assign_hard(ref __St_sizes_col2, C_Form.M_DEFAULT_SIZES().Obj);
         __St_sizes_col2.Ref_dec_hard();
-        THIS.Do.M_new_column("COL_BUTTONS", 4L, __St_sizes_col2);
+        THIS.Do.M_new_column("COL_BUTTONS", (byte)4, __St_sizes_col2);
         Object_assign_hard(ref ((C_Edit_collage_print)THIS.hard_link.Obj).F_B_Zoom, C_Button.M_New_button(THIS.hard_link, "B_ZOOM", Localize_str[C_Edit_collage_print.First_localize_item_C_Edit_collage_print]).Obj);
         ((C_Edit_collage_print)THIS.hard_link.Obj).F_B_Zoom.Ref_dec_hard();
         Object_assign_hard(ref ((C_Edit_collage_print)THIS.hard_link.Obj).F_B_Select, C_Button.M_New_button(THIS.hard_link, "B_SELECT", Localize_str[1L + C_Edit_collage_print.First_localize_item_C_Edit_collage_print]).Obj);
@@ -77,7 +77,7 @@ namespace AL4_project
         ((C_Edit_collage_print)THIS.hard_link.Obj).F_Timer_press_P.As_C_Timer.Do.M_Set_active(false);
         Object_assign_hard(ref ((C_Edit_collage_print)THIS.hard_link.Obj).F_B_Save, C_Button.M_New_button(THIS.hard_link, "B_SAVE", Localize_str[5L + C_Edit_collage_print.First_localize_item_C_Edit_collage_print]).Obj);
         ((C_Edit_collage_print)THIS.hard_link.Obj).F_B_Save.Ref_dec_hard();
-        THIS.Do.M_Set_size(600.0, 600.0, 0L);
+        THIS.Do.M_Set_size(600.0, 600.0, (byte)0);
         THIS.Do.M_Set_caption(Localize_str[6L + C_Edit_collage_print.First_localize_item_C_Edit_collage_print]);
         THIS.Do.M_after_CONSTRUCT();
       }

@@ -48,7 +48,7 @@ namespace AL4_project
 				((C_Form.St_sizes_col)Loc_col_1_width.Obj.write).f_Width = (double)(160);
 				((C_Form.St_sizes_col)Loc_col_1_width.Obj.write).f_Label = (double)(90);
 				((C_Form.St_sizes_col)Loc_col_1_width.Obj.write).f_Align_right = true;
-				THIS.Do.M_new_column ("COL_OPTIONS", (long)(1), Loc_col_1_width);
+				THIS.Do.M_new_column ("COL_OPTIONS", (byte)(1), Loc_col_1_width);
 				AL4.AL4_object.Object_assign_hard (ref ((C_Print_dialog)THIS.hard_link.Obj.write).F_Label_1, C_Label.New ().Obj);
 				AL4.AL4_object.Object_assign_weak (ref ((C_Label)((C_Print_dialog)THIS.hard_link.Obj).F_Label_1.Obj.write).F_Form_, THIS.hard_link.Obj);
 				((C_Label)((C_Print_dialog)THIS.hard_link.Obj).F_Label_1.Obj.write).F_Alias = "LABEL_1";
@@ -173,8 +173,8 @@ namespace AL4_project
 				((C_Print_dialog)THIS.hard_link.Obj).F_B_Reset.Ref_dec_hard ();
 				AL4.AL4_object.Object_assign_hard (ref Loc_col_2_width, C_Form.M_DEFAULT_SIZES ().Obj);
 				Loc_col_2_width.Ref_dec_hard ();
-				THIS.Do.M_new_column ("COL_2", (long)(4), Loc_col_2_width);
-				THIS.Do.M_Set_column_controls_layout ((long)(4));
+				THIS.Do.M_new_column ("COL_2", (byte)(4), Loc_col_2_width);
+				THIS.Do.M_Set_column_controls_layout ((byte)(4));
 				AL4.AL4_object.Object_assign_hard (ref ((C_Print_dialog)THIS.hard_link.Obj.write).F_Label_12, C_Label.New ().Obj);
 				AL4.AL4_object.Object_assign_weak (ref ((C_Label)((C_Print_dialog)THIS.hard_link.Obj).F_Label_12.Obj.write).F_Form_, THIS.hard_link.Obj);
 				((C_Label)((C_Print_dialog)THIS.hard_link.Obj).F_Label_12.Obj.write).F_Alias = "LABEL_12";
@@ -203,11 +203,11 @@ namespace AL4_project
 				((C_Button)((C_Print_dialog)THIS.hard_link.Obj).F_B_Close.Obj).Do.M_Make_cancel ();
 				AL4.AL4_object.Object_assign_hard (ref Loc_sizes, C_Form.M_DEFAULT_SIZES ().Obj);
 				Loc_sizes.Ref_dec_hard ();
-				THIS.Do.M_new_column ("COL_1", (long)0, Loc_sizes);
+				THIS.Do.M_new_column ("COL_1", (byte)0, Loc_sizes);
 				AL4.AL4_object.Object_assign_hard (ref ((C_Print_dialog)THIS.hard_link.Obj.write).F_Preview, C_Paintbox.M_New_paintbox (THIS.hard_link, "PREVIEW", "").Obj);
 				((C_Print_dialog)THIS.hard_link.Obj).F_Preview.Ref_dec_hard ();
 				((C_Paintbox)((C_Print_dialog)THIS.hard_link.Obj).F_Preview.Obj).Do.M_Set_anchor_bottom (true);
-				THIS.Do.M_Set_size ((double)(600), (double)(430), (long)0);
+				THIS.Do.M_Set_size ((double)(600), (double)(430), (byte)0);
 				THIS.Do.M_Set_caption (AL4.AL4_system.Localize_str[1 + C_Print_dialog.First_localize_item_C_Print_dialog]);
 				THIS.Do.M_after_CONSTRUCT ();
 			}
@@ -293,7 +293,7 @@ namespace AL4_project
 				switch (THIS.Do.M_sender_alias ()) {
 				case "FIT_BOX":
 					AL4.AL4_object.Object_assign_hard (ref Loc_c, ((C_Paintbox)((C_Print_dialog)THIS.hard_link.Obj).F_Fit_box.Obj).F_Canvas.Obj);
-					((C_Canvas)Loc_c.Obj.write).F_Background = C_Canvas.M_System_color ((long)4);
+					((C_Canvas)Loc_c.Obj.write).F_Background = C_Canvas.M_System_color ((byte)4);
 					((C_Canvas)Loc_c.Obj).Do.M_Erase ();
 					AL4.AL4_object.Object_assign_hard (ref Loc_Align, C_Geometry.M_Pt (AL4.AL4_system.Safe_div (((C_Paintbox)((C_Print_dialog)THIS.hard_link.Obj).F_Fit_box.Obj).Do.M_Height (), (double)(2)), AL4.AL4_system.Safe_div (((C_Paintbox)((C_Print_dialog)THIS.hard_link.Obj).F_Fit_box.Obj).Do.M_Height (), (double)(2))).Obj);
 					Loc_Align.Ref_dec_hard ();
@@ -316,7 +316,7 @@ namespace AL4_project
 					break;
 				case "ALIGN_BOX":
 					AL4.AL4_object.Object_assign_hard (ref Loc_c, ((C_Paintbox)((C_Print_dialog)THIS.hard_link.Obj).F_Align_box.Obj).F_Canvas.Obj);
-					((C_Canvas)Loc_c.Obj.write).F_Background = C_Canvas.M_System_color ((long)4);
+					((C_Canvas)Loc_c.Obj.write).F_Background = C_Canvas.M_System_color ((byte)4);
 					((C_Canvas)Loc_c.Obj).Do.M_Erase ();
 					((C_Canvas)Loc_c.Obj.write).F_Background = 0xFFFFFFFF;
 					Loc_i = (long)0;

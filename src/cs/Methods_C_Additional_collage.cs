@@ -62,7 +62,7 @@ bool X_F
                         else
                         {
                             ((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj).Do.M_Set_no_frame(false);
-                            ((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj).Do.M_Set_state(((long)FormWindowState.Normal) );
+                            ((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj).Do.M_Set_state(((byte)FormWindowState.Normal) );
                             ((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj).Do.M_Restore_bounds("Collage_viewer","Main","");
                             THIS.Do.M_Set_caption(((C_Additional_collage)THIS.hard_link.Obj).F_stored_caption );
                         }
