@@ -35,7 +35,6 @@ namespace AL4
                using (Graphics g = Graphics.FromImage(b))
                   {
                   g.Clear(Color.White);
-                  g.PageUnit = GraphicsUnit.Display;   // as on a printer: 1/100 inch
                   more = print_page(g, a4);
                   }
                string path = stem + "_p" + n + ".png";

@@ -698,7 +698,7 @@ namespace AL4_project
       {
         AL4.AL4_object.Object_assign_hard( ref tmp_C_Long_int_st_long, C_Long_int.M_To_long_from_int( 6 ).Obj );
         tmp_C_Long_int_st_long.Ref_dec_hard();
-        ((C_Memory_stream)X_MS.Obj).Do.M_Set_pos( tmp_C_Long_int_st_long, 0 );
+        ((C_Stream)X_MS.Obj).Do.M_Set_pos( tmp_C_Long_int_st_long, 0 );
         ((C_Image)THIS.hard_link.Obj.write).F_Width = C_Image.M_get( X_MS );
         ((C_Image)THIS.hard_link.Obj.write).F_Width = ((C_Image)THIS.hard_link.Obj).F_Width + C_Image.M_get( X_MS ) * 256;
         ((C_Image)THIS.hard_link.Obj.write).F_Height = C_Image.M_get( X_MS );
@@ -721,7 +721,7 @@ namespace AL4_project
       {
         AL4.AL4_object.Object_assign_hard( ref tmp_C_Long_int_st_long, C_Long_int.M_To_long_from_int( 8 ).Obj );
         tmp_C_Long_int_st_long.Ref_dec_hard();
-        ((C_Memory_stream)X_MS.Obj).Do.M_Set_pos( tmp_C_Long_int_st_long, 0 );
+        ((C_Stream)X_MS.Obj).Do.M_Set_pos( tmp_C_Long_int_st_long, 0 );
         chunk_length = C_Image.M_get( X_MS );
         for( stream_end_terminutation_point = 1; stream_end_terminutation_point <= 3; stream_end_terminutation_point++ )
         {
@@ -764,7 +764,7 @@ namespace AL4_project
         {
           AL4.AL4_object.Object_assign_hard( ref tmp_C_Long_int_st_long, C_Long_int.M_To_long_from_int( 18 ).Obj );
           tmp_C_Long_int_st_long.Ref_dec_hard();
-          ((C_Memory_stream)X_MS.Obj).Do.M_Set_pos( tmp_C_Long_int_st_long, 0 );
+          ((C_Stream)X_MS.Obj).Do.M_Set_pos( tmp_C_Long_int_st_long, 0 );
           for( stream_end_terminutation_point = 0
 ; stream_end_terminutation_point < 4; stream_end_terminutation_point++ )
           {
@@ -796,7 +796,7 @@ namespace AL4_project
       {
         AL4.AL4_object.Object_assign_hard( ref tmp_C_Long_int_st_long, C_Long_int.M_To_long_from_int( 4 ).Obj );
         tmp_C_Long_int_st_long.Ref_dec_hard();
-        ((C_Memory_stream)X_MS.Obj).Do.M_Set_pos( tmp_C_Long_int_st_long, 0 );
+        ((C_Stream)X_MS.Obj).Do.M_Set_pos( tmp_C_Long_int_st_long, 0 );
         count_of_icons = C_Image.M_get( X_MS );
         count_of_icons += C_Image.M_get( X_MS ) * 256;
         for( stream_end_terminutation_point = 0; stream_end_terminutation_point < count_of_icons; stream_end_terminutation_point++ )
@@ -813,7 +813,7 @@ namespace AL4_project
           }
           AL4.AL4_object.Object_assign_hard( ref tmp_C_Long_int_st_long_0, C_Long_int.M_To_long_from_int( 14 ).Obj );
           tmp_C_Long_int_st_long_0.Ref_dec_hard();
-          ((C_Memory_stream)X_MS.Obj).Do.M_Set_pos( tmp_C_Long_int_st_long_0, 1 );
+          ((C_Stream)X_MS.Obj).Do.M_Set_pos( tmp_C_Long_int_st_long_0, 1 );
         }
       }
       finally
@@ -862,17 +862,17 @@ namespace AL4_project
       try
       {
         if(
-((C_Memory_stream)X_MS.Obj).Do.M_Read_byte() != 10 )
+((C_Stream)X_MS.Obj).Do.M_Read_byte() != 10 )
         {
           return;
         }
         AL4.AL4_object.Object_assign_hard( ref tmp_C_Long_int_st_long, C_Long_int.M_To_long_from_int( 4 ).Obj );
         tmp_C_Long_int_st_long.Ref_dec_hard();
-        ((C_Memory_stream)X_MS.Obj).Do.M_Set_pos( tmp_C_Long_int_st_long, 0 );
-        lxMin = ((C_Memory_stream)X_MS.Obj).Do.M_Read_word();
-        lyMin = ((C_Memory_stream)X_MS.Obj).Do.M_Read_word();
-        lxMax = ((C_Memory_stream)X_MS.Obj).Do.M_Read_word();
-        lyMax = ((C_Memory_stream)X_MS.Obj).Do.M_Read_word();
+        ((C_Stream)X_MS.Obj).Do.M_Set_pos( tmp_C_Long_int_st_long, 0 );
+        lxMin = ((C_Stream)X_MS.Obj).Do.M_Read_word();
+        lyMin = ((C_Stream)X_MS.Obj).Do.M_Read_word();
+        lxMax = ((C_Stream)X_MS.Obj).Do.M_Read_word();
+        lyMax = ((C_Stream)X_MS.Obj).Do.M_Read_word();
         ((C_Image)THIS.hard_link.Obj.write).F_Width = lxMax - lxMin + 1;
         ((C_Image)THIS.hard_link.Obj.write).F_Height = lyMax - lyMin + 1;
       }
@@ -894,27 +894,27 @@ namespace AL4_project
         for( stream_end_terminutation_point = 0
 ; stream_end_terminutation_point < 4; stream_end_terminutation_point++ )
         {
-          if( ((C_Memory_stream)X_MS.Obj).Do.M_Read_byte() != C_String_functions.M_Ord( AL4.AL4_system.Single_symbol( b_8bps, (int)( stream_end_terminutation_point ) ) ) )
+          if( ((C_Stream)X_MS.Obj).Do.M_Read_byte() != C_String_functions.M_Ord( AL4.AL4_system.Single_symbol( b_8bps, (int)( stream_end_terminutation_point ) ) ) )
           {
             return;
           }
         }
-        if( ((C_Memory_stream)X_MS.Obj).Do.M_Read_word() != 256 )
+        if( ((C_Stream)X_MS.Obj).Do.M_Read_word() != 256 )
         {
           return;
         }
         AL4.AL4_object.Object_assign_hard( ref tmp_C_Long_int_st_long, C_Long_int.M_To_long_from_int( 14 ).Obj );
         tmp_C_Long_int_st_long.Ref_dec_hard();
-        ((C_Memory_stream)X_MS.Obj).Do.M_Set_pos( tmp_C_Long_int_st_long, 0 );
+        ((C_Stream)X_MS.Obj).Do.M_Set_pos( tmp_C_Long_int_st_long, 0 );
         for( stream_end_terminutation_point = 0
 ; stream_end_terminutation_point < 4; stream_end_terminutation_point++ )
         {
-          ((C_Image)THIS.hard_link.Obj.write).F_Width = ((C_Image)THIS.hard_link.Obj).F_Width * 256 + ((C_Memory_stream)X_MS.Obj).Do.M_Read_byte();
+          ((C_Image)THIS.hard_link.Obj.write).F_Width = ((C_Image)THIS.hard_link.Obj).F_Width * 256 + ((C_Stream)X_MS.Obj).Do.M_Read_byte();
         }
         for( stream_end_terminutation_point = 0
 ; stream_end_terminutation_point < 4; stream_end_terminutation_point++ )
         {
-          ((C_Image)THIS.hard_link.Obj.write).F_Height = ((C_Image)THIS.hard_link.Obj).F_Height * 256 + ((C_Memory_stream)X_MS.Obj).Do.M_Read_byte();
+          ((C_Image)THIS.hard_link.Obj.write).F_Height = ((C_Image)THIS.hard_link.Obj).F_Height * 256 + ((C_Stream)X_MS.Obj).Do.M_Read_byte();
         }
       }
       finally
@@ -931,9 +931,9 @@ namespace AL4_project
       {
         AL4.AL4_object.Object_assign_hard( ref tmp_C_Long_int_st_long, C_Long_int.M_To_long_from_int( 12 ).Obj );
         tmp_C_Long_int_st_long.Ref_dec_hard();
-        ((C_Memory_stream)X_MS.Obj).Do.M_Set_pos( tmp_C_Long_int_st_long, 0 );
-        ((C_Image)THIS.hard_link.Obj.write).F_Width = ((C_Memory_stream)X_MS.Obj).Do.M_Read_word();
-        ((C_Image)THIS.hard_link.Obj.write).F_Height = ((C_Memory_stream)X_MS.Obj).Do.M_Read_word();
+        ((C_Stream)X_MS.Obj).Do.M_Set_pos( tmp_C_Long_int_st_long, 0 );
+        ((C_Image)THIS.hard_link.Obj.write).F_Width = ((C_Stream)X_MS.Obj).Do.M_Read_word();
+        ((C_Image)THIS.hard_link.Obj.write).F_Height = ((C_Stream)X_MS.Obj).Do.M_Read_word();
       }
       finally
       {
@@ -959,10 +959,10 @@ namespace AL4_project
         for( stream_end_terminutation_point = 0
 ; stream_end_terminutation_point < 2; stream_end_terminutation_point++ )
         {
-          b_tiff += C_Basic_types.M_As_char( ((C_File_stream)X_MS.Obj).Do.M_Read_byte() );
+          b_tiff += C_Basic_types.M_As_char( ((C_Stream)X_MS.Obj).Do.M_Read_byte() );
         }
-        us = ((C_File_stream)X_MS.Obj).Do.M_Read_byte();
-        us = us * 256 + ((C_File_stream)X_MS.Obj).Do.M_Read_byte();
+        us = ((C_Stream)X_MS.Obj).Do.M_Read_byte();
+        us = us * 256 + ((C_Stream)X_MS.Obj).Do.M_Read_byte();
         if( ! "II".Equals( b_tiff ) || us != 10752 )
         {
           if( ! "MM".Equals( b_tiff ) || us != 42 )
@@ -970,14 +970,14 @@ namespace AL4_project
             return;
           }
         }
-        k = C_Image.M_swap_if( ((C_File_stream)X_MS.Obj).Do.M_Read_dword(), "MM".Equals( b_tiff ) );
+        k = C_Image.M_swap_if( ((C_Stream)X_MS.Obj).Do.M_Read_dword(), "MM".Equals( b_tiff ) );
         AL4.AL4_object.Object_assign_hard( ref tmp_C_Long_int_st_long, C_Long_int.M_To_long_from_int( k ).Obj );
         tmp_C_Long_int_st_long.Ref_dec_hard();
-        ((C_File_stream)X_MS.Obj).Do.M_Set_pos( tmp_C_Long_int_st_long, 0 );
-        k = C_Image.M_word_swap_if( ((C_File_stream)X_MS.Obj).Do.M_Read_word(), "MM".Equals( b_tiff ) );
+        ((C_Stream)X_MS.Obj).Do.M_Set_pos( tmp_C_Long_int_st_long, 0 );
+        k = C_Image.M_word_swap_if( ((C_Stream)X_MS.Obj).Do.M_Read_word(), "MM".Equals( b_tiff ) );
         for( s = 0; s < k; s++ )
         {
-          tag_id = C_Image.M_word_swap_if( ((C_File_stream)X_MS.Obj).Do.M_Read_word(), "MM".Equals( b_tiff ) );
+          tag_id = C_Image.M_word_swap_if( ((C_Stream)X_MS.Obj).Do.M_Read_word(), "MM".Equals( b_tiff ) );
           long switch_16 = tag_id;
           // Switch begin
           if( switch_16 == 256 )
@@ -1006,7 +1006,7 @@ namespace AL4_project
           }
           AL4.AL4_object.Object_assign_hard( ref tmp_C_Long_int_st_long_0, C_Long_int.M_To_long_from_int( 10 ).Obj );
           tmp_C_Long_int_st_long_0.Ref_dec_hard();
-          ((C_File_stream)X_MS.Obj).Do.M_Set_pos( tmp_C_Long_int_st_long_0, 1 );
+          ((C_Stream)X_MS.Obj).Do.M_Set_pos( tmp_C_Long_int_st_long_0, 1 );
         }
       }
       finally

@@ -557,8 +557,14 @@ namespace AL4_project
 			{
 				if (!THIS.Do.M_Enabled()) return;
 				C_Form frm = (C_Form)((C_Control)THIS.hard_link.Obj).F_Form_.Obj;
+				long level = frm.F_level_event;
 				frm.Do.M_operation_started(0, THIS.hard_link);
-				try { frm.Do.M_click(); }
+				if (frm.F_level_event <= level) return; /* queued, handled when the current event ends */
+				try
+				{
+					frm.Do.M_click();
+					frm.Do.M_Any_change();
+				}
 				finally { frm.Do.M_operation_ended(0); }
 			}
 			catch (AL4.TooDeepRecursionException ex)

@@ -48,7 +48,7 @@ namespace AL4
          {
          if (Doc != null)
             {
-            if (Doc.Page_graphics != null) Doc.Page_graphics.PageUnit = GraphicsUnit.Point;
+            if (Doc.Page_graphics != null) Doc.Page_graphics.PageUnit = GraphicsUnit.Pixel;
             return Doc.Page_graphics;
             }
          Bitmap b = AL4Form.All_bitmaps[Bitmap].Bmp;
@@ -79,7 +79,11 @@ namespace AL4
       public static HashSet<string> Save_formats = new HashSet<string> { "BMP", "PNG", "JPG", "JPEG", "GIF" };
       static readonly StringFormat Typo = new StringFormat(StringFormat.GenericTypographic) { FormatFlags = StringFormatFlags.MeasureTrailingSpaces | StringFormatFlags.NoWrap };
 
-      static double Screen_dpi() { using (Graphics g = Graphics.FromHwnd(IntPtr.Zero)) return g.DpiX; }
+      static double Screen_dpi()
+         {
+         try { using (Graphics g = Graphics.FromHwnd(IntPtr.Zero)) return g.DpiX; }
+         catch (NotSupportedException) { return 96; }   // Mono without an X display: bitmaps only
+         }
 
       // ---- handle tables ----
       public static int Add_descriptor( object o)
@@ -99,16 +103,21 @@ namespace AL4
       // ---- units ----
       public static double Pixels( int px) { return px / Screen_ppp; }
       public static float Points_float( double pt) { return (float)(pt * Screen_ppp); }
-      // device units per canvas unit (F_Units: 0 points, 1 pixels, 2 inches, 3 centimetres)
+      // device pixels per point: on a printer page 1/72 inch (measuring between pages: at 600 dpi)
+      static double Ppp( Canvas_info ci)
+         {
+         if (ci == null || ci.Doc == null) return Screen_ppp;
+         return (ci.Doc.Page_graphics != null ? ci.Doc.Page_graphics.DpiX : 600) / 72.0;
+         }
+      // device pixels per canvas unit (F_Units: 0 points, 1 screen pixels, 2 inches, 3 centimetres)
       static double Scale( byte units, Canvas_info ci)
          {
-         double ppp = ci != null && ci.Doc != null ? 1 : Screen_ppp;
          switch (units)
             {
-            case 1: return ppp / Screen_ppp;
-            case 2: return 72 * ppp;
-            case 3: return 72 / 2.54 * ppp;
-            default: return ppp;
+            case 1: return Ppp(ci) / Screen_ppp;
+            case 2: return 72 * Ppp(ci);
+            case 3: return 72 / 2.54 * Ppp(ci);
+            default: return Ppp(ci);
             }
          }
       static Canvas_info Info( C_Canvas c) { return c.F_Handle > 0 && c.F_Handle < All_descriptors.Count ? All_descriptors[(int)c.F_Handle] as Canvas_info : null; }
@@ -127,9 +136,10 @@ namespace AL4
          if (g == null) return null;
          g.Transform = ci.M;
          g.CompositingMode = CompositingMode.SourceOver;
+         // F_Quality of scaled images: 1 best (thumbnails), 0 fast (the viewer sets it to save time), 2 coarsest
          g.SmoothingMode = c.F_Quality == 2 ? SmoothingMode.None : SmoothingMode.AntiAlias;
-         g.InterpolationMode = c.F_Quality == 0 ? InterpolationMode.HighQualityBicubic : c.F_Quality == 1 ? InterpolationMode.Bilinear : InterpolationMode.NearestNeighbor;
-         g.PixelOffsetMode = c.F_Quality == 0 ? PixelOffsetMode.HighQuality : PixelOffsetMode.Default;
+         g.InterpolationMode = c.F_Quality == 1 ? InterpolationMode.HighQualityBicubic : c.F_Quality == 0 ? InterpolationMode.Bilinear : InterpolationMode.NearestNeighbor;
+         g.PixelOffsetMode = c.F_Quality == 1 ? PixelOffsetMode.HighQuality : PixelOffsetMode.Default;
          g.TextRenderingHint = c.F_Quality == 2 ? TextRenderingHint.SingleBitPerPixelGridFit : TextRenderingHint.AntiAliasGridFit;
          g.ResetClip();
          C_Geometry.St_rect clip = (C_Geometry.St_rect)c.F_Clip.Obj;
@@ -156,10 +166,13 @@ namespace AL4
          }
       // outline with the pen (F_Pen_style 1 = clear pen), unless a solid brush has filled the shape in the same colour
       static bool Outline( C_Canvas c) { return c.F_Pen_style != 1 && c.F_Brush != 0; }
-      static Font Font_of( C_Canvas c)
+      // the canvas font in device pixels: font points are 1/72 inch on a printer, 96/72 points on the screen
+      static Font Font_of( C_Canvas c, Canvas_info ci)
          {
          long h = ((C_Font)c.F_Font.Obj).F_Handle;
-         return (h > 0 && h < All_descriptors.Count ? All_descriptors[(int)h] as Font : null) ?? SystemFonts.DefaultFont;
+         Font f = (h > 0 && h < All_descriptors.Count ? All_descriptors[(int)h] as Font : null) ?? SystemFonts.DefaultFont;
+         double px = ci != null && ci.Doc != null ? Ppp(ci) : 96 / 72.0 * Screen_ppp;
+         return new Font(f.FontFamily, (float)(f.SizeInPoints * px), f.Style, GraphicsUnit.Pixel);
          }
 
       // ---- canvases ----
@@ -259,7 +272,8 @@ namespace AL4
          Graphics g = Begin(canvas, out C_Canvas c, out Canvas_info ci);
          if (g == null) return;
          double k = Scale(c.F_Units, ci);
-         using (Brush b = new SolidBrush(Col(c.F_Foreground))) g.DrawString(text, Font_of(c), b, (float)(x * k), (float)(y * k), Typo);
+         using (Font f = Font_of(c, ci))
+         using (Brush b = new SolidBrush(Col(c.F_Foreground))) g.DrawString(text, f, b, (float)(x * k), (float)(y * k), Typo);
          }
       // result[0] = width, result[1] = height of the text in the canvas units
       public static void Do_String_measure( Ref_obj canvas, string s, ArrayReal result)
@@ -268,9 +282,8 @@ namespace AL4
          Canvas_info ci = Info(c);
          using (Bitmap b = new Bitmap(1, 1))
          using (Graphics g = Graphics.FromImage(b))
+         using (Font f = Font_of(c, ci))
             {
-            if (ci != null && ci.Doc != null) g.PageUnit = GraphicsUnit.Point;
-            Font f = Font_of(c);
             SizeF sz = g.MeasureString(s, f, PointF.Empty, Typo);
             double k = Scale(c.F_Units, ci);
             result.set_real(0, sz.Width / k);
@@ -293,13 +306,14 @@ namespace AL4
          if (g == null || si == null || si.Doc != null) return;
          Draw_image(g, All_bitmaps[si.Bitmap].Bmp, R(c, ci, dx, dy, dw, dh), R(sc, si, sx, sy, sw, sh));
          }
+      // (ImageAttributes against the blurred border of scaled images would make libgdiplus 20 times slower)
       static void Draw_image( Graphics g, Image img, RectangleF d, RectangleF s)
          {
-         using (ImageAttributes a = new ImageAttributes())
-            {
-            a.SetWrapMode(WrapMode.TileFlipXY);   // no blurred border when scaled
-            g.DrawImage(img, new[] { d.Location, new PointF(d.Right, d.Top), new PointF(d.Left, d.Bottom) }, s, GraphicsUnit.Pixel, a);
-            }
+         Region clip = g.Clip;
+         g.SetClip(d, CombineMode.Intersect);   // libgdiplus draws past d when it does not scale
+         g.DrawImage(img, d, s, GraphicsUnit.Pixel);
+         g.Clip = clip;
+         clip.Dispose();
          }
 
       // ---- bitmaps ----
@@ -336,7 +350,11 @@ namespace AL4
          if (b.Bmp.Width == w && b.Bmp.Height == hgt) return;
          b.Set(new Bitmap(Math.Max(1, w), Math.Max(1, hgt), b.Bmp.PixelFormat), null);
          }
-      public static void Do_Set_gif_current_frame( int h, int frame) { All_bitmaps[h].Bmp.SelectActiveFrame(FrameDimension.Time, frame); }
+      public static void Do_Set_gif_current_frame( int h, int frame)
+         {
+         Bitmap b = All_bitmaps[h].Bmp;
+         b.SelectActiveFrame(new FrameDimension(b.FrameDimensionsList[0]), frame);   // the frames of a GIF (Time)
+         }
       public static void Do_Invalidate_picture( int h)
          {
          Control c = (Control)All_descriptors[h];
@@ -387,24 +405,39 @@ namespace AL4
          {
          MemoryStream ms = new MemoryStream(Bytes(data));
          Bitmap img;
-         try { img = new Bitmap(ms); }
+         try { img = new Bitmap(ms); if (img.Width <= 0) return false; }   // libgdiplus may throw only at the first use
          catch (ArgumentException) { return false; }
          if (divisor > 1)
             {
-            Bitmap small = new Bitmap((img.Width + divisor - 1) / divisor, (img.Height + divisor - 1) / divisor,
-               Image.IsAlphaPixelFormat(img.PixelFormat) ? PixelFormat.Format32bppArgb : PixelFormat.Format24bppRgb);
-            using (Graphics g = Graphics.FromImage(small))
-               {
-               g.InterpolationMode = InterpolationMode.HighQualityBilinear;
-               g.PixelOffsetMode = PixelOffsetMode.HighQuality;
-               Draw_image(g, img, new RectangleF(0, 0, small.Width, small.Height), new RectangleF(0, 0, img.Width, img.Height));
-               }
+            Bitmap small = Shrink(img, divisor);
             img.Dispose();
             img = small;
             ms = null;
             }
          All_bitmaps[bitmap].Set(img, ms);
          return true;
+         }
+      // 1/div of the size. For div 2, 4, 8: halvings, where bilinear filtering gives the mean of each 2 x 2 block, i.e.
+      // the mean of each div x div block, as a JPEG decoder scaling by 1/div gives (and much faster than a general filter).
+      static Bitmap Shrink( Bitmap img, int div)
+         {
+         PixelFormat f = Image.IsAlphaPixelFormat(img.PixelFormat) ? PixelFormat.Format32bppArgb : PixelFormat.Format24bppRgb;
+         int step = (div & (div - 1)) == 0 ? 2 : div;
+         Bitmap from = img;
+         for (; div > 1; div /= step)
+            {
+            Bitmap small = new Bitmap((from.Width + step - 1) / step, (from.Height + step - 1) / step, f);
+            using (Graphics g = Graphics.FromImage(small))
+               {
+               g.CompositingMode = CompositingMode.SourceCopy;
+               g.InterpolationMode = step == 2 ? InterpolationMode.Bilinear : InterpolationMode.HighQualityBilinear;
+               g.PixelOffsetMode = PixelOffsetMode.Half;
+               Draw_image(g, from, new RectangleF(0, 0, small.Width, small.Height), new RectangleF(0, 0, small.Width * step, small.Height * step));
+               }
+            if (from != img) from.Dispose();
+            from = small;
+            }
+         return from;
          }
       // WebP (and whatever else ImageSharp decodes) into a 32 bpp bitmap
       public static bool Do_get_webp_from_stream( DynAByte data, int bitmap)

@@ -21,6 +21,7 @@ namespace AL4
       public double Content_w, Content_h, Line_h;
       public Ref_obj Paintbox;         // the C_Paintbox
       readonly bool calls_paint;
+      Bitmap screen_copy;
       Rectangle caret;                 // in PBox pixels; empty = no caret
       bool caret_on, caret_blink;
       readonly Timer caret_timer = new Timer();
@@ -41,18 +42,26 @@ namespace AL4
          if (vert) { VBar = new VScrollBar { Dock = DockStyle.Right, Enabled = false }; VBar.Scroll += (s, e) => call_form_scrolled(); Controls.Add(VBar); }
          if (hor) { HBar = new HScrollBar { Dock = DockStyle.Bottom, Enabled = false }; HBar.Scroll += (s, e) => call_form_scrolled(); Controls.Add(HBar); }
          PBox.Paint += On_paint;
-         PBox.Resize += (s, e) => { Adjust_bars(); Box.Do.M_resized(); };
+         PBox.Resize += (s, e) => { Adjust_bars(); if (Box.F_Handle != 0) Box.Do.M_resized(); };
          PBox.MouseMove += (s, e) => Fire(10, () => Box.Do.M_mouse_move(), () => Form.Do.M_mouse_move());
          PBox.MouseDown += (s, e) => { if (PBox.TabStop) PBox.Focus(); Fire(11, () => Box.Do.M_mouse_down(), () => Form.Do.M_mouse_down()); };
          PBox.MouseUp += (s, e) => Fire(12, () => Box.Do.M_mouse_up(), () => Form.Do.M_mouse_up());
          PBox.MouseDoubleClick += (s, e) => Fire(13, () => Box.Do.M_mouse_double_click(), () => Form.Do.M_mouse_double_click());
          PBox.MouseWheel += (s, e) =>
             {
+            bool done = false;
             ((C_Form)Form.write).F_r_vertical_wheel = e.Delta;   // what Form.M_vertical_wheel answers meanwhile
-            try { Fire(14, () => Box.Do.M_mouse_wheel(), () => Form.Do.M_mouse_wheel()); }
+            try { Fire(14, () => Box.Do.M_mouse_wheel(), () => done = Form.Do.M_mouse_wheel()); }
             finally { ((C_Form)Form.write).F_r_vertical_wheel = 0; }
+            if (done && e is HandledMouseEventArgs) ((HandledMouseEventArgs)e).Handled = true;
             };
          caret_timer.Tick += (s, e) => { caret_on = !caret_on; caret_blink = true; PBox.Invalidate(caret); };
+         }
+
+      protected override void Dispose( bool disposing)
+         {
+         if (disposing) { caret_timer.Dispose(); if (screen_copy != null) screen_copy.Dispose(); }
+         base.Dispose(disposing);
          }
 
       C_Paintbox Box { get { return (C_Paintbox)Paintbox.Obj; } }
@@ -95,8 +104,21 @@ namespace AL4
          caret_blink = false;
          long h = ((C_Bitmap)Box.F_buffer.Obj).F_Handle;
          BitmapEx b = h > 0 && h < AL4Form.All_bitmaps.Count ? AL4Form.All_bitmaps[(int)h] : null;
-         if (b != null) e.Graphics.DrawImageUnscaled(b.Bmp, 0, 0);
+         if (b != null) e.Graphics.DrawImageUnscaled(Drawable(b.Bmp, e.ClipRectangle), 0, 0);
          if (caret_on && !caret.IsEmpty) e.Graphics.FillRectangle(Brushes.Black, caret);
+         }
+
+      // libgdiplus draws no 24 bpp image onto an X11 window: such a buffer goes through a 32 bpp copy
+      Bitmap Drawable( Bitmap b, Rectangle part)
+         {
+         if (b.PixelFormat != System.Drawing.Imaging.PixelFormat.Format24bppRgb) return b;
+         if (screen_copy == null || screen_copy.Size != b.Size)
+            {
+            if (screen_copy != null) screen_copy.Dispose();
+            screen_copy = new Bitmap(b.Width, b.Height, System.Drawing.Imaging.PixelFormat.Format32bppRgb);
+            }
+         using (Graphics g = Graphics.FromImage(screen_copy)) { g.SetClip(part); g.DrawImageUnscaled(b, 0, 0); }
+         return screen_copy;
          }
 
       // scroll ranges from the content size (AL4 points) and the visible size
