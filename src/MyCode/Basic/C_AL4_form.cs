@@ -1744,8 +1744,8 @@ public class C_AL4_form : AL4.AL4_object {
   public static long M_Create_memo(Ref_obj X_C, string X_Flags) {
     TextBox n = new TextBox();
     n.Multiline = true;
-    n.AcceptsReturn = true;
     n.ReadOnly = X_Flags.IndexOf('R') >= 0;
+    n.AcceptsReturn = !n.ReadOnly;
     bool hs = X_Flags.IndexOf('H') >= 0;
     bool vs = X_Flags.IndexOf('V') >= 0;
     n.WordWrap = !hs;
