@@ -533,6 +533,8 @@ namespace AL4
       public static bool Do_get_bitmap_from_clipboard( BitmapEx b)
          {
          Image img = Clipboard.GetImage();
+         MemoryStream png = img == null ? Clipboard.GetData("PNG") as MemoryStream : null;
+         if (png != null) img = Image.FromStream(png);
          if (img == null) return false;
          b.Set(new Bitmap(img), null);
          img.Dispose();
@@ -540,7 +542,13 @@ namespace AL4
          }
       public static bool Do_put_bitmap_to_clipboard( BitmapEx b)
          {
-         Clipboard.SetImage(b.Bmp);
+         // also as "PNG": Mono's X11 clipboard keeps no Bitmap format (GetImage gives null)
+         DataObject data = new DataObject();
+         data.SetImage(b.Bmp);
+         MemoryStream png = new MemoryStream();
+         b.Bmp.Save(png, ImageFormat.Png);
+         data.SetData("PNG", false, png);
+         Clipboard.SetDataObject(data, true);
          return true;
          }
 
