@@ -192,7 +192,6 @@ public class C_AL4_form : AL4.AL4_object {
   // The native side of a C_Timer (a control without a window, kept in its column's list of children).
   public class Native_timer : Control {
     public Timer T = new Timer();
-    public Native_form Owner_form;
     protected override void Dispose(bool disposing) {
       if (disposing) {
         T.Dispose();
@@ -318,6 +317,7 @@ public class C_AL4_form : AL4.AL4_object {
   static byte Mouse_button;
   static double Wheel_v, Wheel_h;
   static IntPtr Wheel_hwnd = IntPtr.Zero;
+  static long Wheel_seq, Wheel_done;
   static double Last_activity = DateTime.Now.ToOADate() * 24.0 * 3.6e6;
 
   class Input_filter : IMessageFilter {
@@ -331,6 +331,7 @@ public class C_AL4_form : AL4.AL4_object {
           Wheel_v = (short) ((wp >> 16) & 0xFFFF);
           Wheel_h = 0;
           Wheel_hwnd = m.HWnd;
+          Wheel_seq++;
           return false;
         };
         if (msg == 0x20E) {
@@ -481,7 +482,7 @@ public class C_AL4_form : AL4.AL4_object {
   // The form sees every key first (KeyPreview); the sender is the control that has the focus (also a paint box).
   static void Hook_keys(Native_form X_F) {
     X_F.KeyDown += (s, e) => {
-      if (Key_event(X_F, Focused_of(X_F), 15, e.KeyData, '\0')) {
+      if (Key_event(X_F, Focused_of(X_F), 15, e.KeyData, '\0') || Dialog_key(X_F, e.KeyData)) {
         e.Handled = true;
         e.SuppressKeyPress = true;
       };
@@ -497,21 +498,66 @@ public class C_AL4_form : AL4.AL4_object {
       };
     };
   }
+  // Enter, Escape and Tab of a dialog. The message loop handles them before the key reaches the form; the loop
+  // of a modal dialog (M_Process_all_form_messages) does not on Mono, so they come here.
+  static bool Dialog_key(Native_form X_F, Keys X_Key) {
+    if (X_F.IsDisposed || !X_F.Visible) {
+      return false;
+    };
+    Control a = X_F.ActiveControl;
+    for (Control x = a; x != null; x = x.Parent) {
+      if (x is AL4.Scrolled_paintbox) {
+        return false;
+      };
+    };
+    if (a is ComboBox && ((ComboBox) a).DroppedDown) {
+      return false;
+    };
+    switch (X_Key) {
+      case Keys.Return:
+        TextBox tb = a as TextBox;
+        if (tb != null && tb.Multiline && tb.AcceptsReturn) {
+          return false;
+        };
+        IButtonControl b = a as Button ?? X_F.AcceptButton;
+        if (b == null) {
+          return false;
+        };
+        b.PerformClick();
+        return true;
+      case Keys.Escape:
+        if (X_F.CancelButton == null) {
+          return false;
+        };
+        X_F.CancelButton.PerformClick();
+        return true;
+      case Keys.Tab:
+      case Keys.Tab | Keys.Shift:
+        return X_F.SelectNextControl(a, X_Key == Keys.Tab, true, true, true);
+    };
+    return false;
+  }
   static Ref_obj Focused_of(Native_form X_F) {
     return X_F.ActiveControl == null ? null : Owner_of(X_F.ActiveControl);
   }
-  // The mouse wheel of the form and of the controls made here (a paint box handles its own wheel, which may come
-  // up to its column when the paint box leaves it unhandled).
+  // The mouse wheel of the form and of its controls, once for each turn however far it comes up through the
+  // parents; the drawing surface of a paint box fires its own wheel event (Scrolled_paintbox).
   static void Wheel_event(Native_form X_F, Ref_obj X_Sender, MouseEventArgs X_E) {
+    if (Wheel_seq != 0 && Wheel_done == Wheel_seq) {
+      return;
+    };
+    Wheel_done = Wheel_seq;
     Control target = Control.FromHandle(Wheel_hwnd);
-    if (target != null && target.FindForm() == X_F && !(target is Native_form) && !(target is Native_column) && !Info.ContainsKey(target)) {
+    AL4.Scrolled_paintbox sp = target == null ? null : target.Parent as AL4.Scrolled_paintbox;
+    if (sp != null && sp.PBox == target) {
       return;
     };
     if (Wheel_hwnd == IntPtr.Zero) {
       Wheel_v = X_E.Delta;
     };
+    Ref_obj sender = (target == null ? null : Owner_of(target)) ?? X_Sender;
     bool done = false;
-    Fire(X_F, 14, X_Sender, f => done = f.Do.M_mouse_wheel());
+    Fire(X_F, 14, sender, f => done = f.Do.M_mouse_wheel());
     if (done && X_E is HandledMouseEventArgs) {
       ((HandledMouseEventArgs) X_E).Handled = true;
     };
@@ -633,7 +679,10 @@ public class C_AL4_form : AL4.AL4_object {
     Install_filter();
     if (!Exceptions_hooked) {
       Exceptions_hooked = true;
-      Application.ThreadException += (s, e) => AL4.AL4_system.Any_exception(e.Exception);
+      Application.ThreadException += (s, e) => {
+        Console.Error.WriteLine(e.Exception);
+        AL4.AL4_system.Any_exception(e.Exception);
+      };
     };
     Native_form main = Frm(Main_form_h);
     if (Main_form_h != 0 && (main == null || main.Closed_state) || Main_form_h == 0 && !Any_form_shown()) {
@@ -679,18 +728,25 @@ public class C_AL4_form : AL4.AL4_object {
       };
     };
   }
+  // Message boxes over the form X_F, which gets the keyboard back afterwards.
   public static void M_Show_message(long X_F, string X_Text) {
     Native_form f = Frm(X_F);
     if (f != null && f.Visible) {
       MessageBox.Show(f, X_Text, f.Text);
+      M_Make_form_active(X_F);
     } else {
       MessageBox.Show(X_Text, f == null ? "" : f.Text);
     };
   }
   public static bool M_Message_box_yes_no(long X_F, string X_Text) {
     Native_form f = Frm(X_F);
-    DialogResult r = f != null && f.Visible ? MessageBox.Show(f, X_Text, f.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) :
-      MessageBox.Show(X_Text, f == null ? "" : f.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+    DialogResult r;
+    if (f != null && f.Visible) {
+      r = MessageBox.Show(f, X_Text, f.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+      M_Make_form_active(X_F);
+    } else {
+      r = MessageBox.Show(X_Text, f == null ? "" : f.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+    };
     return r == DialogResult.Yes;
   }
   // The form of a long operation (progress, pause, cancel) of the screen of X_F; made once, then reused.
@@ -867,23 +923,33 @@ public class C_AL4_form : AL4.AL4_object {
       return;
     };
     nf.Destroying = true;
+    List<Control> all = new List<Control>(nf.Timers);
     foreach (Native_column c in nf.Columns) {
-      foreach (Control x in c.Children) {
-        Native_info i;
-        if (Info.TryGetValue(x, out i)) {
-          if (Desc(i.H) == x) {
-            Unregister(i.H);
-          };
-          Info.Remove(x);
-        };
-      };
+      all.AddRange(c.Children);
       Unregister(c.H);
+    };
+    foreach (Control x in all) {
+      Native_info i;
+      if (Info.TryGetValue(x, out i)) {
+        if (Desc(i.H) == x) {
+          Unregister(i.H);
+        };
+        Info.Remove(x);
+      };
+      Timer t;
+      if (Animations.TryGetValue(x, out t)) {
+        t.Dispose();
+        Animations.Remove(x);
+      };
     };
     foreach (Native_timer t in nf.Timers) {
       t.Dispose();
     };
     Unregister(nf.H);
     bool was_main = nf.H == Main_form_h;
+    if (was_main) {
+      Main_form_h = 0;
+    };
     nf.Dispose();
     if (was_main && Loop != null) {
       Loop.ExitThread();
@@ -1360,7 +1426,11 @@ public class C_AL4_form : AL4.AL4_object {
       if (!AL4.AL4_system.Is_none(screen)) {
         ((C_Screen) screen.Obj.write).F_In_menu = false;
       };
-      nf.BeginInvoke((MethodInvoker) (() => menu.Dispose()));
+      if (nf.IsHandleCreated && !nf.IsDisposed) {
+        nf.BeginInvoke((MethodInvoker) (() => menu.Dispose()));
+      } else {
+        menu.Dispose();
+      };
     };
     menu.Show(nf, at);
   }
@@ -2089,7 +2159,6 @@ public class C_AL4_form : AL4.AL4_object {
   public static long M_Create_timer(Ref_obj X_T, long X_Interval, bool X_Active) {
     Native_timer n = new Native_timer();
     Native_form nf = Form_of(X_T);
-    n.Owner_form = nf;
     n.T.Interval = (int) Math.Max(1, Math.Min(X_Interval, int.MaxValue));
     Native_info info = new Native_info();
     info.Obj = X_T.Obj.weak_link;

@@ -74,9 +74,10 @@ namespace AL4
       public static List<object> All_descriptors = new List<object> { null };
       public static List<BitmapEx> All_bitmaps = new List<BitmapEx> { null };
       public static readonly double Screen_ppp = Screen_dpi() / 96.0;   // device pixels per AL4 point on the screen
-      // Formats the bridge decodes (Do_get_bitmap_from_stream, Do_get_webp_from_stream, icons) and encodes.
-      public static HashSet<string> Load_formats = new HashSet<string> { "BMP", "DIB", "PNG", "JPG", "JPEG", "JPE", "JFIF", "GIF", "TIF", "TIFF", "ICO", "CUR", "WEBP" };
-      public static HashSet<string> Save_formats = new HashSet<string> { "BMP", "PNG", "JPG", "JPEG", "GIF" };
+      // Formats that C_Image.M_Load_bitmap loads (Do_get_bitmap_from_stream, Do_get_webp_from_stream, icons, the PSD, PCX,
+      // PCD and XPM decoders of C_AL4_drawing) and that C_Image.M_Save writes.
+      public static HashSet<string> Load_formats = new HashSet<string> { "BMP", "PNG", "JPG", "JPEG", "GIF", "TIF", "TIFF", "ICO", "CUR", "WEBP", "TGA", "PSD", "PCX", "PCD", "XPM" };
+      public static HashSet<string> Save_formats = new HashSet<string> { "BMP", "PNG", "JPG", "JPEG", "GIF", "WEBP" };
       static readonly StringFormat Typo = new StringFormat(StringFormat.GenericTypographic) { FormatFlags = StringFormatFlags.MeasureTrailingSpaces | StringFormatFlags.NoWrap };
 
       static double Screen_dpi()
@@ -374,7 +375,7 @@ namespace AL4
          data.ToBytes(a, 0, a.Length);
          return a;
          }
-      static byte[] Stream_bytes( Ref_obj stream)
+      public static byte[] Stream_bytes( Ref_obj stream)
          {
          DynAByte by = new DynAByte();
          Ref_obj len = C_Long_int.St_long.New();
@@ -516,6 +517,22 @@ namespace AL4
       public static bool Do_Save_to_stream_png( int h, Ref_obj stream, int option) { return Save_stream(h, stream, ImageFormat.Png, 0); }
       public static bool Do_Save_to_stream_jpg( int h, Ref_obj stream, int quality) { return Save_stream(h, stream, ImageFormat.Jpeg, quality); }
       public static bool Do_Save_to_stream_gif( int h, Ref_obj stream) { return Save_stream(h, stream, ImageFormat.Gif, 0); }
+      // WebP through ImageSharp: quality 0..100 for lossy, or lossless
+      public static bool Do_Save_to_stream_webp( int h, Ref_obj stream, int quality, bool lossless)
+         {
+         using (Bitmap b = new Bitmap(All_bitmaps[h].Bmp))   // 32 bpp ARGB copy
+         using (MemoryStream ms = new MemoryStream())
+            {
+            BitmapData d = b.LockBits(new Rectangle(0, 0, b.Width, b.Height), ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
+            byte[] px = new byte[b.Width * b.Height * 4];
+            for (int y = 0; y < b.Height; y++) Marshal.Copy(d.Scan0 + y * d.Stride, px, y * b.Width * 4, b.Width * 4);
+            b.UnlockBits(d);
+            using (var img = SixLabors.ImageSharp.Image.LoadPixelData<SixLabors.ImageSharp.PixelFormats.Bgra32>(px, b.Width, b.Height))
+               SixLabors.ImageSharp.ImageExtensions.SaveAsWebp(img, ms, new SixLabors.ImageSharp.Formats.Webp.WebpEncoder { Quality = Math.Max(0, Math.Min(100, quality)),
+                  FileFormat = lossless ? SixLabors.ImageSharp.Formats.Webp.WebpFileFormatType.Lossless : SixLabors.ImageSharp.Formats.Webp.WebpFileFormatType.Lossy });
+            return To_stream(stream, ms);
+            }
+         }
 
       // copy of the source turned and/or mirrored into the target (the caller made it with the turned size)
       public static void do_draw_bitmap_rotated_flipped( int target, int source, RotateFlipType how)
