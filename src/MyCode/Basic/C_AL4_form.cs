@@ -1707,9 +1707,13 @@ public class C_AL4_form : AL4.AL4_object {
   static string Caption_of(Ref_obj X_C) {
     return ((C_Control) X_C.Obj).F_local_caption;
   }
+  // Buttons and check boxes are measured by their text (on Mono their preferred size is their current size).
   static void Fit_width(Control X_N) {
+    int text = TextRenderer.MeasureText(X_N.Text, X_N.Font).Width;
     if (X_N is Button) {
-      X_N.Width = Math.Max(X_N.GetPreferredSize(Size.Empty).Width + 8, 75);
+      X_N.Width = Math.Max(text + 16, 75);
+    } else if (X_N is CheckBox) {
+      X_N.Width = text + 24;
     } else {
       X_N.Width = X_N.GetPreferredSize(Size.Empty).Width;
     };
