@@ -391,6 +391,7 @@ namespace AL4_project
         {
           if( str_8 == ".bmp" ) { switch_8 = 0; }
           else if( str_8 == ".jpg" ) { switch_8 = 1; }
+          else if( str_8 == ".jpeg" ) { switch_8 = 1; }
           else if( str_8 == ".png" ) { switch_8 = 2; }
           else if( str_8 == ".gif" ) { switch_8 = 3; }
           else if( str_8 == ".webp" ) { switch_8 = 4; }
@@ -539,7 +540,7 @@ namespace AL4_project
           ((C_Image)THIS.hard_link.Obj).F_Created.Ref_dec_hard();
         }
 
-        if( AL4.AL4_system.ArrayContains( AL4.AL4_system.Create_array_str( ".wmf", ".emf", ".flic", ".webp" ), C_Additional_collage.M_Extension_of_image( ((C_Image)THIS.hard_link.Obj).F_File_path ) ) )
+        if( AL4.AL4_system.ArrayContains( AL4.AL4_system.Create_array_str( ".wmf", ".emf", ".flic", ".webp", ".pcd", ".xpm" ), C_Additional_collage.M_Extension_of_image( ((C_Image)THIS.hard_link.Obj).F_File_path ) ) )
         {
           return;
         }
@@ -909,12 +910,12 @@ namespace AL4_project
         for( stream_end_terminutation_point = 0
 ; stream_end_terminutation_point < 4; stream_end_terminutation_point++ )
         {
-          ((C_Image)THIS.hard_link.Obj.write).F_Width = ((C_Image)THIS.hard_link.Obj).F_Width * 256 + ((C_Stream)X_MS.Obj).Do.M_Read_byte();
+          ((C_Image)THIS.hard_link.Obj.write).F_Height = ((C_Image)THIS.hard_link.Obj).F_Height * 256 + ((C_Stream)X_MS.Obj).Do.M_Read_byte();
         }
         for( stream_end_terminutation_point = 0
 ; stream_end_terminutation_point < 4; stream_end_terminutation_point++ )
         {
-          ((C_Image)THIS.hard_link.Obj.write).F_Height = ((C_Image)THIS.hard_link.Obj).F_Height * 256 + ((C_Stream)X_MS.Obj).Do.M_Read_byte();
+          ((C_Image)THIS.hard_link.Obj.write).F_Width = ((C_Image)THIS.hard_link.Obj).F_Width * 256 + ((C_Stream)X_MS.Obj).Do.M_Read_byte();
         }
       }
       finally

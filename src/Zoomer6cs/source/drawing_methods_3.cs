@@ -401,74 +401,82 @@ public partial class C_AL4_drawing : AL4.AL4_object {
   // ZSoft PCX, 8 bits a plane: 1 plane with the palette of 256 colours after a byte 12 at the end, or 3 planes (R, G, B)
   // in each row; RLE (a byte 0xC0 + n repeats the next byte n times) or raw.
   public static bool M_Get_pcx_from_stream(AL4.Ref_obj X_Source, long X_B) {
-    byte[] W_a = AL4.AL4Form.Stream_bytes(X_Source);
-    if (W_a.Length < 128 || W_a[0] != 10 || W_a[3] != 8) {
-      return false;
-    };
-    int W_w = BitConverter.ToUInt16(W_a, 8) - BitConverter.ToUInt16(W_a, 4) + 1;
-    int W_h = BitConverter.ToUInt16(W_a, 10) - BitConverter.ToUInt16(W_a, 6) + 1;
-    int W_planes = W_a[65], W_bpl = BitConverter.ToUInt16(W_a, 66), W_pal = W_a.Length - 768;
-    if (W_planes == 1 ? W_pal <= 128 || W_a[W_pal - 1] != 12 : W_planes != 3) {
-      return false;
-    };
-    byte[] W_rows = new byte[W_h * W_planes * W_bpl];
-    for (int W_i = 128, W_o = 0; W_o < W_rows.Length && W_i < W_a.Length; ) {
-      int W_n = W_a[2] == 1 && W_a[W_i] >= 0xC0 ? W_a[W_i++] & 0x3F : 1;
-      for (byte W_v = W_a[W_i++]; W_n > 0 && W_o < W_rows.Length; W_n--) W_rows[W_o++] = W_v;
-    };
-    int[] W_px = new int[W_w * W_h];
-    for (int W_y = 0; W_y < W_h; W_y++) {
-      for (int W_x = 0; W_x < W_w; W_x++) {
-        int W_r = W_y * W_planes * W_bpl + W_x, W_c = W_pal + 3 * W_rows[W_r];
-        W_px[W_y * W_w + W_x] = W_planes == 1 ? argb(255, W_a[W_c], W_a[W_c + 1], W_a[W_c + 2]) : argb(255, W_rows[W_r], W_rows[W_r + W_bpl], W_rows[W_r + 2 * W_bpl]);
+    try {
+      byte[] W_a = AL4.AL4Form.Stream_bytes(X_Source);
+      if (W_a.Length < 128 || W_a[0] != 10 || W_a[3] != 8) {
+        return false;
       };
+      int W_w = BitConverter.ToUInt16(W_a, 8) - BitConverter.ToUInt16(W_a, 4) + 1;
+      int W_h = BitConverter.ToUInt16(W_a, 10) - BitConverter.ToUInt16(W_a, 6) + 1;
+      int W_planes = W_a[65], W_bpl = BitConverter.ToUInt16(W_a, 66), W_pal = W_a.Length - 768;
+      if (W_planes == 1 ? W_pal <= 128 || W_a[W_pal - 1] != 12 : W_planes != 3) {
+        return false;
+      };
+      byte[] W_rows = new byte[W_h * W_planes * W_bpl];
+      for (int W_i = 128, W_o = 0; W_o < W_rows.Length && W_i < W_a.Length; ) {
+        int W_n = W_a[2] == 1 && W_a[W_i] >= 0xC0 ? W_a[W_i++] & 0x3F : 1;
+        for (byte W_v = W_a[W_i++]; W_n > 0 && W_o < W_rows.Length; W_n--) W_rows[W_o++] = W_v;
+      };
+      int[] W_px = new int[W_w * W_h];
+      for (int W_y = 0; W_y < W_h; W_y++) {
+        for (int W_x = 0; W_x < W_w; W_x++) {
+          int W_r = W_y * W_planes * W_bpl + W_x, W_c = W_pal + 3 * W_rows[W_r];
+          W_px[W_y * W_w + W_x] = W_planes == 1 ? argb(255, W_a[W_c], W_a[W_c + 1], W_a[W_c + 2]) : argb(255, W_rows[W_r], W_rows[W_r + W_bpl], W_rows[W_r + 2 * W_bpl]);
+        };
+      };
+      return set_bitmap_argb(X_B, W_w, W_h, W_px);
+    } catch (Exception W_e) when (W_e is IndexOutOfRangeException || W_e is ArgumentException || W_e is FormatException) {
+      return false;   // a cut or damaged file
     };
-    return set_bitmap_argb(X_B, W_w, W_h, W_px);
   }
   // Photoshop: the merged image after the colour mode data, the image resources and the layers, 8 bits a channel, each
   // channel whole, raw or RLE (PackBits, after a table of row lengths); grey (and others as grey), indexed (a palette of
   // 256 reds, 256 greens, 256 blues), RGB or CMYK; a further channel is the transparency when the layer count is negative.
   public static bool M_Get_psd_from_stream(AL4.Ref_obj X_Source, long X_B) {
-    byte[] W_a = AL4.AL4Form.Stream_bytes(X_Source);
-    if (W_a.Length < 34 || BitConverter.ToInt32(W_a, 0) != 0x53504238 || be(W_a, 4, 2) != 1 || be(W_a, 22, 2) != 8) {
-      return false;
-    };
-    int W_ch = be(W_a, 12, 2), W_h = be(W_a, 14, 4), W_w = be(W_a, 18, 4), W_mode = be(W_a, 24, 2), W_n = W_w * W_h;
-    int W_nc = W_mode == 3 ? 3 : W_mode == 4 ? 4 : 1, W_pal = 30;
-    int W_i = 30 + be(W_a, 26, 4);
-    W_i += 4 + be(W_a, W_i, 4);
-    bool W_alpha = W_ch > W_nc && be(W_a, W_i, 4) >= 6 && (short) be(W_a, W_i + 8, 2) < 0;
-    W_i += 4 + be(W_a, W_i, 4);
-    byte[] W_pl = new byte[W_ch * W_n];
-    if (be(W_a, W_i, 2) == 0) {
-      Array.Copy(W_a, W_i + 2, W_pl, 0, W_pl.Length);
-    } else {
-      for (int W_j = W_i + 2 + 2 * W_ch * W_h, W_o = 0; W_o < W_pl.Length; ) {
-        int W_c = (sbyte) W_a[W_j++];
-        if (W_c >= 0) {
-          Array.Copy(W_a, W_j, W_pl, W_o, W_c + 1);
-          W_j += W_c + 1;
-          W_o += W_c + 1;
-        } else if (W_c > -128) {
-          for (byte W_v = W_a[W_j++]; W_c <= 0; W_c++) W_pl[W_o++] = W_v;
+    try {
+      byte[] W_a = AL4.AL4Form.Stream_bytes(X_Source);
+      if (W_a.Length < 34 || BitConverter.ToInt32(W_a, 0) != 0x53504238 || be(W_a, 4, 2) != 1 || be(W_a, 22, 2) != 8) {
+        return false;
+      };
+      int W_ch = be(W_a, 12, 2), W_h = be(W_a, 14, 4), W_w = be(W_a, 18, 4), W_mode = be(W_a, 24, 2), W_n = W_w * W_h;
+      int W_nc = W_mode == 3 ? 3 : W_mode == 4 ? 4 : 1, W_pal = 30;
+      int W_i = 30 + be(W_a, 26, 4);
+      W_i += 4 + be(W_a, W_i, 4);
+      bool W_alpha = W_ch > W_nc && be(W_a, W_i, 4) >= 6 && (short) be(W_a, W_i + 8, 2) < 0;
+      W_i += 4 + be(W_a, W_i, 4);
+      byte[] W_pl = new byte[W_ch * W_n];
+      if (be(W_a, W_i, 2) == 0) {
+        Array.Copy(W_a, W_i + 2, W_pl, 0, W_pl.Length);
+      } else {
+        for (int W_j = W_i + 2 + 2 * W_ch * W_h, W_o = 0; W_o < W_pl.Length; ) {
+          int W_c = (sbyte) W_a[W_j++];
+          if (W_c >= 0) {
+            Array.Copy(W_a, W_j, W_pl, W_o, W_c + 1);
+            W_j += W_c + 1;
+            W_o += W_c + 1;
+          } else if (W_c > -128) {
+            for (byte W_v = W_a[W_j++]; W_c <= 0; W_c++) W_pl[W_o++] = W_v;
+          };
         };
       };
-    };
-    int[] W_px = new int[W_n];
-    for (int W_p = 0; W_p < W_n; W_p++) {
-      int W_c0 = W_pl[W_p], W_al = W_alpha ? W_pl[W_nc * W_n + W_p] : 255;
-      if (W_mode == 3) {
-        W_px[W_p] = argb(W_al, W_c0, W_pl[W_n + W_p], W_pl[2 * W_n + W_p]);
-      } else if (W_mode == 4) {
-        int W_k = W_pl[3 * W_n + W_p];
-        W_px[W_p] = argb(W_al, W_c0 * W_k / 255, W_pl[W_n + W_p] * W_k / 255, W_pl[2 * W_n + W_p] * W_k / 255);
-      } else if (W_mode == 2) {
-        W_px[W_p] = argb(W_al, W_a[W_pal + W_c0], W_a[W_pal + 256 + W_c0], W_a[W_pal + 512 + W_c0]);
-      } else {
-        W_px[W_p] = argb(W_al, W_c0, W_c0, W_c0);
+      int[] W_px = new int[W_n];
+      for (int W_p = 0; W_p < W_n; W_p++) {
+        int W_c0 = W_pl[W_p], W_al = W_alpha ? W_pl[W_nc * W_n + W_p] : 255;
+        if (W_mode == 3) {
+          W_px[W_p] = argb(W_al, W_c0, W_pl[W_n + W_p], W_pl[2 * W_n + W_p]);
+        } else if (W_mode == 4) {
+          int W_k = W_pl[3 * W_n + W_p];
+          W_px[W_p] = argb(W_al, W_c0 * W_k / 255, W_pl[W_n + W_p] * W_k / 255, W_pl[2 * W_n + W_p] * W_k / 255);
+        } else if (W_mode == 2) {
+          W_px[W_p] = argb(W_al, W_a[W_pal + W_c0], W_a[W_pal + 256 + W_c0], W_a[W_pal + 512 + W_c0]);
+        } else {
+          W_px[W_p] = argb(W_al, W_c0, W_c0, W_c0);
+        };
       };
+      return set_bitmap_argb(X_B, W_w, W_h, W_px);
+    } catch (Exception W_e) when (W_e is IndexOutOfRangeException || W_e is ArgumentException || W_e is FormatException) {
+      return false;   // a cut or damaged file
     };
-    return set_bitmap_argb(X_B, W_w, W_h, W_px);
   }
   public static bool M_Get_tga_from_stream(AL4.Ref_obj X_Source, long X_B) {
     bool Result = false;
@@ -520,36 +528,40 @@ public partial class C_AL4_drawing : AL4.AL4_object {
   // XPM3: the C strings "width height colours chars_per_pixel", one per colour ("chars c colour", the colour #hex, a name
   // or None), then the rows of pixels.
   public static bool M_Get_xpm_from_stream(AL4.Ref_obj X_Source, long X_B) {
-    string W_t = System.Text.Encoding.GetEncoding(28591).GetString(AL4.AL4Form.Stream_bytes(X_Source));
-    List<string> W_s = new List<string>();
-    for (int W_i = 0; W_i >= 0 && W_i < W_t.Length; W_i++) {
-      if (W_t[W_i] == '"') {
-        int W_e = W_t.IndexOf('"', W_i + 1);
-        if (W_e > W_i) W_s.Add(W_t.Substring(W_i + 1, W_e - W_i - 1));
-        W_i = W_e;
-      } else if (W_t[W_i] == '/' && W_i + 1 < W_t.Length && W_t[W_i + 1] == '*') {
-        W_i = W_t.IndexOf("*/", W_i + 2, StringComparison.Ordinal) + 1;
+    try {
+      string W_t = System.Text.Encoding.GetEncoding(28591).GetString(AL4.AL4Form.Stream_bytes(X_Source));
+      List<string> W_s = new List<string>();
+      for (int W_i = 0; W_i >= 0 && W_i < W_t.Length; W_i++) {
+        if (W_t[W_i] == '"') {
+          int W_e = W_t.IndexOf('"', W_i + 1);
+          if (W_e > W_i) W_s.Add(W_t.Substring(W_i + 1, W_e - W_i - 1));
+          W_i = W_e;
+        } else if (W_t[W_i] == '/' && W_i + 1 < W_t.Length && W_t[W_i + 1] == '*') {
+          W_i = W_t.IndexOf("*/", W_i + 2, StringComparison.Ordinal) + 1;
+        };
       };
+      char[] W_ws = new char[] {' ', '\t'};
+      string[] W_keys = new string[] {"c", "m", "g4", "g", "s"};
+      string[] W_hd = W_s.Count > 0 ? W_s[0].Split(W_ws, StringSplitOptions.RemoveEmptyEntries) : new string[0];
+      int W_w, W_h, W_nc, W_cpp;
+      if (W_hd.Length < 4 || !int.TryParse(W_hd[0], out W_w) || !int.TryParse(W_hd[1], out W_h) || !int.TryParse(W_hd[2], out W_nc) || !int.TryParse(W_hd[3], out W_cpp) || W_s.Count < 1 + W_nc + W_h) {
+        return false;
+      };
+      Dictionary<string, int> W_colours = new Dictionary<string, int>();
+      for (int W_k = 1; W_k <= W_nc; W_k++) {
+        string[] W_f = W_s[W_k].Substring(W_cpp).Split(W_ws, StringSplitOptions.RemoveEmptyEntries);
+        string W_v = "";
+        for (int W_j = Math.Max(0, Array.IndexOf(W_f, "c")) + 1; W_j < W_f.Length && Array.IndexOf(W_keys, W_f[W_j]) < 0; W_j++) W_v += W_f[W_j];
+        W_colours[W_s[W_k].Substring(0, W_cpp)] = xpm_colour(W_v);
+      };
+      int[] W_px = new int[W_w * W_h];
+      for (int W_y = 0; W_y < W_h; W_y++) {
+        for (int W_x = 0; W_x < W_w; W_x++) W_colours.TryGetValue(W_s[1 + W_nc + W_y].Substring(W_x * W_cpp, W_cpp), out W_px[W_y * W_w + W_x]);
+      };
+      return set_bitmap_argb(X_B, W_w, W_h, W_px);
+    } catch (Exception W_e) when (W_e is IndexOutOfRangeException || W_e is ArgumentException || W_e is FormatException) {
+      return false;   // a cut or damaged file
     };
-    char[] W_ws = new char[] {' ', '\t'};
-    string[] W_keys = new string[] {"c", "m", "g4", "g", "s"};
-    string[] W_hd = W_s.Count > 0 ? W_s[0].Split(W_ws, StringSplitOptions.RemoveEmptyEntries) : new string[0];
-    int W_w, W_h, W_nc, W_cpp;
-    if (W_hd.Length < 4 || !int.TryParse(W_hd[0], out W_w) || !int.TryParse(W_hd[1], out W_h) || !int.TryParse(W_hd[2], out W_nc) || !int.TryParse(W_hd[3], out W_cpp) || W_s.Count < 1 + W_nc + W_h) {
-      return false;
-    };
-    Dictionary<string, int> W_colours = new Dictionary<string, int>();
-    for (int W_k = 1; W_k <= W_nc; W_k++) {
-      string[] W_f = W_s[W_k].Substring(W_cpp).Split(W_ws, StringSplitOptions.RemoveEmptyEntries);
-      string W_v = "";
-      for (int W_j = Math.Max(0, Array.IndexOf(W_f, "c")) + 1; W_j < W_f.Length && Array.IndexOf(W_keys, W_f[W_j]) < 0; W_j++) W_v += W_f[W_j];
-      W_colours[W_s[W_k].Substring(0, W_cpp)] = xpm_colour(W_v);
-    };
-    int[] W_px = new int[W_w * W_h];
-    for (int W_y = 0; W_y < W_h; W_y++) {
-      for (int W_x = 0; W_x < W_w; W_x++) W_colours.TryGetValue(W_s[1 + W_nc + W_y].Substring(W_x * W_cpp, W_cpp), out W_px[W_y * W_w + W_x]);
-    };
-    return set_bitmap_argb(X_B, W_w, W_h, W_px);
   }
   // #rgb (1 to 4 hex digits each), None, or a colour name (X11 names where they differ from those of System.Drawing)
   static int xpm_colour(string X_V) {

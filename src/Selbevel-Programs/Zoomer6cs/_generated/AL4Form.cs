@@ -158,15 +158,16 @@ namespace AL4
          return p;
          }
       static readonly HatchStyle[] Hatches = { HatchStyle.Horizontal, HatchStyle.Vertical, HatchStyle.ForwardDiagonal, HatchStyle.BackwardDiagonal, HatchStyle.Cross, HatchStyle.DiagonalCross };
-      // F_Brush: 0 solid, 1 clear, 2.. hatched; null = no filling
+      // F_Brush: 0 solid, 1 clear, 2.. hatched; null = no filling. The program fills with F_Background (the page of the
+      // print preview, the report's bands, the handles of the collage editor) and outlines with F_Foreground.
       static Brush Brush_of( C_Canvas c)
          {
          if (c.F_Brush == 1) return null;
-         if (c.F_Brush == 0) return new SolidBrush(Col(c.F_Foreground));
+         if (c.F_Brush == 0) return new SolidBrush(Col(c.F_Background));
          return new HatchBrush(Hatches[Math.Min(c.F_Brush - 2, Hatches.Length - 1)], Col(c.F_Foreground), Color.Transparent);
          }
       // outline with the pen (F_Pen_style 1 = clear pen), unless a solid brush has filled the shape in the same colour
-      static bool Outline( C_Canvas c) { return c.F_Pen_style != 1 && c.F_Brush != 0; }
+      static bool Outline( C_Canvas c) { return c.F_Pen_style != 1 && (c.F_Brush != 0 || c.F_Foreground != c.F_Background); }
       // the canvas font in device pixels: font points are 1/72 inch on a printer, 96/72 points on the screen
       static Font Font_of( C_Canvas c, Canvas_info ci)
          {
@@ -538,7 +539,10 @@ namespace AL4
       public static void do_draw_bitmap_rotated_flipped( int target, int source, RotateFlipType how)
          {
          Bitmap b = new Bitmap(All_bitmaps[source].Bmp);
-         b.RotateFlip(how);
+         // libgdiplus 6.1 leaves the bitmap as it is for a flip without rotation: transpose, then rotate back.
+         bool flip_only = how == RotateFlipType.RotateNoneFlipX || how == RotateFlipType.RotateNoneFlipY;
+         if (flip_only) b.RotateFlip(RotateFlipType.Rotate90FlipX);
+         b.RotateFlip(!flip_only ? how : how == RotateFlipType.RotateNoneFlipX ? RotateFlipType.Rotate90FlipNone : RotateFlipType.Rotate270FlipNone);
          All_bitmaps[target].Set(b, null);
          }
       // screen contents from (x, y) (points) on, the size of the bitmap
