@@ -33,7 +33,8 @@ namespace Zoomer6.Tests
             AL4_object.Object_assign_hard(ref canvas, ((C_Bitmap)b.Obj).Do.M_Canvas().Obj);
             ((C_Canvas)canvas.Obj.write).F_Background = 0xFFFFFFFF;
             ((C_Canvas)canvas.Obj).Do.M_Erase();
-            ((C_Canvas)canvas.Obj.write).F_Foreground = 0xFF0000FF;   // AABBGGRR
+            ((C_Canvas)canvas.Obj.write).F_Foreground = 0xFF0000FF;   // AABBGGRR, the outline
+            ((C_Canvas)canvas.Obj.write).F_Background = 0xFF0000FF;   // the filling
             ((C_Canvas)canvas.Obj.write).F_Units = 1;                 // screen pixels
             ((C_Canvas)canvas.Obj).Do.M_Rect(Rect(x, y, rw, rh));
             return b;
