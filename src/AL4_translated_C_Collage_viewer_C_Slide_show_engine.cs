@@ -14,7 +14,7 @@ namespace AL4_project
 			bool a_return = default(bool);
 			try
 			{
-				THIS.Do.M_do_mouse_wheel(THIS.Do.M_vertical_wheel());
+				THIS.Do.M_do_mouse_wheel(AL4.AL4_system.Safe_div(THIS.Do.M_vertical_wheel(), 120d));
 				return a_return;
 			}
 			catch (AL4.TooDeepRecursionException e_error)
@@ -104,6 +104,12 @@ namespace AL4_project
 					{
 						((C_Collage_viewer)(object)THIS.hard_link.Obj.write).F_scale = AL4.AL4_system.Safe_div(((C_Collage_viewer)(object)THIS.hard_link.Obj).F_scale, 1.1);
 					}
+					((C_Paintbox)(object)((C_Collage_viewer)(object)THIS.hard_link.Obj).F_PB.Obj).Do.M_Invalidate_all();
+					return;
+				}
+				if (X_One_page)
+				{
+					((C_Collage_viewer)(object)THIS.hard_link.Obj.write).F_top_y = C_Sorting.M_Maximum_of_two_values(C_Sorting.M_Minimum_of_two_values(((C_Collage_viewer)(object)THIS.hard_link.Obj).F_top_y - X_value * C_Canvas.M_Points_to_pixels(((C_Paintbox)(object)((C_Collage_viewer)(object)THIS.hard_link.Obj).F_PB.Obj).Do.M_Height()), ((C_Collage_viewer)(object)THIS.hard_link.Obj).F_bottom_y - C_Canvas.M_Points_to_pixels(((C_Paintbox)(object)((C_Collage_viewer)(object)THIS.hard_link.Obj).F_PB.Obj).Do.M_Height())), 0d);
 					((C_Paintbox)(object)((C_Collage_viewer)(object)THIS.hard_link.Obj).F_PB.Obj).Do.M_Invalidate_all();
 					return;
 				}

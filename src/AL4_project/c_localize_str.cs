@@ -228,7 +228,7 @@ public class C_Localize_str:AL4.AL4_object
 		string Li_key = "";
 		long Li_idx_s = 0;
 		long Li_key_len = 0;
-		bool Li_to_save = false;
+		bool Li_to_save = true; // also when no text differs from the built-in ones: back to English from another language
 		DynAStr Li_tmp = new DynAStr();
 
 		try{

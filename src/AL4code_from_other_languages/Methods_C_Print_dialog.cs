@@ -681,7 +681,8 @@ namespace AL4_project
 							((C_Geometry.St_rect)Loc_d.Obj.write).f_Height = (double)(((C_Geometry.St_rect)((C_Edit_collage_print.St_card)((C_Edit_collage_print)((C_Print_dialog)THIS.hard_link.Obj).F_Edit_.Obj).F_Cards.get_obj ((int)Loc_i).Obj).f_Position.Obj).f_Height * X_k);
 							AL4.AL4_object.Object_assign_hard (ref Loc_out, C_Geometry.M_Inflate (Loc_d, AL4.AL4_system.Safe_div (((C_Geometry.St_rect)Loc_d.Obj).f_Width, (double)(10)), AL4.AL4_system.Safe_div (((C_Geometry.St_rect)Loc_d.Obj).f_Height, (double)(10))).Obj);
 							Loc_out.Ref_dec_hard ();
-							if (C_Geometry.M_Intersect (Loc_out, X_source)) {
+							// the card where it lands on this page (as it is drawn below) against the page's part of the collage
+							if (C_Geometry.M_Intersect (C_Geometry.M_Offset_rectangle_or_point (Loc_out, ((C_Geometry.St_point)X_Offset.Obj).f_X - C_Geometry.M_Left (X_source), ((C_Geometry.St_point)X_Offset.Obj).f_Y - C_Geometry.M_Top (X_source)), X_dest)) {
 								((C_Geometry.St_point)((C_Geometry.St_rect)Loc_d.Obj).f_Loc.Obj.write).f_X = (double)(((C_Geometry.St_point)((C_Geometry.St_rect)Loc_d.Obj).f_Loc.Obj).f_X + (((C_Geometry.St_point)X_Offset.Obj).f_X - C_Geometry.M_Left (X_source)));
 								((C_Geometry.St_point)((C_Geometry.St_rect)Loc_d.Obj).f_Loc.Obj.write).f_Y = (double)(((C_Geometry.St_point)((C_Geometry.St_rect)Loc_d.Obj).f_Loc.Obj).f_Y + (((C_Geometry.St_point)X_Offset.Obj).f_Y - C_Geometry.M_Top (X_source)));
 								if (((C_Checkbox)((C_Print_dialog)THIS.hard_link.Obj).F_As_images.Obj).Do.M_Checked ()) {

@@ -485,7 +485,8 @@ public virtual void M_draw_collage_part(AL4.Ref_obj X_dest, AL4.Ref_obj X_source
             
             AL4.AL4_object.Object_assign_hard(ref ri_target2, AL4_project.C_Geometry.M_Inflate(ri_dest, AL4.AL4_system.Safe_div(((C_Geometry.St_rect)ri_dest.Obj).f_Width, 10), AL4.AL4_system.Safe_div(((C_Geometry.St_rect)ri_dest.Obj).f_Height, 10)).Obj);
             ri_target2.Ref_dec_hard();
-            if (AL4_project.C_Geometry.M_Intersect(ri_target2, X_source))
+            // the card where it lands on this page (as it is drawn below) against the page's part of the collage
+            if (AL4_project.C_Geometry.M_Intersect(AL4_project.C_Geometry.M_Offset_rectangle_or_point(ri_target2, ((C_Geometry.St_point)X_Offset.Obj).f_X - AL4_project.C_Geometry.M_Left(X_source), ((C_Geometry.St_point)X_Offset.Obj).f_Y - AL4_project.C_Geometry.M_Top(X_source)), X_dest))
                 {
                 ((C_Geometry.St_point)((C_Geometry.St_rect)ri_dest.Obj.write).f_Loc.Obj.write).f_X = ((C_Geometry.St_point)((C_Geometry.St_rect)ri_dest.Obj).f_Loc.Obj).f_X + (((C_Geometry.St_point)X_Offset.Obj).f_X - AL4_project.C_Geometry.M_Left(X_source));
                 ((C_Geometry.St_point)((C_Geometry.St_rect)ri_dest.Obj.write).f_Loc.Obj.write).f_Y = ((C_Geometry.St_point)((C_Geometry.St_rect)ri_dest.Obj).f_Loc.Obj).f_Y + (((C_Geometry.St_point)X_Offset.Obj).f_Y - AL4_project.C_Geometry.M_Top(X_source));

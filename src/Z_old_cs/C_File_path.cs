@@ -383,7 +383,7 @@ public class C_File_path : AL4_object
 			int iend1 = dirs.Length;
 			for (int id1 = 0; id1 < iend1; id1++) {
 				d = dirs[id1];
-				X_Cat.Add(System.IO.Path.GetFileName(d) + "\\");
+				X_Cat.Add(System.IO.Path.GetFileName(d) + C_String_functions.M_Path_sep());
 			}
 			}
 			{

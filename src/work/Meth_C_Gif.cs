@@ -491,7 +491,8 @@ public class Methods_C_Gif : Methods_AL4_object
                         ((C_Gif)THIS.hard_link.Obj.write).F_Repeat_count =
                             C_Sorting.M_Min1(((C_Gif.St_extension)Ao_m3.Obj).f_Loop_count.get_int(0), 30000);
                     }
-                    ((C_Gif.St_extensions)rval.Obj).f_E.Clear();
+                    if (((C_Gif.St_extension)Ao_m3.Obj).f_Type == 0x02) // a plain-text block takes the graphic control before it; the loop block does not
+                        ((C_Gif.St_extensions)rval.Obj).f_E.Clear();
                 }
                 else
                 {

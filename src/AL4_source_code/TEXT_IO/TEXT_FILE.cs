@@ -518,7 +518,7 @@ public class C_Text_file : AL4_object
       switch(X_Encoding) // {body: switch Encoding}
       {
       case 0: // {body: list}
-         xe = System.Text.Encoding.Default; // {body: xe = Default}
+         xe = System.Text.Encoding.Default.GetPreamble().Length == 0 ? System.Text.Encoding.Default : new System.Text.UTF8Encoding(false); // {body: xe = Default} (Mono's default, UTF-8, would write a BOM)
          break;
       case 1: // {body: list}
          xe = System.Text.Encoding.ASCII; // {body: xe = ASCII}

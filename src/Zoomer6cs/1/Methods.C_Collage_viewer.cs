@@ -98,13 +98,14 @@ public virtual void M_after_CONSTRUCT(){
 + $"*.tga;*.tif;"
 + $"*.webp";
 
+// restored before the command line, which respects Single_always
+ ((C_Additional_collage)((C_Collage_viewer)THIS.hard_link.Obj).F_Additional.Obj).Do.M_Restore( ); 
 if( 1 <C_System_functions.M_Count_param() ){ 
 
  THIS.Do.M_do_command_line( ); 
 
 }
 
- ((C_Additional_collage)((C_Collage_viewer)THIS.hard_link.Obj).F_Additional.Obj).Do.M_Restore( ); 
 if( "".Equals(THIS.Do.M_Caption() ) ){ 
  
  ((C_Additional_collage)((C_Collage_viewer)THIS.hard_link.Obj).F_Additional.Obj).Do.M_Set_caption( ((C_Collage_viewer)THIS.hard_link.Obj).F_Program_name + $" (C) by Zenvenia Welrovel, 2020-2022" ); 

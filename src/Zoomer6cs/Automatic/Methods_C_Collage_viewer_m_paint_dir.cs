@@ -192,6 +192,7 @@ finally
 ((C_Canvas)(object)c.Obj.write).F_Background = background_old; 
 }
 }
+if(a == 0) latest_dir = C_File_path.M_Extract_path(((C_Image)(object)ii.Obj).F_File_path); 
 if(a > 0 && !latest_dir.Equals(C_File_path.M_Extract_path(((C_Image)(object)ii.Obj).F_File_path)))
 {
 latest_dir = C_File_path.M_Extract_path(((C_Image)(object)ii.Obj).F_File_path); 

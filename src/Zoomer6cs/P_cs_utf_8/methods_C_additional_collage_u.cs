@@ -170,6 +170,12 @@ public partial class Methods_C_Additional_collage : Methods_C_Sorting
       }
       break;
 
+    case "CUT":   // the crop of Ctrl + left drag (M_Mouse_move), started at the right click of the menu; the next left click ends it
+      ((C_Form.St_key_info)((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj).F_Key.Obj.write).f_Ctrl = ((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj.write).F_lmb_down = true;
+      THIS.Do.M_Mouse_move();
+      ((C_Form.St_key_info)((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj).F_Key.Obj.write).f_Ctrl = ((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj.write).F_lmb_down = false;
+      break;
+
     case "EXPLOREDIR":
       AL4_object.Object_assign_hard(ref o_Image, ((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj).Do.M_Current_image().Obj);
       o_Image.Ref_dec_hard();          // (2009.03.02)

@@ -919,6 +919,7 @@ public partial class C_AL4_drawing : AL4.AL4_object {
   public static bool M_Need_erase_paintbox_1() {
     bool Result = false;
   {
+    Result = true;   // a new buffer bitmap of libgdiplus is black: erase it with the paint box colour
   }
     return Result;
   }

@@ -309,7 +309,7 @@ namespace AL4_project
 						}
 					case 9:
 						{
-							dir = ((C_Collage_viewer) (THIS.hard_link.Obj)).F_Current_dir;
+							dir = ((C_Collage_viewer) (THIS.hard_link.Obj)).F_Opened_dir;
 							((C_Collage_viewer) (write._obj)).F_Current_dir = "";
 							THIS.Do.M_open_dir(dir);
 							break;
@@ -489,6 +489,7 @@ namespace AL4_project
 					((C_Collage_viewer) (write._obj)).F_Last_position.Assign_hard(C_Geometry.St_rect.New().Obj);
 					((C_Collage_viewer) (THIS.hard_link.Obj)).F_All_images.Clear();
 					((C_Collage_viewer) (THIS.hard_link.Obj)).F_dir_q.Clear();
+					((C_Collage_viewer) (THIS.hard_link.Obj)).F_all_dir.Clear();
 					((C_Timer) (((C_Collage_viewer) (THIS.hard_link.Obj)).F_Timer_2.Obj)).Do.M_Set_active(false);
 					((C_Paintbox) (((C_Collage_viewer) (THIS.hard_link.Obj)).F_PB.Obj)).Do.M_Invalidate_all();
 				}

@@ -565,7 +565,7 @@ namespace AL4
          {
          // also as "PNG": Mono's X11 clipboard keeps no Bitmap format (GetImage gives null)
          DataObject data = new DataObject();
-         data.SetImage(b.Bmp);
+         data.SetImage(new Bitmap(b.Bmp));   // a copy: Mono's clipboard keeps the object, which the program frees later
          MemoryStream png = new MemoryStream();
          b.Bmp.Save(png, ImageFormat.Png);
          data.SetData("PNG", false, png);

@@ -47,6 +47,9 @@ namespace AL4
          PBox.MouseDown += (s, e) => { if (PBox.TabStop) PBox.Focus(); Fire(11, () => Box.Do.M_mouse_down(), () => Form.Do.M_mouse_down()); };
          PBox.MouseUp += (s, e) => Fire(12, () => Box.Do.M_mouse_up(), () => Form.Do.M_mouse_up());
          PBox.MouseDoubleClick += (s, e) => Fire(13, () => Box.Do.M_mouse_double_click(), () => Form.Do.M_mouse_double_click());
+         // a click (before the mouse-up) reaches the form as from a button: a paint turtle button has its sub-button
+         // pressed then (the +/- of the print dialog's rows and columns)
+         PBox.Click += (s, e) => Fire(0, () => { }, () => Form.Do.M_click());
          PBox.MouseWheel += (s, e) =>
             {
             bool done = false;

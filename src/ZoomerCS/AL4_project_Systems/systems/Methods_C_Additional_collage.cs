@@ -186,7 +186,7 @@ try {
                         ((C_Canvas)X_C.Obj.write).F_Foreground = 4294967295;
                         ((C_Font)((C_Canvas)X_C.Obj).F_Font.Obj.write).F_Bold = true;
                     }
-                    str = C_String_functions.M_Remove_starting(((C_Image)X_Im.Obj).F_File_path,C_String_functions.M_Trailing_slash(((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj).F_Current_dir));
+                    str = C_String_functions.M_Remove_starting(((C_Image)X_Im.Obj).F_File_path,C_String_functions.M_Trailing_slash(((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj).F_Opened_dir));
                     AL4.AL4_object.Object_assign_hard(ref pos,C_Geometry.M_Pt(C_Geometry.M_Right(X_Dest) + C_Canvas.M_Points_to_pixels(4.0),C_Geometry.M_Top(X_Dest)).Obj);
                     pos.Ref_dec_hard();
                     AL4.AL4_object.Object_assign_hard(ref osi,pos.Obj.Clone().Obj);

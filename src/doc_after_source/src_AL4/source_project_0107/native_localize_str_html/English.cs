@@ -12,9 +12,9 @@ public static partial class NATIVE_Localize_str
         "files",                            // 1: caption "<name> - <dir> [files:N]" (gen_M_Methods_C_Collage_viewer M_rescan_dir)
         "Zoom",                             // 2: single-view popup, submenu caption (M_mouse_up)
         "Zoom in",                          // 3: SCALE_I, code appends "\t+,"
-        " Wheel up",                        // 4: SCALE_I hotkey after "+,"
+        " Wheel down",                      // 4: SCALE_I hotkey after "+,": the wheel turned down zooms in (M_do_wheel, X_value < 0)
         "Zoom out",                         // 5: SCALE_D, code appends "\t-,"
-        " Wheel down",                      // 6: SCALE_D hotkey after "-,"
+        " Wheel up",                        // 6: SCALE_D hotkey after "-,"
         "Actual size (100 %)",              // 7: SCALE_R, code appends "\t1"
         "Invert colors",                    // 8: INVERSE, code appends "\tI"
         "Rotate left",                      // 9: ROTATEL
