@@ -13,7 +13,7 @@ AL4_system.Recursion_counter++;
 try{
 try{
  ((C_Canvas)((C_Paintbox)((C_Collage_viewer)THIS.hard_link.Obj).F_PB.Obj).F_Canvas.Obj).Do.M_Erase( );
-if(((C_Collage_viewer)THIS.hard_link.Obj).F_All_images.Count==0){
+if(((C_Collage_viewer)THIS.hard_link.Obj).F_All_images.Count==0 && AL4_system.Is_none(THIS.Do.M_Current_image())){   // a pasted image has no folder
  ((C_Additional_collage)((C_Collage_viewer)THIS.hard_link.Obj).F_Additional.Obj).Do.M_About( );
 }
 else if(((C_Collage_viewer)THIS.hard_link.Obj).F_Show_1){

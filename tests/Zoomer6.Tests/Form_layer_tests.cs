@@ -143,7 +143,8 @@ namespace Zoomer6.Tests
                 C_Menu.M_Separator() +
                 C_Menu.M_Hotkey(C_Menu.M_Item("EXIT", "Exit"), "Alt+X"));
             Application.DoEvents();
-            var menu = (ContextMenuStrip)ToolStripManager.FindToolStrip("");   // the popup has no name
+            var strips = (System.Collections.Generic.List<WeakReference>)typeof(ToolStripManager).GetField("toolstrips", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            var menu = strips.Select(w => w.Target).OfType<ContextMenuStrip>().Last(m => m.Visible);   // the open popup, from Mono's list of tool strips
             Assert.True(menu.Visible);
             Assert.Equal(3, menu.Items.Count);
             var view = (ToolStripMenuItem)menu.Items[0];

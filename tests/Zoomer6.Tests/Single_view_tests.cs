@@ -240,7 +240,7 @@ namespace Zoomer6.Tests
             Assert.Equal(new[] { "b.png", "c.png", "c.png", "b.png", "c.png", "b.png", "c.png", "b.png", "c.png", "a.png" }, steps);
             Application.DoEvents();
             Assert.DoesNotContain(Menus(), m => m.Visible);
-            Assert.Equal("a.png 40x30", Path.GetFileName(V.Do.M_Caption()).Substring(0, 11));
+            Assert.StartsWith("a.png 40x30 ", Path.GetFileName(V.Do.M_Caption()));
         }
 
         [Fact]
@@ -355,15 +355,19 @@ namespace Zoomer6.Tests
             Key(Keys.F11);
             Assert.True(add.F_Full_screen);
             Assert.Equal(Screen.PrimaryScreen.Bounds, Form.Bounds);
-            Func<bool> caption_at_bottom = () =>
+            Func<int, bool> caption_at = top =>   // white letters in the 25 pixel rows from there
             {
                 Bitmap b = Paint();
-                return Enumerable.Range(b.Height - 26, 25).Any(y => Enumerable.Range(0, 200).Any(x => b.GetPixel(x, y).ToArgb() == Color.White.ToArgb()));
+                return Enumerable.Range(top, 25).Any(y => Enumerable.Range(0, 200).Any(x => b.GetPixel(x, y).ToArgb() == Color.White.ToArgb()));
             };
+            int bottom = Box.PBox.Height - 26;
             Mouse_at(300, 3);                             // at the top edge: the caption at the bottom
-            Assert.True(caption_at_bottom());
+            Assert.True(caption_at(bottom));
+            Mouse_at(300, Form.Height - 3);               // at the bottom edge: at the top
+            Assert.True(caption_at(0));
+            Assert.False(caption_at(bottom));
             Mouse_at(300, Form.Height / 2);
-            Assert.False(caption_at_bottom());
+            Assert.False(caption_at(0) || caption_at(bottom));
 
             Start(Png("b.png", 40, 30));                  // a new start: full screen on the first tick of TIMER_1
             Assert.NotEqual(Screen.PrimaryScreen.Bounds, Form.Bounds);

@@ -1402,7 +1402,7 @@ public class C_AL4_form : AL4.AL4_object {
       item.Enabled = !disabled;
       item.ShortcutKeyDisplayString = hotkey;
       item.Click += (s, e) => {
-        if (item.DropDownItems.Count == 0 && alias != "") {
+        if (!item.HasDropDownItems && alias != "") {
           Menu_event(nf, alias);
         };
       };
