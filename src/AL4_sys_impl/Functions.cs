@@ -351,7 +351,7 @@ namespace AL4_project
 		}
         public static  string M_Start_dir() {			/// <summary>vrne start dir</summary>
 			string Result = "";
-        	Result = C_String_functions.M_Trailing_slash(C_File_path.M_Extract_path(M_argument_0()));
+        	Result = C_String_functions.M_Trailing_slash(C_File_path.M_Extract_path(typeof(C_System_functions).Assembly.Location));   // the program's folder (argument 0 is the host's when a host runs it)
 
 			return Result;
 		}

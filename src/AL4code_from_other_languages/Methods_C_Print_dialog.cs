@@ -774,9 +774,9 @@ namespace AL4_project
 							Loc_c_i = (long)0;
 							for (; Loc_c_i < for_end_2; Loc_c_i ++) {
 								Loc_i += 3L;
-								Loc_red = ((C_Bitmap_direct)Loc_Gray.Obj).F_Pixels.get_byte ((int)((long)(Loc_i) + 0));
+								Loc_blue = ((C_Bitmap_direct)Loc_Gray.Obj).F_Pixels.get_byte ((int)((long)(Loc_i) + 0));
 								Loc_green = ((C_Bitmap_direct)Loc_Gray.Obj).F_Pixels.get_byte ((int)((long)((long)(Loc_i) + 1) + 0));
-								Loc_blue = ((C_Bitmap_direct)Loc_Gray.Obj).F_Pixels.get_byte ((int)((long)((long)(Loc_i) + 2) + 0));
+								Loc_red = ((C_Bitmap_direct)Loc_Gray.Obj).F_Pixels.get_byte ((int)((long)((long)(Loc_i) + 2) + 0));
 								switch (Loc_Factor) {
 								case 4: 
 									Loc_linear_red = C_Print_dialog.M_gamma_corr (AL4.AL4_system.Safe_div ((double)(Loc_red), (double)(255)));
