@@ -52,6 +52,7 @@ namespace Zoomer6.Tests
                 var v = (C_Collage_viewer)cv.Obj;
                 v.Do.M_Close();
                 foreach (Ref_obj t in new[] { v.F_Timer_1, v.F_Timer_2, v.F_Timer_gif }) ((C_Timer)t.Obj).Do.M_Set_active(false);
+                cv.Ref_dec_hard();   // its window goes
             }
             using (var k = Registry.CurrentUser.CreateSubKey(Settings))
             {

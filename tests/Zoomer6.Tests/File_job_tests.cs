@@ -50,6 +50,7 @@ namespace Zoomer6.Tests
 
         public void Dispose()
         {
+            foreach (ToolStripDropDown m in Program_start.Menus().Where(m => m.Visible)) m.Close();   // the popups of right clicks
             if (!AL4_system.Is_none(Add.F_Move_dirs)) ((C_Form)Add.F_Move_dirs.Obj).Do.M_Close();
             V.Do.M_Close();
             cv.Ref_dec_hard();   // the viewer, its timers and its windows go
@@ -123,12 +124,12 @@ namespace Zoomer6.Tests
         const int MOVE = 0x200, LDOWN = 0x201, LUP = 0x202, LDOUBLE = 0x203, RDOWN = 0x204, RUP = 0x205, LEFT = 1, RIGHT = 2;
         static readonly IMessageFilter Filter = (IMessageFilter)Activator.CreateInstance(typeof(C_AL4_form).GetNestedType("Input_filter", BindingFlags.NonPublic), true);
         static readonly MethodInfo Wnd_proc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
-        static void Mouse(Control c, int msg, Point p, int buttons = 0)
+        static void Mouse(Control c, int msg, Point p, int buttons = 0, bool pump = true)
         {
             Message m = Message.Create(c.Handle, msg, (IntPtr)buttons, (IntPtr)((p.Y << 16) | (p.X & 0xFFFF)));
             Filter.PreFilterMessage(ref m);
             Wnd_proc.Invoke(c, new object[] { m });
-            Pump();
+            if (pump) Pump();
         }
 
         // answers the dialog with this title once it is shown (the program waits for it in a modal loop)
@@ -370,7 +371,10 @@ namespace Zoomer6.Tests
             Open(B);
             Control pb = Surface(V.F_PB);
             var at = new Point(pb.Width / 2, pb.Height / 2);
-            foreach (int msg in new[] { LDOWN, LUP, LDOUBLE, LUP }) Mouse(pb, msg, at, msg == LUP ? 0 : LEFT);
+            // one quick double click: its messages one after another, no tick of TIMER_1 between them (the first click shows
+            // the collage, where a tick makes the image under the resting mouse the current one)
+            foreach (int msg in new[] { LDOWN, LUP, LDOUBLE, LUP }) Mouse(pb, msg, at, msg == LUP ? 0 : LEFT, false);
+            Pump();
             Assert.True(Clipboard.ContainsFileDropList());
             Assert.Equal(new[] { B }, Clipboard.GetFileDropList().Cast<string>());
         }

@@ -144,8 +144,7 @@ namespace Zoomer6.Tests
                 C_Menu.M_Separator() +
                 C_Menu.M_Hotkey(C_Menu.M_Item("EXIT", "Exit"), "Alt+X"));
             Application.DoEvents();
-            var strips = (System.Collections.Generic.List<WeakReference>)typeof(ToolStripManager).GetField("toolstrips", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
-            var menu = strips.Select(w => w.Target).OfType<ContextMenuStrip>().Last(m => m.Visible);   // the open popup, from Mono's list of tool strips
+            var menu = Program_start.Menus().OfType<ContextMenuStrip>().Last(m => m.Visible);   // the popup just opened
             Assert.True(menu.Visible);
             Assert.Equal(3, menu.Items.Count);
             var view = (ToolStripMenuItem)menu.Items[0];

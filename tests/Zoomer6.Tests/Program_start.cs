@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
+using System.Windows.Forms;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -40,6 +42,13 @@ namespace Zoomer6.Tests
                 type.GetMethod(m.Groups[2].Value, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, args);
             }
             started = true;
+        }
+
+        // the popup menus and drop-downs, from Mono's list of tool strips
+        public static IEnumerable<ToolStripDropDown> Menus()
+        {
+            var strips = (List<WeakReference>)typeof(ToolStripManager).GetField("toolstrips", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            return strips.Select(w => w.Target).OfType<ToolStripDropDown>().ToList();
         }
 
         static Type Find_type(string name)

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -15,15 +16,21 @@ namespace Zoomer6.Tests
     public class Project_class_tests : IDisposable
     {
         readonly string dir = Path.Combine(Path.GetTempPath(), "z6_classes_" + Guid.NewGuid().ToString("N"));
-        static Ref_obj screen;
+        Ref_obj screen;
+        readonly List<Ref_obj> made = new List<Ref_obj>();   // the viewers and dialogs: they go at the end, with their windows and timers
 
         public Project_class_tests() { Program_start.Init(); Directory.CreateDirectory(dir); }
-        public void Dispose() { Directory.Delete(dir, true); }
+        public void Dispose()
+        {
+            foreach (Ref_obj f in made) { ((C_Form)f.Obj).Do.M_Close(); f.Ref_dec_hard(); }
+            screen?.Ref_dec_hard();   // and with it the editor that EDIT showed
+            Directory.Delete(dir, true);
+        }
 
         static C_Collage_viewer V(Ref_obj cv) { return (C_Collage_viewer)cv.Obj; }
 
         // as C_Collage_viewer.M_Main, without running the message loop
-        static Ref_obj New_viewer()
+        Ref_obj New_viewer()
         {
             if (screen == null)
             {
@@ -36,6 +43,7 @@ namespace Zoomer6.Tests
             AL4_object.Object_assign_hard(ref cv, C_Collage_viewer.New().Obj);
             AL4_object.Object_assign_weak(ref V(cv).Write.F_Screen_, screen.Obj);
             V(cv).Do.CONSTRUCT();
+            made.Add(cv);
             return cv;
         }
 
@@ -213,6 +221,7 @@ namespace Zoomer6.Tests
             add.Do.M_Menu_item("EDIT");   // the collage editor, with the image as its card
             Ref_obj dialog = C_Print_dialog.NoneObj_C_Print_dialog.hard_link;   // as the editor's Print button makes it
             AL4_object.Object_assign_hard(ref dialog, C_Print_dialog.New().Obj);
+            made.Insert(0, dialog);
             var d = (C_Print_dialog)dialog.Obj;
             AL4_object.Object_assign_weak(ref d.Write.F_Screen_, screen.Obj);
             AL4_object.Object_assign_weak(ref d.Write.F_Edit_, add.F_Editor.Obj);

@@ -111,11 +111,7 @@ namespace Zoomer6.Tests
             Application.DoEvents();
             return Menus().OfType<ContextMenuStrip>().Last(m => m.Visible);
         }
-        static IEnumerable<ToolStripDropDown> Menus()   // from Mono's list of tool strips
-        {
-            var strips = (List<WeakReference>)typeof(ToolStripManager).GetField("toolstrips", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            return strips.Select(w => w.Target).OfType<ToolStripDropDown>();
-        }
+        static IEnumerable<ToolStripDropDown> Menus() { return Program_start.Menus(); }
         static ToolStripMenuItem Item(ToolStripItemCollection items, string text) { return items.OfType<ToolStripMenuItem>().Single(i => i.Text == text); }
 
         // the paint box painted now: its drawing buffer
