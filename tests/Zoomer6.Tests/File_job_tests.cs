@@ -36,11 +36,8 @@ namespace Zoomer6.Tests
             B = Image_file("imgs/b.jpg", 300, 400, Color.Lime);
             C = Image_file("imgs/c.bmp", 200, 100, Color.Blue);
             // as C_Collage_viewer.M_Main, then shown as C_Screen.M_Run shows it
-            screen = C_Screen.NoneObj_C_Screen.hard_link;
+            screen = Program_start.New_screen();
             cv = C_Collage_viewer.NoneObj_C_Collage_viewer.hard_link;
-            AL4_object.Object_assign_hard(ref screen, C_Screen.New().Obj);
-            ((C_Screen)screen.Obj).Do.CONSTRUCT();
-            C_Form.M_Set_default_font(screen, "Arial", 10);
             AL4_object.Object_assign_hard(ref cv, C_Collage_viewer.New().Obj);
             AL4_object.Object_assign_weak(ref V.Write.F_Screen_, screen.Obj);
             V.Do.CONSTRUCT();

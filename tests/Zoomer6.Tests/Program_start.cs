@@ -45,6 +45,16 @@ namespace Zoomer6.Tests
         }
 
         // the popup menus and drop-downs, from Mono's list of tool strips
+        // the screen as C_Collage_viewer.M_Main makes it: created, constructed, with the default font
+        public static AL4.Ref_obj New_screen()
+        {
+            AL4.Ref_obj screen = AL4_project.C_Screen.NoneObj_C_Screen.hard_link;
+            AL4.AL4_object.Object_assign_hard(ref screen, AL4_project.C_Screen.New().Obj);
+            ((AL4_project.C_Screen)screen.Obj).Do.CONSTRUCT();
+            AL4_project.C_Form.M_Set_default_font(screen, "Arial", 10);
+            return screen;
+        }
+
         public static IEnumerable<ToolStripDropDown> Menus()
         {
             var strips = (List<WeakReference>)typeof(ToolStripManager).GetField("toolstrips", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);

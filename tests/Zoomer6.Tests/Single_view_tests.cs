@@ -53,10 +53,7 @@ namespace Zoomer6.Tests
             C_Fake_parameters.M_Set_parameters(p);   // the program's own stand-in for the command line
             if (screen == null)
             {
-                screen = C_Screen.NoneObj_C_Screen.hard_link;
-                AL4_object.Object_assign_hard(ref screen, C_Screen.New().Obj);
-                ((C_Screen)screen.Obj).Do.CONSTRUCT();
-                C_Form.M_Set_default_font(screen, "Arial", 10);
+                screen = Program_start.New_screen();
             }
             cv = C_Collage_viewer.NoneObj_C_Collage_viewer.hard_link;
             AL4_object.Object_assign_hard(ref cv, C_Collage_viewer.New().Obj);
