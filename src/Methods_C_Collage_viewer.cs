@@ -18,7 +18,7 @@ try
     AL4_object.Object_assign_hard(ref xa_img, ((C_Collage_viewer)THIS.hard_link.Obj).F_All_images.get_obj(xa_i).Obj);
     if(((C_Collage_viewer)THIS.hard_link.Obj).F_closed_form || ((C_Collage_viewer)THIS.hard_link.Obj).F_closing) return;
     if(THIS.Do.M_same_path(xa_i, ((C_Collage_viewer)THIS.hard_link.Obj).F_All_images.Count-1)){
-        ((C_Collage_viewer)THIS.hard_link.Obj).F_All_images.Swap(xa_i+1, ((C_Collage_viewer)THIS.hard_link.Obj).F_All_images.Count-1);
+        for(var xa_j=((C_Collage_viewer)THIS.hard_link.Obj).F_All_images.Count-1;xa_j>xa_i+1;xa_j--) ((C_Collage_viewer)THIS.hard_link.Obj).F_All_images.Swap(xa_j-1, xa_j);
         if(xa_i+1<((C_Collage_viewer)THIS.hard_link.Obj).F_next_to_collage/*3388416937292613597*/){
             THIS.Do.M_Set_next(xa_i+1);
             AL4_object.Object_assign_hard(ref ((C_Collage_viewer)THIS.hard_link.Obj.write).F_Last_position, ((AL4.Structure_any)((C_Image)xa_img.Obj).F_Pos.Obj) // v2.0

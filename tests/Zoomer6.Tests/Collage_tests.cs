@@ -181,6 +181,11 @@ namespace Zoomer6.Tests
             Until(() => Pos(Image(v, 2))[3] > 0);
             Assert.Equal("s1/d.png", Name(v, 2));
             Assert.Equal(new double[] { 0, 430, 288, 192 }, Pos(Image(v, 2)));
+
+            // a file added to the opened folder joins its group, the other groups keep their images and order
+            Png("n.png", 100, 100);
+            Until(() => v.F_All_images.Count == 7 && v.F_next_to_collage == 7);
+            Assert.Equal(new[] { "a.png", "b.png", "n.png", "s1/d.png", "s1/t/e.png", "s1/t/f.png", "s2/g.png" }, Names(v));
         }
 
         [Fact]
@@ -199,6 +204,10 @@ namespace Zoomer6.Tests
             Assert.All(Enumerable.Range(0, 7), i => Assert.Equal(new[] { 0, column(192, 0)[i], 256, 192 }, Pos(Image(v, i))));
             Menu(v, "VIEW_TEXT");
             Assert.All(Enumerable.Range(0, 7), i => Assert.Equal(new[] { 0, column(10, 3)[i], 0, 10 }, Pos(Image(v, i))));
+            // its names, in a font of 10, fit the lines 10 + 3 apart: canvas text and lengths in one unit
+            var canvas = (C_Canvas)((C_Bitmap)((C_Paintbox)v.F_PB.Obj).F_buffer.Obj).Do.M_Canvas().Obj;
+            ((C_Font)canvas.F_Font.Obj.write).F_Size = 10;
+            Assert.InRange(((C_Geometry.St_rect)canvas.Do.M_Measure("Ag").Obj).f_Height, 10, 13);
             Assert.Equal(2, Add(Start()).F_mode);   // the next start restores it
 
             Menu(v, "VIEW_COLL");
@@ -269,6 +278,12 @@ namespace Zoomer6.Tests
             Assert.Equal(H, v.F_top_y, 2);
             Key(v, Keys.Space | Keys.Shift);
             Assert.Equal(0, v.F_top_y, 2);
+
+            // scrolling up copies the paint buffer 8 rows down onto itself: each row gets the one 8 above it
+            Bitmap buffer = AL4Form.All_bitmaps[(int)((C_Bitmap)((C_Paintbox)v.F_PB.Obj).F_buffer.Obj).F_Handle].Bmp;
+            for (int y = 0; y < 40; y++) buffer.SetPixel(10, y, Color.FromArgb(y * 6, 0, 0));
+            ((C_Paintbox)v.F_PB.Obj).Do.M_Scroll(0, 8, 0, 0);
+            Assert.Equal(Enumerable.Range(0, 32).Select(y => y * 6), Enumerable.Range(8, 32).Select(y => (int)buffer.GetPixel(10, y).R));
 
             // the next folder group: its first image, 20 below the top
             Key(v, Keys.Next);

@@ -168,13 +168,12 @@ namespace AL4
          }
       // outline with the pen (F_Pen_style 1 = clear pen), unless a solid brush has filled the shape in the same colour
       static bool Outline( C_Canvas c) { return c.F_Pen_style != 1 && (c.F_Brush != 0 || c.F_Foreground != c.F_Background); }
-      // the canvas font in device pixels: font points are 1/72 inch on a printer, 96/72 points on the screen
+      // the canvas font in device pixels: a font point is one canvas point, as the code sizes its text rows in points
       static Font Font_of( C_Canvas c, Canvas_info ci)
          {
          long h = ((C_Font)c.F_Font.Obj).F_Handle;
          Font f = (h > 0 && h < All_descriptors.Count ? All_descriptors[(int)h] as Font : null) ?? SystemFonts.DefaultFont;
-         double px = ci != null && ci.Doc != null ? Ppp(ci) : 96 / 72.0 * Screen_ppp;
-         return new Font(f.FontFamily, (float)(f.SizeInPoints * px), f.Style, GraphicsUnit.Pixel);
+         return new Font(f.FontFamily, (float)(f.SizeInPoints * Ppp(ci)), f.Style, GraphicsUnit.Pixel);
          }
 
       // ---- canvases ----
@@ -306,7 +305,11 @@ namespace AL4
          C_Canvas sc = (C_Canvas)src.Obj;
          Canvas_info si = Info(sc);
          if (g == null || si == null || si.Doc != null) return;
-         Draw_image(g, All_bitmaps[si.Bitmap].Bmp, R(c, ci, dx, dy, dw, dh), R(sc, si, sx, sy, sw, sh));
+         Image img = All_bitmaps[si.Bitmap].Bmp;
+         bool same = ci.Doc == null && ci.Bitmap == si.Bitmap;   // libgdiplus copies onto the same bitmap row by row from the top
+         if (same) img = (Image)img.Clone();
+         Draw_image(g, img, R(c, ci, dx, dy, dw, dh), R(sc, si, sx, sy, sw, sh));
+         if (same) img.Dispose();
          }
       // (ImageAttributes against the blurred border of scaled images would make libgdiplus 20 times slower)
       static void Draw_image( Graphics g, Image img, RectangleF d, RectangleF s)
