@@ -613,7 +613,7 @@ namespace AL4_project
 									AL4.AL4_object.Object_assign_hard (ref ((C_Canvas)Loc_c.Obj.write).F_Clip, ((AL4.Structure_any)Loc_rect.Obj).Clone ().Obj);
 									((C_Canvas)Loc_c.Obj).F_Clip.Ref_dec_hard ();
 									AL4.AL4_object.Object_assign_hard (ref Loc_c_print, C_Geometry.St_rect.New ().Obj);
-									AL4.AL4_object.Object_assign_hard (ref ((C_Geometry.St_rect)Loc_c_print.Obj.write).f_Loc, C_Geometry.M_Pt (((C_Geometry.St_point)Loc_old.Obj).f_X, ((C_Geometry.St_point)Loc_old.Obj).f_Y).Obj);
+									AL4.AL4_object.Object_assign_hard (ref ((C_Geometry.St_rect)Loc_c_print.Obj.write).f_Loc, C_Geometry.M_Pt (((C_Geometry.St_point)Loc_old.Obj).f_X * Loc_Final_scale, ((C_Geometry.St_point)Loc_old.Obj).f_Y * Loc_Final_scale).Obj);
 									((C_Geometry.St_rect)Loc_c_print.Obj).f_Loc.Ref_dec_hard ();
 									((C_Geometry.St_rect)Loc_c_print.Obj.write).f_Width = (double)(((C_Geometry.St_rect)Loc_rect.Obj).f_Width);
 									((C_Geometry.St_rect)Loc_c_print.Obj.write).f_Height = (double)(((C_Geometry.St_rect)Loc_rect.Obj).f_Height);

@@ -309,7 +309,7 @@ public override void M_Draw_page(long X_Index)
         ((C_Canvas)canvas.Obj).Do.M_Erase();
         
         AL4.AL4_object.Object_assign_hard(ref ri_dest3, AL4_project.C_Geometry.St_rect.New().Obj);
-        AL4.AL4_object.Object_assign_hard(ref  ((C_Geometry.St_rect)ri_dest3.Obj.write).f_Loc, AL4_project.C_Geometry.M_Pt(((C_Geometry.St_point)poff.Obj).f_X, ((C_Geometry.St_point)poff.Obj).f_Y).Obj);
+        AL4.AL4_object.Object_assign_hard(ref  ((C_Geometry.St_rect)ri_dest3.Obj.write).f_Loc, AL4_project.C_Geometry.M_Pt(((C_Geometry.St_point)poff.Obj).f_X * scale_draw, ((C_Geometry.St_point)poff.Obj).f_Y * scale_draw).Obj);
         ((C_Geometry.St_rect)ri_dest3.Obj).f_Loc.Ref_dec_hard();
         ((C_Geometry.St_rect)ri_dest3.Obj.write).f_Width = ((C_Geometry.St_rect)page_dest.Obj).f_Width;
         ((C_Geometry.St_rect)ri_dest3.Obj.write).f_Height = ((C_Geometry.St_rect)page_dest.Obj).f_Height;

@@ -145,16 +145,13 @@ namespace Zoomer6.Tests
             Assert.EndsWith("[1]", E.Do.M_Caption());
         }
 
-        [Fact]
-        public void P_opens_the_print_dialog_that_prints_the_cards_as_png_pages_on_1x1_and_2x2_sheets()
+        // P, then while the print dialog is shown modally: the PNG printer chosen, Print, rows and columns changed by
+        // their "+" (x = 22) or "-" (x = 6) buttons, Print again, Close; answers the box of the cards in the preview
+        // before and after the change
+        Rectangle[] Print_twice(int plus_minus_x, string rows_columns)
         {
-            Environment.SetEnvironmentVariable("ZOOMER6_PRINT_DIR", dir);
-            Add("one.png");                                                  // a third card below TWO
-            Assert.Equal(700, Loc(2).f_Y, 3);
-
-            // while the dialog is shown modally: choose the PNG printer, print on 1 sheet, then with rows and columns raised
-            // by their +/- buttons on 2 x 2 sheets, close
             bool done = false;
+            var preview = new Rectangle[2];
             var driver = new Timer { Interval = 50 };
             driver.Tick += (s, e) =>
             {
@@ -164,14 +161,21 @@ namespace Zoomer6.Tests
                 var d = (C_Print_dialog)dialog.Obj;
                 var printers = (ComboBox)Native(d.F_Printer);
                 printers.SelectedIndex = printers.FindStringExact(Png_printer.Name);
+                Func<Rectangle> cards = () =>
+                {
+                    ((Scrolled_paintbox)AL4Form.All_descriptors[(int)((C_Paintbox)d.F_Preview.Obj).F_Handle]).PBox.Refresh();
+                    return Cards(AL4Form.All_bitmaps[(int)((C_Bitmap)((C_Paintbox)d.F_Preview.Obj).F_buffer.Obj).F_Handle].Bmp);
+                };
+                preview[0] = cards();
                 ((Button)Native(d.F_B_Print)).PerformClick();
                 foreach (var plus_minus in new[] { d.F_B_IncDec_rows, d.F_B_IncDec_cols })
                 {
-                    Mouse(0x201, 1, 22, 9, plus_minus);                          // "+", the right half
-                    Mouse(0x202, 0, 22, 9, plus_minus);
+                    Mouse(0x201, 1, plus_minus_x, 9, plus_minus);
+                    Mouse(0x202, 0, plus_minus_x, 9, plus_minus);
                 }
-                Assert.Equal("2", Native(d.F_Rows).Text);
-                Assert.Equal("2", Native(d.F_Columns_count).Text);
+                Assert.Equal(rows_columns, Native(d.F_Rows).Text);
+                Assert.Equal(rows_columns, Native(d.F_Columns_count).Text);
+                preview[1] = cards();
                 ((Button)Native(d.F_B_Print)).PerformClick();
                 ((Button)Native(d.F_B_Close)).PerformClick();
                 done = true;
@@ -179,20 +183,63 @@ namespace Zoomer6.Tests
             driver.Start();
             Key(Editor, Keys.P);
             for (var watch = Stopwatch.StartNew(); !done && watch.ElapsedMilliseconds < 30000;) Application.DoEvents();
+            driver.Dispose();
             Assert.True(done);
             Assert.False(Native_form(E.F_Print_dialog).Visible);
+            return preview;
+        }
+
+        [Fact]
+        public void P_opens_the_print_dialog_that_prints_the_cards_as_png_pages_on_1x1_and_2x2_sheets()
+        {
+            Environment.SetEnvironmentVariable("ZOOMER6_PRINT_DIR", dir);
+            Add("one.png");                                                  // a third card below TWO
+            Assert.Equal(700, Loc(2).f_Y, 3);
+            Rectangle[] preview = Print_twice(22, "2");
 
             var config = C_Config.M_New_read_config("Zoomer6", 0, "Print");
             Assert.Equal(Png_printer.Name, ((C_Config)config.Obj).Do.M_Str("Printer_name"));
 
-            var one = Directory.GetFiles(dir, "* 1 x 1 (3)_*.png");
-            var four = Directory.GetFiles(dir, "* 2 x 2 (3)_*.png").OrderBy(f => f).ToArray();
+            Func<string, string, string[]> pages = (folder, sheets) => Directory.GetFiles(folder, "* " + sheets + " (3)_*.png").OrderBy(f => f).ToArray();
+            var one = pages(dir, "1 x 1");
+            var four = pages(dir, "2 x 2");
             Assert.Single(one);
             Assert.Equal(4, four.Length);
             var colours = new[] { Color.Red, Color.Yellow, Color.Blue, Color.Cyan };
             Assert.All(colours, c => Assert.True(Has(one[0], c)));
             Assert.All(four, f => Assert.True(Has(f, Color.Red)));   // ONE over the first row, the third card over the second
             Assert.True(Has(four[2], Color.Cyan));                   // and the end of TWO on the second row
+
+            // all cards dragged away from the top left: the preview and every page show the collage where they did
+            Menu(Editor, "SEL_ALL");
+            Mouse(0x201, 1, 150, 100);
+            Mouse(0x200, 1, 200, 150);
+            Mouse(0x200, 1, 270, 230);
+            Mouse(0x202, 0, 270, 230);
+            Assert.Equal(new[] { 120.0, 130.0 }, new[] { Loc(0).f_X, Loc(0).f_Y });
+            string moved = Path.Combine(dir, "moved");
+            Environment.SetEnvironmentVariable("ZOOMER6_PRINT_DIR", moved);
+            Assert.Equal(new[] { preview[1], preview[0] }, Print_twice(6, "1"));
+            Func<string, string> samples = f =>   // a pixel in every 16 x 16 square
+            {
+                using (var b = new Bitmap(f))
+                    return string.Join(" ", Enumerable.Range(0, b.Height / 16).SelectMany(y => Enumerable.Range(0, b.Width / 16).Select(x => b.GetPixel(x * 16, y * 16).Name)));
+            };
+            Assert.Equal(one.Concat(four).Select(samples), pages(moved, "1 x 1").Concat(pages(moved, "2 x 2")).Select(samples));
+        }
+
+        // the box around the cards: coloured pixels, or the light grey of the preview's boxes (pages and shadows are grey)
+        static Rectangle Cards(Bitmap b)
+        {
+            int left = b.Width, top = b.Height, right = -1, bottom = -1;
+            for (int y = 0; y < b.Height; y += 2)
+                for (int x = 0; x < b.Width; x += 2)
+                {
+                    Color c = b.GetPixel(x, y);
+                    if (c.R == c.G && c.G == c.B && c.R != 223) continue;
+                    left = Math.Min(left, x); top = Math.Min(top, y); right = Math.Max(right, x); bottom = Math.Max(bottom, y);
+                }
+            return Rectangle.FromLTRB(left, top, right, bottom);
         }
 
         static bool Has(string png, Color c)

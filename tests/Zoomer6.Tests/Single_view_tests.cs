@@ -321,6 +321,12 @@ namespace Zoomer6.Tests
             Menu("INVERSE");
             Assert.False(Current.F_Inverse);
             Assert.Equal(Color.Red.ToArgb(), Paint().GetPixel(Dest.X + 10, Dest.Y + 10).ToArgb());
+            Key(Keys.Right);   // turned right, then inverted: the turned picture in inverted colours
+            Key(Keys.I);
+            b = Paint();
+            Assert.Equal(new Size(300, 400), Dest.Size);
+            Assert.Equal(Color.Cyan.ToArgb(), b.GetPixel(Dest.Right - 10, Dest.Y + 10).ToArgb());
+            Assert.Equal(Color.Yellow.ToArgb(), b.GetPixel(Dest.X + 10, Dest.Bottom - 10).ToArgb());
         }
 
         [Fact]

@@ -16,6 +16,7 @@ namespace AL4_project
 		{
 			RefObj canvas = C_Canvas.NoneObj_C_Canvas.hard_link;
 			RefObj bm = C_Bitmap.NoneObj_C_Bitmap.hard_link;
+			bool rotated_flipped = false;
 			RefObj mp = C_Geometry.St_point.New();
 			RefObj cr = C_Geometry.St_point.New();
 			RefObj r = C_Geometry.St_rect.New();
@@ -57,6 +58,7 @@ namespace AL4_project
 						((C_Image)((C_Collage_viewer)THIS.hard_link.Obj).F_Image.Obj).F_Flip_w != ((C_Image)((C_Collage_viewer)THIS.hard_link.Obj).F_Image.Obj).F_Was_flip_w, 
 						((C_Image)((C_Collage_viewer)THIS.hard_link.Obj).F_Image.Obj).F_Flip_h != ((C_Image)((C_Collage_viewer)THIS.hard_link.Obj).F_Image.Obj).F_Was_flip_h).Obj);
 					bm.Ref_dec_hard();
+					rotated_flipped = true;
 
 					if ((object)bm.Obj == (object)((C_Image)((C_Collage_viewer)THIS.hard_link.Obj).F_Image.Obj).F_Bitmap.Obj)
 					{
@@ -68,7 +70,7 @@ namespace AL4_project
 
 				if (((C_Image)((C_Collage_viewer)THIS.hard_link.Obj).F_Image.Obj).F_Inverse != ((C_Image)((C_Collage_viewer)THIS.hard_link.Obj).F_Image.Obj).F_Was_inverse)
 				{
-					Object_assign_hard(ref bm, ((C_Bitmap)((C_Image)((C_Collage_viewer)THIS.hard_link.Obj).F_Image.Obj).F_Bitmap.Obj).Do.M_Inverse_colors().Obj);
+					Object_assign_hard(ref bm, ((C_Bitmap)(rotated_flipped ? bm : ((C_Image)((C_Collage_viewer)THIS.hard_link.Obj).F_Image.Obj).F_Bitmap).Obj).Do.M_Inverse_colors().Obj);
 					bm.Ref_dec_hard();
 
 					if ((object)((C_Image)((C_Collage_viewer)THIS.hard_link.Obj).F_Image.Obj).F_Bitmap.Obj == (object)bm.Obj)
