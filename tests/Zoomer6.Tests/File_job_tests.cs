@@ -130,12 +130,12 @@ namespace Zoomer6.Tests
         }
 
         // answers the dialog with this title once it is shown (the program waits for it in a modal loop)
-        static void Answer(string title, Action<Form> user)
+        static void Answer(string title, Action<Form> user, Form other_than = null)
         {
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Text == title && x.Visible);
+                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Text == title && x.Visible && x != other_than);
                 if (f == null) return;
                 timer.Dispose();
                 user(f);
@@ -443,6 +443,18 @@ namespace Zoomer6.Tests
             Assert.True(Pump(() => File.Exists(Path.Combine(Dst, "shot8.png"))));
             Assert.Equal(Path.Combine(Dst, "shot8.png"), V.F_Current_file);
             Assert.Null(Clipboard_image());
+
+            // a picture that another program put on the clipboard, which Mono's clipboard can't read: no picture, for
+            // the auto-save timer and for Ctrl+V (which says so); the next image copied here is saved
+            Process.Start("xclip", "-selection clipboard -t image/png -i " + A).WaitForExit();
+            Assert.False(Pump(() => File.Exists(Path.Combine(Dst, "shot9.png")), 600));
+            bool said = false;
+            Answer(Nf(cv).Text, f => { said = true; Press(f, "OK"); }, Nf(cv));
+            Key(Keys.Control | Keys.V);
+            Assert.True(said);
+            Assert.Equal(Path.Combine(Dst, "shot8.png"), V.F_Current_file);
+            Key(Keys.Control | Keys.C);
+            Assert.True(Pump(() => File.Exists(Path.Combine(Dst, "shot9.png"))));
         }
     }
 }

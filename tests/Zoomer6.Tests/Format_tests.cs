@@ -144,15 +144,16 @@ namespace Zoomer6.Tests
             }
             return o.ToArray();
         }
-        // RGB, or RGB + transparency (the layer count -1 says the 4th channel is the transparency of the merged image)
-        static byte[] Psd_bytes(bool rle, bool alpha)
+        // RGB, or RGB + transparency (the layer count -1 says the 4th channel is the transparency of the merged image);
+        // 8 or 16 bits a sample
+        static byte[] Psd_bytes(bool rle, bool alpha, int depth)
         {
             int ch = alpha ? 4 : 3;
-            var a = new List<byte>(Encoding.ASCII.GetBytes("8BPS").Concat(Be(1, 2)).Concat(new byte[6]).Concat(Be(ch, 2)).Concat(Be(H, 4)).Concat(Be(W, 4)).Concat(Be(8, 2)).Concat(Be(3, 2)));
+            var a = new List<byte>(Encoding.ASCII.GetBytes("8BPS").Concat(Be(1, 2)).Concat(new byte[6]).Concat(Be(ch, 2)).Concat(Be(H, 4)).Concat(Be(W, 4)).Concat(Be(depth, 2)).Concat(Be(3, 2)));
             a.AddRange(new byte[8]);   // colour mode data, image resources
             a.AddRange(alpha ? Be(6, 4).Concat(Be(2, 4)).Concat(Be(-1, 2)) : Be(0, 4));
             Func<int, int, byte> sample = (c, p) => c == 3 ? (byte)(p == 0 ? 0 : 255) : (byte)(Picture[p] >> 16 - 8 * c);
-            var rows = Enumerable.Range(0, ch * H).Select(r => Enumerable.Range(0, W).Select(x => sample(r / H, r % H * W + x))).ToList();
+            var rows = Enumerable.Range(0, ch * H).Select(r => Enumerable.Range(0, W).SelectMany(x => new[] { sample(r / H, r % H * W + x), (byte)0x5A }.Take(depth / 8))).ToList();
             a.AddRange(Be(rle ? 1 : 0, 2));
             if (rle) a.AddRange(rows.SelectMany(r => Be(Pack_bits(r).Length, 2)).Concat(rows.SelectMany(Pack_bits)));
             else a.AddRange(rows.SelectMany(r => r));
@@ -160,15 +161,18 @@ namespace Zoomer6.Tests
         }
 
         [Fact]
-        public void Psd_merged_image_opens_raw_and_rle()
+        public void Psd_merged_image_opens_raw_and_rle_in_8_and_16_bits()
         {
-            Opens_as_picture(File_of("raw.psd", Psd_bytes(false, false)), 1);
-            string p = File_of("rle.psd", Psd_bytes(true, true));
-            C_Image c = (C_Image)New_image(p).Obj;
-            c.Do.M_Load_bitmap();
-            Bitmap b = Loaded(c);
-            Assert.Equal(0, b.GetPixel(0, 0).A);
-            for (int i = 1; i < W * H; i++) Same_colour(Picture[i], b.GetPixel(i % W, i / W), 0, "rle.psd " + i);
+            foreach (int depth in new[] { 8, 16 })
+            {
+                Opens_as_picture(File_of("raw" + depth + ".psd", Psd_bytes(false, false, depth)), 1);
+                string p = File_of("rle" + depth + ".psd", Psd_bytes(true, true, depth));
+                C_Image c = (C_Image)New_image(p).Obj;
+                c.Do.M_Load_bitmap();
+                Bitmap b = Loaded(c);
+                Assert.Equal(0, b.GetPixel(0, 0).A);
+                for (int i = 1; i < W * H; i++) Same_colour(Picture[i], b.GetPixel(i % W, i / W), 0, p + " " + i);
+            }
         }
 
         // ZSoft RLE: a run, or a byte of 0xC0 and above, as (0xC0 + n, byte)
@@ -208,7 +212,7 @@ namespace Zoomer6.Tests
         }
 
         [Fact]
-        public void Pcd_base_image_opens_as_rgb()
+        public void Pcd_base_image_opens_as_rgb_and_portrait_turned_upright()
         {
             // Base image at 0x30000, pairs of rows: Y of both, C1 and C2 at half width. Left: grey, luma 100 and 50 in
             // the two rows; right: luma 76, chroma 110 and 220 (a red).
@@ -228,6 +232,14 @@ namespace Zoomer6.Tests
             Same_colour(0x888888, b.GetPixel(10, 300), 0, "even row");   // 1.3584 * 100
             Same_colour(0x444444, b.GetPixel(10, 301), 0, "odd row");    // 1.3584 * 50
             Same_colour(0xFE2E01, b.GetPixel(500, 300), 1, "red");
+
+            a[0x0E02] = 1;   // a portrait, stored turned right: a quarter turn to the left, the left half to the bottom
+            c = (C_Image)New_image(File_of("portrait.pcd", a)).Obj;
+            c.Do.M_Load_bitmap();
+            Assert.Equal(new long[] { 512, 768 }, new[] { c.F_Width, c.F_Height });
+            b = Loaded(c);
+            Same_colour(0xFE2E01, b.GetPixel(300, 100), 1, "red at the top");
+            Same_colour(0x888888, b.GetPixel(300, 700), 0, "even row, now a column");
         }
 
         [Fact]
@@ -246,6 +258,30 @@ namespace Zoomer6.Tests
             Same_colour(0x0080FF, b.GetPixel(0, 1), 0, "16 bits a colour");
             Assert.Equal(0, b.GetPixel(1, 0).A);
             Assert.Equal(0, b.GetPixel(2, 1).A);
+        }
+
+        [Fact]
+        public void Damaged_files_open_as_no_picture_alone_and_as_tiles()
+        {
+            byte[] text = Encoding.ASCII.GetBytes("not a picture, only text");
+            var files = new Dictionary<string, byte[]> {
+                { "string.xpm", Encoding.ASCII.GetBytes("/* XPM */\n\"3 2 1 1\",\n\"a c #FF0000\",\n\"aaa\",\n\"aa") },   // unclosed
+                { "comment.xpm", Encoding.ASCII.GetBytes("/* XPM */\n\"3 2 1 1\",\n/* colours") },
+                { "text.ico", text }, { "text.cur", text },
+                { "cut.cur", Icon_bytes(true).Take(22).ToArray() },   // the entry, not its image
+                { "cut.tga", new byte[] { 0, 0, 10, 0, 0, 0, 0, 0, 0, 0, 0, 0, W, 0, H, 0, 24, 0 } },   // RLE, cut after the header
+                { "wide.tga", new byte[] { 0, 0, 2, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0xFF, 0xFF, H, 0, 24, 0, 1, 2, 3 } } };
+            foreach (var f in files)
+            {
+                string p = File_of(f.Key, f.Value);
+                C_Image alone = (C_Image)New_image(p).Obj, tile = (C_Image)New_image(p).Obj;
+                alone.Do.M_Provide_size(1000, 1000);
+                alone.Do.M_Load_bitmap();
+                tile.Do.M_Provide_size(1, 1);
+                tile.Do.M_Load_image_or_thumb(2, 1);
+                foreach (C_Image c in new[] { alone, tile })   // no bitmap, or the empty one of an icon
+                    Assert.True(((C_Bitmap)c.F_Bitmap.Obj).F_Handle == 0 || Loaded(c).Width <= 1, f.Key);
+            }
         }
 
         [Fact]

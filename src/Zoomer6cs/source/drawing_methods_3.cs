@@ -432,10 +432,11 @@ public partial class C_AL4_drawing : AL4.AL4_object {
   // Photoshop: the merged image after the colour mode data, the image resources and the layers, 8 bits a channel, each
   // channel whole, raw or RLE (PackBits, after a table of row lengths); grey (and others as grey), indexed (a palette of
   // 256 reds, 256 greens, 256 blues), RGB or CMYK; a further channel is the transparency when the layer count is negative.
+  // 16 bits a channel (big-endian samples) are read as the high byte of each.
   public static bool M_Get_psd_from_stream(AL4.Ref_obj X_Source, long X_B) {
     try {
       byte[] W_a = AL4.AL4Form.Stream_bytes(X_Source);
-      if (W_a.Length < 34 || BitConverter.ToInt32(W_a, 0) != 0x53504238 || be(W_a, 4, 2) != 1 || be(W_a, 22, 2) != 8) {
+      if (W_a.Length < 34 || BitConverter.ToInt32(W_a, 0) != 0x53504238 || be(W_a, 4, 2) != 1 || be(W_a, 22, 2) != 8 && be(W_a, 22, 2) != 16) {
         return false;
       };
       int W_ch = be(W_a, 12, 2), W_h = be(W_a, 14, 4), W_w = be(W_a, 18, 4), W_mode = be(W_a, 24, 2), W_n = W_w * W_h;
@@ -444,7 +445,8 @@ public partial class C_AL4_drawing : AL4.AL4_object {
       W_i += 4 + be(W_a, W_i, 4);
       bool W_alpha = W_ch > W_nc && be(W_a, W_i, 4) >= 6 && (short) be(W_a, W_i + 8, 2) < 0;
       W_i += 4 + be(W_a, W_i, 4);
-      byte[] W_pl = new byte[W_ch * W_n];
+      int W_bps = be(W_a, 22, 2) / 8;
+      byte[] W_pl = new byte[W_ch * W_n * W_bps];
       if (be(W_a, W_i, 2) == 0) {
         Array.Copy(W_a, W_i + 2, W_pl, 0, W_pl.Length);
       } else {
@@ -459,6 +461,7 @@ public partial class C_AL4_drawing : AL4.AL4_object {
           };
         };
       };
+      for (int W_p = 0; W_bps == 2 && W_p < W_ch * W_n; W_p++) W_pl[W_p] = W_pl[2 * W_p];
       int[] W_px = new int[W_n];
       for (int W_p = 0; W_p < W_n; W_p++) {
         int W_c0 = W_pl[W_p], W_al = W_alpha ? W_pl[W_nc * W_n + W_p] : 255;
@@ -534,10 +537,13 @@ public partial class C_AL4_drawing : AL4.AL4_object {
       for (int W_i = 0; W_i >= 0 && W_i < W_t.Length; W_i++) {
         if (W_t[W_i] == '"') {
           int W_e = W_t.IndexOf('"', W_i + 1);
-          if (W_e > W_i) W_s.Add(W_t.Substring(W_i + 1, W_e - W_i - 1));
+          if (W_e < 0) break;   // an unclosed string
+          W_s.Add(W_t.Substring(W_i + 1, W_e - W_i - 1));
           W_i = W_e;
         } else if (W_t[W_i] == '/' && W_i + 1 < W_t.Length && W_t[W_i + 1] == '*') {
-          W_i = W_t.IndexOf("*/", W_i + 2, StringComparison.Ordinal) + 1;
+          W_i = W_t.IndexOf("*/", W_i + 2, StringComparison.Ordinal);
+          if (W_i < 0) break;   // an unclosed comment
+          W_i++;
         };
       };
       char[] W_ws = new char[] {' ', '\t'};
@@ -585,7 +591,8 @@ public partial class C_AL4_drawing : AL4.AL4_object {
     return Color.FromName(X_V).ToArgb();
   }
   // Kodak Photo CD: the Base image, 768 x 512 at 0x30000, in pairs of rows: the luma Y of both rows, then the chroma C1
-  // and C2 at half resolution; PhotoYCC to RGB.
+  // and C2 at half resolution; PhotoYCC to RGB; then turned by the quarter turns to the left in the low two bits of
+  // byte 0x0E02 (portrait images).
   public static bool M_Get_pcd_from_stream(AL4.Ref_obj X_Source, long X_B) {
     const int W_w = 768, W_h = 512, W_at = 0x30000;
     byte[] W_a = AL4.AL4Form.Stream_bytes(X_Source);
@@ -600,7 +607,9 @@ public partial class C_AL4_drawing : AL4.AL4_object {
         W_px[W_y * W_w + W_x] = argb(255, clamp_byte(W_l + 1.8215 * W_c2), clamp_byte(W_l - 0.4302726 * W_c1 - 0.9271435 * W_c2), clamp_byte(W_l + 2.2179 * W_c1));
       };
     };
-    return set_bitmap_argb(X_B, W_w, W_h, W_px);
+    bool W_ok = set_bitmap_argb(X_B, W_w, W_h, W_px);
+    if ((W_a[0x0E02] & 3) != 0) AL4.AL4Form.do_draw_bitmap_rotated_flipped((int) X_B, (int) X_B, (RotateFlipType) (4 - (W_a[0x0E02] & 3)));
+    return W_ok;
   }
   static int argb(int X_A, int X_R, int X_G, int X_B) {
     return X_A << 24 | X_R << 16 | X_G << 8 | X_B;

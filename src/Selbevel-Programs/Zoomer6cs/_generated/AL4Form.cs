@@ -449,7 +449,7 @@ namespace AL4
          {
          SixLabors.ImageSharp.Image<SixLabors.ImageSharp.PixelFormats.Bgra32> img;
          try { img = SixLabors.ImageSharp.Image.Load<SixLabors.ImageSharp.PixelFormats.Bgra32>(Bytes(data)); }
-         catch (SixLabors.ImageSharp.ImageFormatException) { return false; }
+         catch (Exception e) when (e is SixLabors.ImageSharp.ImageFormatException || e is ArgumentException) { return false; }   // also a cut or damaged file
          using (img)
             {
             byte[] px = new byte[img.Width * img.Height * 4];
@@ -462,24 +462,29 @@ namespace AL4
             }
          return true;
          }
-      // icon (the largest image of an .ico)
+      // icon (the largest image of an .ico); a file that is no icon leaves the bitmap empty
       static void Set_icon( int h, byte[] a)
          {
-         using (Icon ic = new Icon(new MemoryStream(a), new Size(256, 256))) All_bitmaps[h].Set(ic.ToBitmap(), null);
+         try { using (Icon ic = new Icon(new MemoryStream(a), new Size(256, 256))) All_bitmaps[h].Set(ic.ToBitmap(), null); }
+         catch (ArgumentException) { }
          }
       public static void Do_load_icon( int h, Ref_obj stream) { Set_icon(h, Stream_bytes(stream)); }
       // a .cur is an .ico whose entries hold the hot spot instead of planes and bit count
       public static void Do_load_cursor( int h, string path)
          {
          byte[] a = File.ReadAllBytes(path);
-         a[2] = 1;
-         for (int i = 0; i < BitConverter.ToUInt16(a, 4); i++)
+         try
             {
-            int e = 6 + 16 * i, img = BitConverter.ToInt32(a, e + 12);
-            a[e + 4] = 1; a[e + 5] = 0;
-            bool png = a[img] == 0x89;
-            a[e + 6] = png ? (byte)32 : a[img + 14]; a[e + 7] = 0;   // biBitCount of the BITMAPINFOHEADER
+            a[2] = 1;
+            for (int i = 0; i < BitConverter.ToUInt16(a, 4); i++)
+               {
+               int e = 6 + 16 * i, img = BitConverter.ToInt32(a, e + 12);
+               a[e + 4] = 1; a[e + 5] = 0;
+               bool png = a[img] == 0x89;
+               a[e + 6] = png ? (byte)32 : a[img + 14]; a[e + 7] = 0;   // biBitCount of the BITMAPINFOHEADER
+               }
             }
+         catch (Exception e) when (e is IndexOutOfRangeException || e is ArgumentException) { return; }   // a cut or damaged file
          Set_icon(h, a);
          }
 
@@ -556,8 +561,14 @@ namespace AL4
          }
       public static bool Do_get_bitmap_from_clipboard( BitmapEx b)
          {
-         Image img = Clipboard.GetImage();
-         MemoryStream png = img == null ? Clipboard.GetData("PNG") as MemoryStream : null;
+         Image img;
+         MemoryStream png;
+         try
+            {
+            img = Clipboard.GetImage();
+            png = img == null ? Clipboard.GetData("PNG") as MemoryStream : null;
+            }
+         catch (ExecutionEngineException) { return false; }   // Mono's X11 clipboard fails on pictures of other programs
          if (png != null) img = Image.FromStream(png);
          if (img == null) return false;
          b.Set(new Bitmap(img), null);
