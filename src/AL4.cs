@@ -779,6 +779,10 @@ namespace AL4_project {
 							((C_Memory_stream)THIS.hard_link.Obj.write).F_curr = ((C_Memory_stream)THIS.hard_link.Obj).F_curr + 1L;
 						}
 						;
+						if ((((C_Memory_stream)THIS.hard_link.Obj).F_curr < ((C_Memory_stream)THIS.hard_link.Obj).F_frag.Count)) {
+							((C_Memory_stream_contig)((C_Memory_stream)THIS.hard_link.Obj).F_frag.get_obj((int)((C_Memory_stream)THIS.hard_link.Obj).F_curr).Obj).Do.M_Rewind();
+							continue;
+						}
 						// CNL111688:IF F_curr>#=#F_frag#count#THEN
 						if ((((C_Memory_stream)THIS.hard_link.Obj).F_curr >= ((C_Memory_stream)THIS.hard_link.Obj).F_frag.Count)) {
 							// CNL111689:CREATE C_memory_stream_contig IN fs
