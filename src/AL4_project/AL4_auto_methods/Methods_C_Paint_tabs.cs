@@ -90,6 +90,10 @@ namespace AL4_project
 			}
 			else
 			{
+				if(X_At < ((C_Paint_tabs)THIS.hard_link.Obj).F_Current_tab)
+				{
+					((C_Paint_tabs)THIS.hard_link.Obj.write).F_Current_tab=((C_Paint_tabs)THIS.hard_link.Obj).F_Current_tab - 1;
+				}
 				((C_Paint_tabs)THIS.hard_link.Obj.write).F_need_move_to_view=true;
 			}
 			C_AL4_form.M_Control_selection_change(THIS.hard_link);
@@ -709,8 +713,6 @@ namespace AL4_project
 					((C_Font)((C_Canvas)((C_Paintbox)THIS.hard_link.Obj).F_Canvas.Obj).F_Font.Obj.write).F_Bold=false;
 					AL4_object.Object_assign_hard(ref Metrics, ((C_Canvas)((C_Paint_tabs)THIS.hard_link.Obj).F_Canvas.Obj).Do.M_Measure(To_draw).Obj);
 					Metrics.Ref_dec_hard();
-					((C_Paint_tabs)THIS.hard_link.Obj.write).F_tabs_coord_x.Add(X);
-					((C_Paint_tabs)THIS.hard_link.Obj.write).F_tabs_widths.Add(C_Sorting.M_Minimum_of_two_values(((St_rect)Metrics.Obj).f_Width + Calculate_ht,((C_Paint_tabs)THIS.hard_link.Obj).F_Restrict_tab_width));
 					((St_rect)Metrics.Obj.write).f_Width=((C_Paint_tabs)THIS.hard_link.Obj).F_tabs_widths.get_real(((C_Paint_tabs)THIS.hard_link.Obj).F_tabs_widths.Count - 1);
 					//paint tab shape and some letters if fits within that.
 					((C_Paint_tabs)THIS.hard_link.Obj.write).F_Drawing_tab=I;
@@ -784,8 +786,6 @@ namespace AL4_project
 					((C_Font)((C_Canvas)((C_Paintbox)THIS.hard_link.Obj).F_Canvas.Obj).F_Font.Obj.write).F_Bold=false;
 					AL4_object.Object_assign_hard(ref Metrics, ((C_Canvas)((C_Paint_tabs)THIS.hard_link.Obj).F_Canvas.Obj).Do.M_Measure(To_draw).Obj);
 					Metrics.Ref_dec_hard();
-					((C_Paint_tabs)THIS.hard_link.Obj.write).F_tabs_coord_x.Add(X);
-					((C_Paint_tabs)THIS.hard_link.Obj.write).F_tabs_widths.Add(C_Sorting.M_Minimum_of_two_values(((St_rect)Metrics.Obj).f_Width + Calculate_ht,((C_Paint_tabs)THIS.hard_link.Obj).F_Restrict_tab_width));
 					((St_rect)Metrics.Obj.write).f_Width=((C_Paint_tabs)THIS.hard_link.Obj).F_tabs_widths.get_real(((C_Paint_tabs)THIS.hard_link.Obj).F_tabs_widths.Count - 1);
 					//paint tab shape and some letters if fits within that.
 					((C_Paint_tabs)THIS.hard_link.Obj.write).F_Drawing_tab=I;
