@@ -3479,7 +3479,7 @@ namespace AL4_project
 				case 1:
 				{
 					F_Alias = Value;
-					break;
+					return true;
 				}
 				case 2:
 				{
@@ -3488,12 +3488,12 @@ namespace AL4_project
 				case 3:
 				{
 					F_Parent_column = Value;
-					break;
+					return true;
 				}
 				case 4:
 				{
 					F_local_caption = Value;
-					break;
+					return true;
 				}
 				case 5:
 				{
@@ -3518,7 +3518,7 @@ namespace AL4_project
 				case 10:
 				{
 					F_local_font_face = Value;
-					break;
+					return true;
 				}
 				case 11:
 				{
@@ -3527,7 +3527,7 @@ namespace AL4_project
 				case 12:
 				{
 					F_local_font_styles = Value;
-					break;
+					return true;
 				}
 				case 13:
 				{
@@ -3588,7 +3588,7 @@ namespace AL4_project
 				case 27:
 				{
 					F_options = Value;
-					break;
+					return true;
 				}
 				case 28:
 				{
