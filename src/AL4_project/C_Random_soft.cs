@@ -254,7 +254,7 @@ namespace AL4_project
         }
         public static long M_get_Next(long X_Seed_low, long X_Seed_high, long X_Max)
         { long Result = 0;
-            fSeed = X_Seed_low | (X_Seed_high << 32);
+            fSeed = (X_Seed_low & 0xFFFFFFFFL) | (X_Seed_high << 32);
             fSeed = (fSeed * 1103515245 + 12345);
             if(X_Max>0)
                 Result = (int)((uint)(fSeed / 65536) % X_Max);
