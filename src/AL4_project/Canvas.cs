@@ -899,10 +899,10 @@ public static double M_Units_convert(byte X_Dest,byte X_Source,double X_Value){
       Result=M_Points_to_pixels(Points);
       break;
       case 2:
-      Result=M_Points_to_pixels(Points*72.0D);
+      Result=AL4_system.Safe_div(Points,72.0D);
       break;
       case 3:
-      Result=M_Points_to_pixels(AL4_system.Safe_div(Points*72.0D,2.54));
+      Result=AL4_system.Safe_div(Points,72.0D)*2.54;
       break;
       }
       return Result;
