@@ -445,6 +445,8 @@ public class C_Localize_str:AL4.AL4_object
 		Li_line_A1 = M_find_str(X_A,X_Sec,0);
 		Li_line_A2 = M_end_of_sec(X_A,Li_line_A1);
 		Li_line_B1 = M_find_str(X_B,X_Sec,0);
+		if( Li_line_B1 < 0 ) 
+			return Result;
 		Li_line_B2 = M_end_of_sec(X_B,Li_line_B1);
 		long __localWhat1 = Li_line_A1 + 1;
 		long __localWhat2 = Li_line_A2;
