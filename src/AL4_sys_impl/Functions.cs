@@ -425,8 +425,10 @@ namespace AL4_project
             X_P.StartInfo.RedirectStandardOutput = ((X_Redirect & 1) == 0) ? false : true;
             X_P.StartInfo.RedirectStandardError = ((X_Redirect & 2) == 0) ? false : true;
             X_P.Start();
-            if ((X_Redirect & 2) != 0 && !X_P.StandardError.EndOfStream) { X_Out += X_P.StandardError.ReadToEnd(); }
-            if ((X_Redirect & 1) != 0 && !X_P.StandardOutput.EndOfStream) { X_Out += X_P.StandardOutput.ReadToEnd(); }
+            System.Threading.Tasks.Task<string> X_Err = ((X_Redirect & 2) != 0) ? System.Threading.Tasks.Task.Factory.StartNew(() => X_P.StandardError.ReadToEnd()) : null;
+            string X_Std = ((X_Redirect & 1) != 0 && !X_P.StandardOutput.EndOfStream) ? X_P.StandardOutput.ReadToEnd() : "";
+            if (X_Err != null) { X_Out += X_Err.Result; }
+            X_Out += X_Std;
             X_P.WaitForExit();
             return X_Out;
             } else {
