@@ -720,6 +720,8 @@ public static long M_twelve(long X_Hours)
  long _Result=X_Hours;
  if(_Result>12L)
   _Result-=12L;
+ else if(_Result==0L)
+  _Result=12L;
  return _Result;
 }
 
