@@ -724,7 +724,7 @@ public partial class C_Form_common : C_Form
 	{
 		bool Result = false;
 		long special = ((C_Form.St_key_info)(((C_Form)(X_F.Obj)).F_Key.Obj)).f_Special;
-		if (!(AL4.AL4_system.Is_none(AL4.AL4_system.As_obj(((C_Form)(X_F.Obj)).Do.M_sender(), C_Paint_lines.NoneObj_C_Paint_lines.hard_link))))
+		if ((!(AL4.AL4_system.Is_none(AL4.AL4_system.As_obj(((C_Form)(X_F.Obj)).Do.M_sender(), C_Paint_lines.NoneObj_C_Paint_lines.hard_link)))) && (AL4.AL4_system.Is_none(AL4.AL4_system.As_obj(((C_Form)(X_F.Obj)).Do.M_sender(), C_Paint_tree.NoneObj_C_Paint_tree.hard_link))))
 		{
 			if (AL4.AL4_system.ArrayContains(new long[] { 36, 35, 38, 40, 33, 34 }, special))
 				M_want_reactivate(X_F);
