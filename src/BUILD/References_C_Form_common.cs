@@ -1987,7 +1987,7 @@ public partial class C_Form_common : C_Form
 	{
 	case 0: 
 		this.F_Alias = Value;
-		break;
+		return true;
 	case 1: 
 		return false;
 	case 2: 
@@ -2000,7 +2000,7 @@ public partial class C_Form_common : C_Form
 		return false;
 	case 6: 
 		this.F_local_caption = Value;
-		break;
+		return true;
 	case 7: 
 		return false;
 	case 8: 
@@ -2039,7 +2039,7 @@ public partial class C_Form_common : C_Form
 		return false;
 	case 25: 
 		this.F_menu_alias = Value;
-		break;
+		return true;
 	case 26: 
 		return false;
 	case 27: 
@@ -2050,7 +2050,7 @@ public partial class C_Form_common : C_Form
 		return false;
 	case 30: 
 		this.F_Current_column = Value;
-		break;
+		return true;
 	case 31: 
 		return false;
 	case 32: 
@@ -2085,12 +2085,12 @@ public partial class C_Form_common : C_Form
 		return false;
 	case 47: 
 		this.F_how_to_handle = Value;
-		break;
+		return true;
 	case 48: 
 		return false;
 	case 49: 
 		this.F_Alias_current_event = Value;
-		break;
+		return true;
 	case 50: 
 		return false;
 	case 51: 
@@ -2111,7 +2111,7 @@ public partial class C_Form_common : C_Form
 		return false;
 	case 59: 
 		this.F_Answer = Value;
-		break;
+		return true;
 	case 60: 
 		return false;
 	case 61: 
@@ -2124,12 +2124,12 @@ public partial class C_Form_common : C_Form
 		return false;
 	case 65: 
 		this.F_Ask_caption = Value;
-		break;
+		return true;
 	case 66: 
 		return false;
 	case 67: 
 		this.F_Hint = Value;
-		break;
+		return true;
 	case 68: 
 		return false;
 	case 69: 
