@@ -93,5 +93,12 @@ namespace Zoomer6.Tests
             Assert.Equal("z", copy.get_str(0));
             Assert.Equal(5, copy.Count);
         }
+
+        [Fact]
+        public void Long_int_carries_past_31_and_32_bits()
+        {
+            Assert.Equal(2147483648L, C_Long_int.M_To_int(C_Long_int.M__Plus1(C_Long_int.M_To_long_from_int(int.MaxValue), 1)));
+            Assert.Equal(5000000001L, C_Long_int.M_To_int(C_Long_int.M__Plus1(C_Long_int.M_To_long_from_int(5000000000L), 1)));
+        }
     }
 }

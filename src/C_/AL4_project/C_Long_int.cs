@@ -625,8 +625,8 @@ public class C_Long_int : AL4_object
         {
 
             AL4_object.Object_assign_hard(ref Return_value, C_Long_int.St_long.New().Obj);
-            ((C_Long_int.St_long)Return_value.Obj.write).f_Lo = (long)System.Math.Truncate(X_Value - C_Mathematics.M_Round(AL4_system.Safe_div(X_Value, 4.294967296E9)) * 4.294967296E9);
-            ((C_Long_int.St_long)Return_value.Obj.write).f_Hi =  (long)System.Math.Truncate(C_Mathematics.M_Round(AL4_system.Safe_div(X_Value, 4.294967296E9)));
+            ((C_Long_int.St_long)Return_value.Obj.write).f_Lo = (long)System.Math.Truncate(X_Value - System.Math.Floor(AL4_system.Safe_div(X_Value, 4.294967296E9)) * 4.294967296E9);
+            ((C_Long_int.St_long)Return_value.Obj.write).f_Hi =  (long)System.Math.Truncate(System.Math.Floor(AL4_system.Safe_div(X_Value, 4.294967296E9)));
 
             return Return_value;
         }
@@ -649,7 +649,6 @@ public class C_Long_int : AL4_object
                 {
                     ((C_Long_int.St_long)Return_value.Obj.write).f_Hi =  -1;
                 }
-                ((C_Long_int.St_long)Return_value.Obj.write).f_Lo = ((C_Long_int.St_long)Return_value.Obj).f_Lo & -1L;
             }
             else
             {
@@ -658,6 +657,8 @@ public class C_Long_int : AL4_object
                     ((C_Long_int.St_long)Return_value.Obj.write).f_Hi =  -1;
                 }
             }
+            ((C_Long_int.St_long)Return_value.Obj.write).f_Hi = X_Value >> 32;
+            ((C_Long_int.St_long)Return_value.Obj.write).f_Lo = X_Value & 0xFFFFFFFFL;
 
             return Return_value;
         }
@@ -673,7 +674,7 @@ public class C_Long_int : AL4_object
         {
 
             Return_value = ((C_Long_int.St_long)X_Value.Obj).f_Lo;
-            Return_value = Return_value & -1L | ((C_Long_int.St_long)X_Value.Obj).f_Hi << 32;
+            Return_value = Return_value & 0xFFFFFFFFL | ((C_Long_int.St_long)X_Value.Obj).f_Hi << 32;
 
             return Return_value;
         }
@@ -730,7 +731,7 @@ public class C_Long_int : AL4_object
             if ((".").Length > 0 && Return_value.IndexOf(".") >= 0)
             {
                 LC_Int3 = Return_value.IndexOf(".");
-                LC_Int2 = LC_Int2 + Return_value.Length - LC_Int3 - 1;
+                LC_Int2 = LC_Int2 - (Return_value.Length - LC_Int3 - 1);
                 Return_value = C_String_functions.M_Replace(Return_value, ".", "");
             }
             Return_value = Return_value + C_String_functions.M_Repeat("0", LC_Int2);

@@ -566,7 +566,7 @@ namespace AL4_project
 
 					if (myfile.CanWrite)
 					{
-						long new_size = X_lo_hi.get_int(0) | X_lo_hi.get_int(1) << 16 << 16;
+						long new_size = (X_lo_hi.get_int(0) & 0xFFFFFFFFL) | X_lo_hi.get_int(1) << 16 << 16;
 						myfile.SetLength(new_size);
 					}
 				}
@@ -617,7 +617,7 @@ namespace AL4_project
 				}
 				myfile.Flush();
 
-				long Offset = X_New_lo | (X_New_hi << 32);
+				long Offset = (X_New_lo & 0xFFFFFFFFL) | (X_New_hi << 32);
 				switch (X_Disp)
 				{
 					case 1: Offset = Offset + myfile.Position; break; // relative
