@@ -549,30 +549,38 @@ namespace AL4_project {
     public static string M_Replace_all(string X_S, string X_F, string X_T) {
       string Result = "";
       long I = 0;
+      long P = 0;
       string J = "";
-      Result = X_S;
+      J = X_S;
       for (I = X_S.Length - 1; ((long)(I)) > ((long)((0 - 1))); I += (-1)) {
-        J = Result;
-        Result = M_Replace_last(Result, X_F, X_T);
-        if (J.Equals(Result)) {
+        P = M_Find_last(J, X_F);
+        if (P < 0) {
+          Result = J + Result;
           return Result;
         }
+        Result = X_T + AL4_system.Substring(J, ((int)(P + X_F.Length)), J.Length - 1) + Result;
+        J = AL4_system.Substring(J, 0, ((int)(P - 1)));
       }
+      Result = J + Result;
       return Result;
     }
     
     public static string M_Replace_all_no_case(string X_S, string X_F, string X_T) {
       string Result = "";
       long I = 0;
+      long P = 0;
       string J = "";
-      Result = X_S;
+      J = X_S;
       for (I = X_S.Length - 1; ((long)(I)) > ((long)((0 - 1))); I += (-1)) {
-        J = Result;
-        Result = M_Replace_no_case_last(Result, X_F, X_T);
-        if (J.Equals(Result)) {
+        P = M_Find_last(M_Lower(J), M_Lower(X_F));
+        if (P < 0) {
+          Result = J + Result;
           return Result;
         }
+        Result = X_T + AL4_system.Substring(J, ((int)(P + X_F.Length)), J.Length - 1) + Result;
+        J = AL4_system.Substring(J, 0, ((int)(P - 1)));
       }
+      Result = J + Result;
       return Result;
     }
     
