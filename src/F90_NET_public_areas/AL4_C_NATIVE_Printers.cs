@@ -226,7 +226,8 @@ namespace AL4_project
 			Doc.PrinterSettings.Copies = (short)(X_Copies);
 			AL4.AL4Print Printer = new AL4.AL4Print();
 			Printer.printer_obj = X.hard_link;
-			Doc.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(Printer.Print_page);
+			System.Drawing.Printing.PrintPageEventHandler Handler = new System.Drawing.Printing.PrintPageEventHandler(Printer.Print_page);
+			Doc.PrintPage += Handler;
 			try
 			{
 				Doc.Print();
@@ -234,6 +235,7 @@ namespace AL4_project
 			catch (System.Exception)
 			{
 			}	
+			Doc.PrintPage -= Handler;
 			Result = false;
 			return Result;
 		}
