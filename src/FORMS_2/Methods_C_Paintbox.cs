@@ -1228,7 +1228,7 @@ else
     AL4_object.Object_assign_hard(ref ((C_Paintbox)THIS.hard_link.Obj.write).F_clip_next, C_Geometry.St_rect.New().Obj);
     ((C_Geometry.St_rect)((C_Paintbox)THIS.hard_link.Obj).F_clip_next.Obj.write).f_Width = ((C_Bitmap)((C_Paintbox)THIS.hard_link.Obj).F_buffer.Obj).F_Width;
     ((C_Geometry.St_rect)((C_Paintbox)THIS.hard_link.Obj).F_clip_next.Obj.write).f_Height = -dy + X_Invalid_h;
-    AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)((C_Paintbox)THIS.hard_link.Obj).F_clip_next.Obj.write).f_Loc, C_Geometry.M_Pt(0D, ((C_Bitmap)((C_Paintbox)THIS.hard_link.Obj).F_buffer.Obj).F_Height - X_Invalid_h).Obj);
+    AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)((C_Paintbox)THIS.hard_link.Obj).F_clip_next.Obj.write).f_Loc, C_Geometry.M_Pt(0D, ((C_Bitmap)((C_Paintbox)THIS.hard_link.Obj).F_buffer.Obj).F_Height + dy - X_Invalid_h).Obj);
     ((C_Geometry.St_rect)((C_Paintbox)THIS.hard_link.Obj).F_clip_next.Obj).f_Loc.Ref_dec_hard();
 }
           }
@@ -1249,15 +1249,15 @@ if (dx < 0)
 {
     AL4_object.Object_assign_hard(ref ((C_Paintbox)THIS.hard_link.Obj.write).F_clip_next, C_Geometry.St_rect.New().Obj);
     ((C_Geometry.St_rect)((C_Paintbox)THIS.hard_link.Obj).F_clip_next.Obj.write).f_Height = ((C_Bitmap)((C_Paintbox)THIS.hard_link.Obj).F_buffer.Obj).F_Height;
-    ((C_Geometry.St_rect)((C_Paintbox)THIS.hard_link.Obj).F_clip_next.Obj.write).f_Width = dx + X_Invalid_w;
+    ((C_Geometry.St_rect)((C_Paintbox)THIS.hard_link.Obj).F_clip_next.Obj.write).f_Width = -dx + X_Invalid_w;
+    AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)((C_Paintbox)THIS.hard_link.Obj).F_clip_next.Obj.write).f_Loc, C_Geometry.M_Pt(((C_Bitmap)((C_Paintbox)THIS.hard_link.Obj).F_buffer.Obj).F_Width + dx - X_Invalid_w, 0D).Obj);
+    ((C_Geometry.St_rect)((C_Paintbox)THIS.hard_link.Obj).F_clip_next.Obj).f_Loc.Ref_dec_hard();
 }
 else
 {
     AL4_object.Object_assign_hard(ref ((C_Paintbox)THIS.hard_link.Obj.write).F_clip_next, C_Geometry.St_rect.New().Obj);
     ((C_Geometry.St_rect)((C_Paintbox)THIS.hard_link.Obj).F_clip_next.Obj.write).f_Height = ((C_Bitmap)((C_Paintbox)THIS.hard_link.Obj).F_buffer.Obj).F_Height;
     ((C_Geometry.St_rect)((C_Paintbox)THIS.hard_link.Obj).F_clip_next.Obj.write).f_Width = dx + X_Invalid_w;
-    AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)((C_Paintbox)THIS.hard_link.Obj).F_clip_next.Obj.write).f_Loc, C_Geometry.M_Pt(((C_Bitmap)((C_Paintbox)THIS.hard_link.Obj).F_buffer.Obj).F_Width - dx - X_Invalid_w, 0D).Obj);
-    ((C_Geometry.St_rect)((C_Paintbox)THIS.hard_link.Obj).F_clip_next.Obj).f_Loc.Ref_dec_hard();
 }
           }
 else

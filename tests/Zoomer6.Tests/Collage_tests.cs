@@ -284,6 +284,10 @@ namespace Zoomer6.Tests
             for (int y = 0; y < 40; y++) buffer.SetPixel(10, y, Color.FromArgb(y * 6, 0, 0));
             ((C_Paintbox)v.F_PB.Obj).Do.M_Scroll(0, 8, 0, 0);
             Assert.Equal(Enumerable.Range(0, 32).Select(y => y * 6), Enumerable.Range(8, 32).Select(y => (int)buffer.GetPixel(10, y).R));
+            // scrolling down copies it up and repaints the rows uncovered at the bottom
+            for (int y = 0; y < buffer.Height; y++) buffer.SetPixel(10, y, Color.FromArgb(1, 2, 3));
+            ((C_Paintbox)v.F_PB.Obj).Do.M_Scroll(0, -40, 0, 10);
+            Assert.DoesNotContain(Enumerable.Range(buffer.Height - 40, 40), y => buffer.GetPixel(10, y).ToArgb() == Color.FromArgb(1, 2, 3).ToArgb());
 
             // the next folder group: its first image, 20 below the top
             Key(v, Keys.Next);
