@@ -345,6 +345,8 @@ namespace AL4_project
       long __next = 0L;
       long __prev = 0L;
       long __max_index = 0L;
+      long __dest = 0L;
+      long __j = 0L;
       Ref_obj __im = C_Image.NoneObj_C_Image.hard_link;
       Ref_obj __old_position = C_Geometry.St_rect.New();
       Ref_obj __old_bitmap = C_Bitmap.NoneObj_C_Bitmap.hard_link;
@@ -642,11 +644,16 @@ namespace AL4_project
               __card = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.get_int(__idx);
               __ids.Add(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Id);
             }
-            for (__i = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count - 1L - 1L; __i > -1L; __i--)
+            __dest = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count - 1L;
+            for (__i = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count - 1L; __i > -1L; __i--)
             {
               if (__ids.IndexOf(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Id) >= 0)
               {
-                ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Swap(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count - 1, __i);
+                for (__j = __i; __j < __dest; __j++)
+                {
+                  ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Swap(__j, __j + 1L);
+                }
+                __dest--;
               }
             }
             ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Clear();
@@ -711,11 +718,16 @@ namespace AL4_project
               __card = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.get_int(__idx);
               __ids.Add(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__card).As_C_Edit_collage_print_St_card.f_Id);
             }
-            for (__i = 1L; __i < ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count; __i++)
+            __dest = 0L;
+            for (__i = 0L; __i < ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count; __i++)
             {
               if (__ids.IndexOf(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Id) >= 0)
               {
-                ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Swap(0L, __i);
+                for (__j = __i; __j > __dest; __j--)
+                {
+                  ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Swap(__j - 1L, __j);
+                }
+                __dest++;
               }
             }
             ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Clear();
@@ -1608,7 +1620,7 @@ namespace AL4_project
           __ss.As_C_Geometry_St_rect.f_Height = C_Mathematics.M_abs(__click.As_C_Geometry_St_point.f_Y - ((C_Edit_collage_print)THIS.hard_link.Obj).F_last_down_pos.As_C_Geometry_St_point.f_Y);
           for (__i1 = 0L; __i1 < ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count; __i1++)
           {
-            if (C_Geometry.M_Intersect(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i1).As_C_Edit_collage_print_St_card.f_Position, __ss))
+            if (C_Geometry.M_Intersect(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i1).As_C_Edit_collage_print_St_card.f_Position, __ss) && ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.IndexOf(__i1) < 0)
             {
               ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.Add(__i1);
             }
@@ -1875,6 +1887,8 @@ namespace AL4_project
       long __k = 0L;
       DynAInt __ids = new DynAInt();
       long __i = 0L;
+      long __dest = 0L;
+      long __j = 0L;
       //T
       try
       {
@@ -1893,11 +1907,16 @@ namespace AL4_project
             __k = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.get_int(__idx);
             __ids.Add(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Id);
           }
-          for (__i = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count - 1L - 1L; __i > -1L; __i--)
+          __dest = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count - 1L;
+          for (__i = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count - 1L; __i > -1L; __i--)
           {
             if (__ids.IndexOf(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Id) >= 0)
             {
-              ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Swap(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count - 1, __i);
+              for (__j = __i; __j < __dest; __j++)
+              {
+                ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Swap(__j, __j + 1L);
+              }
+              __dest--;
             }
           }
         }
@@ -1908,11 +1927,16 @@ namespace AL4_project
             __k = ((C_Edit_collage_print)THIS.hard_link.Obj).F_Selected.get_int(__idx);
             __ids.Add(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__k).As_C_Edit_collage_print_St_card.f_Id);
           }
-          for (__i = 1L; __i < ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count; __i++)
+          __dest = 0L;
+          for (__i = 0L; __i < ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Count; __i++)
           {
             if (__ids.IndexOf(((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.get_obj(__i).As_C_Edit_collage_print_St_card.f_Id) >= 0)
             {
-              ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Swap(0L, __i);
+              for (__j = __i; __j > __dest; __j--)
+              {
+                ((C_Edit_collage_print)THIS.hard_link.Obj).F_Cards.Swap(__j - 1L, __j);
+              }
+              __dest++;
             }
           }
         }

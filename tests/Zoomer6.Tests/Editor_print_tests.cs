@@ -143,6 +143,17 @@ namespace Zoomer6.Tests
             Key(Editor, Keys.Delete);
             Assert.Equal(1, E.F_Cards.Count);
             Assert.EndsWith("[1]", E.Do.M_Caption());
+
+            // two of three cards to the top, then to the bottom: they move together and keep their order
+            Add("two.png");
+            Add("one.png");
+            Menu(Editor, "SEL_INV");
+            Func<long[]> ids = () => Enumerable.Range(0, E.F_Cards.Count).Select(i => Card(i).f_Id).ToArray();
+            Assert.Equal(new long[] { 1, 3, 4 }, ids());
+            Menu(Editor, "Z_TOP");
+            Assert.Equal(new long[] { 4, 1, 3 }, ids());
+            Menu(Editor, "Z_BOTTOM");
+            Assert.Equal(new long[] { 1, 3, 4 }, ids());
         }
 
         // P, then while the print dialog is shown modally: the PNG printer chosen, Print, rows and columns changed by
