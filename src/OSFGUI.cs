@@ -140,7 +140,13 @@ THIS.Do.M_Select_dir(N,((C_Move_to_dirs.St_dir)((C_Move_to_dirs)THIS.hard_link.O
 }else
 {
 
+if( "".Equals(((C_Move_to_dirs.St_dir)((C_Move_to_dirs)THIS.hard_link.Obj).F_Slot.get_obj((int)N).Obj).f_Path) )
+{
+THIS.Do.M_Select_dir(N,"");
+}else
+{
 THIS.Do.M_Do_move(N);
+}
 }
 R=true;
 return R;
