@@ -277,7 +277,7 @@ namespace AL4_project
 	static public long M_Trunc(double X_X )
 		{
 		long Result = 0L;
-		{ Result = ( (int)(Math.Truncate(X_X)) );
+		{ Result = ( (long)(Math.Truncate(X_X)) );
 		return Result; }
 		
 		
@@ -783,7 +783,7 @@ namespace AL4_project
 		}
 		if (Is_neg) {
 			if (Result == 0x7FFFFFFFL) {
-			 Result = 0x80000000L;
+			 Result = - 0x80000000L;
 			return Result;
 			 }
 		 Result = - Result;
