@@ -751,7 +751,7 @@ namespace AL4
             {
             index = Base.Count ;
             }
-         base.Insert(index,X);
+         Base.Insert(index,X);
          X.Obj.weak_link.Count +=  2;
          }
       public override void Clear( )
@@ -938,8 +938,8 @@ namespace AL4
          Ref_obj Save_item = BaseList.Base[Starting + i] ;
          Ref_obj Obj_j = BaseList.Base[Starting + j] ;
          
-         BaseList.set_obj(Starting + i , Obj_j);
-         BaseList.set_obj(Starting + j,Save_item);
+         BaseList.Base[Starting + i] = Obj_j;
+         BaseList.Base[Starting + j] = Save_item;
          }
       // efficient caching
       public static FixAObj new_FixAObj( List<ArrayAny>  List_temps, DynAObjHard  base_list, int From_idx, int To_idx)
@@ -1007,13 +1007,13 @@ namespace AL4
             {
             From_idx = 0 ;
             }
-         if (From_idx > base_list.Starting + base_list.Count )
+         if (From_idx > base_list.Count )
             {
-            From_idx = base_list.Starting + base_list.Count ;
+            From_idx = base_list.Count ;
             }
-         if (To_idx > base_list.Starting + base_list.Count )
+         if (To_idx >= base_list.Count )
             {
-            To_idx = base_list.Starting + base_list.Count ;
+            To_idx = base_list.Count - 1 ;
             }
          FixA.Starting = From_idx + base_list.Starting ;
          FixA.Count_items = To_idx - From_idx + 1 ;
