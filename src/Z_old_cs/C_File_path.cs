@@ -350,7 +350,7 @@ public class C_File_path : AL4_object
 	}
 	public static void M_do_copy_file(string X_S, string X_D)
 	{
-		try { System.IO.File.Delete(X_D); System.IO.File.Copy(X_S, X_D); } catch (Exception) {}
+		try { if (System.IO.Path.GetFullPath(X_S) != System.IO.Path.GetFullPath(X_D)) System.IO.File.Copy(X_S, X_D, true); } catch (Exception) {}
 	}
 	public static bool M_Directory_exists(string X_Path)
 	{
