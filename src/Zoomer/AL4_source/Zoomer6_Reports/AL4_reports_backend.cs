@@ -975,7 +975,7 @@ public virtual Boolean M_adjust_output(Ref_obj X_Dest)
 				{
 				if(((C_Geometry.St_rect)((C_Report)THIS.hard_link.Obj).F_out_r.Obj).f_Width > ((C_Geometry.St_rect)X_Dest.Obj).f_Width || ((C_Geometry.St_rect)((C_Report)THIS.hard_link.Obj).F_out_r.Obj).f_Height > ((C_Geometry.St_rect)X_Dest.Obj).f_Height)
 					{
-					((C_Report)THIS.hard_link.Obj.write).F_scale_up = false;
+					Scale_up = false;
 					if(((C_Report)THIS.hard_link.Obj).F_scale_down || Factor <= 0L)
 						{
 						continue;
@@ -1217,19 +1217,19 @@ public virtual Ref_obj M_rect_desired()
 		Byte Prev_align = ((C_Report.St_cell)Cell.Obj).f_Align;
 		try
 		{
-		((C_Report.St_cell)Cell.Obj.write).f_Align = 0;
+		((C_Report.St_cell)((C_Report)THIS.hard_link.Obj).F_Cells.get_obj((int)((C_Report)THIS.hard_link.Obj).F_index_cell).Obj.write).f_Align = 0;
 		Byte Prev_vert_align = ((C_Report.St_cell)Cell.Obj).f_Vertical_align;
 		try
 		{
-		((C_Report.St_cell)Cell.Obj.write).f_Vertical_align = 0;
+		((C_Report.St_cell)((C_Report)THIS.hard_link.Obj).F_Cells.get_obj((int)((C_Report)THIS.hard_link.Obj).F_index_cell).Obj.write).f_Vertical_align = 0;
 		Boolean Prev_scale_down = ((C_Report.St_cell)Cell.Obj).f_Scale_down;
 		try
 		{
-		((C_Report.St_cell)Cell.Obj.write).f_Scale_down = false;
+		((C_Report.St_cell)((C_Report)THIS.hard_link.Obj).F_Cells.get_obj((int)((C_Report)THIS.hard_link.Obj).F_index_cell).Obj.write).f_Scale_down = false;
 		Boolean Prev_scale_up = ((C_Report.St_cell)Cell.Obj).f_Scale_up;
 		try
 		{
-		((C_Report.St_cell)Cell.Obj.write).f_Scale_up = false;
+		((C_Report.St_cell)((C_Report)THIS.hard_link.Obj).F_Cells.get_obj((int)((C_Report)THIS.hard_link.Obj).F_index_cell).Obj.write).f_Scale_up = false;
 		AL4_object.Object_assign_hard(ref Save_font, ((C_Canvas)((C_Report)THIS.hard_link.Obj).F_Canvas.Obj).F_Font.Obj);
 		if(((C_Report.St_cell)Cell.Obj).f_Font_face_index > 0L || ((C_Report.St_cell)Cell.Obj).f_Font_size > 0L || ((C_Report.St_cell)Cell.Obj).f_Font_style != 0L)
 			{
@@ -1260,22 +1260,22 @@ public virtual Ref_obj M_rect_desired()
 		}
 		finally
 		{
-		((C_Report.St_cell)Cell.Obj.write).f_Scale_up = Prev_scale_up;
+		((C_Report.St_cell)((C_Report)THIS.hard_link.Obj).F_Cells.get_obj((int)((C_Report)THIS.hard_link.Obj).F_index_cell).Obj.write).f_Scale_up = Prev_scale_up;
 		}
 		}
 		finally
 		{
-		((C_Report.St_cell)Cell.Obj.write).f_Scale_down = Prev_scale_down;
+		((C_Report.St_cell)((C_Report)THIS.hard_link.Obj).F_Cells.get_obj((int)((C_Report)THIS.hard_link.Obj).F_index_cell).Obj.write).f_Scale_down = Prev_scale_down;
 		}
 		}
 		finally
 		{
-		((C_Report.St_cell)Cell.Obj.write).f_Vertical_align = Prev_vert_align;
+		((C_Report.St_cell)((C_Report)THIS.hard_link.Obj).F_Cells.get_obj((int)((C_Report)THIS.hard_link.Obj).F_index_cell).Obj.write).f_Vertical_align = Prev_vert_align;
 		}
 		}
 		finally
 		{
-		((C_Report.St_cell)Cell.Obj.write).f_Align = Prev_align;
+		((C_Report.St_cell)((C_Report)THIS.hard_link.Obj).F_Cells.get_obj((int)((C_Report)THIS.hard_link.Obj).F_index_cell).Obj.write).f_Align = Prev_align;
 		}
 		return Result;
 		}
@@ -1726,9 +1726,9 @@ public virtual void M_End_page()
 		THIS.Do.M_page_ended();
 		((C_Report)THIS.hard_link.Obj.write).F_page = ((C_Report)THIS.hard_link.Obj).F_page + 1L;
 		((C_Report)THIS.hard_link.Obj.write).F_last_page = ((C_Report)THIS.hard_link.Obj).F_page;
+		((C_Report)THIS.hard_link.Obj.write).F_page_attr.Add(((Structure_any)((Structure_any)((C_Report)THIS.hard_link.Obj).F_page_attr.get_obj(((C_Report)THIS.hard_link.Obj).F_page_attr.Count - 1).Obj).Clone().Obj).Clone());
 		AL4_object.Object_assign_hard(ref ((C_Report)THIS.hard_link.Obj.write).F_Position, C_Geometry.M_Pt(THIS.Do.M_Page_margin_left(), THIS.Do.M_Page_margin_top()).Obj);
 		((C_Report)THIS.hard_link.Obj).F_Position.Ref_dec_hard();
-		((C_Report)THIS.hard_link.Obj.write).F_page_attr.Add(((Structure_any)((Structure_any)((C_Report)THIS.hard_link.Obj).F_page_attr.get_obj(((C_Report)THIS.hard_link.Obj).F_page_attr.Count - 1).Obj).Clone().Obj).Clone());
 		THIS.Do.M_page_started();
 		return;
 		}
