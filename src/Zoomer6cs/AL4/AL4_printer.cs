@@ -147,6 +147,8 @@ namespace AL4_project {
     
     for (X_Copy = 1; X_Copy < X_Temp_copies + 1; X_Copy++)
     {
+    if (X_Copy > 1)
+    C_NATIVE_Printers.M_New_page( ((C_Printer)THIS.hard_link.Obj).F_printer_handle);
       for (int index = 0; index < ((C_Printer)THIS.hard_link.Obj).F_pages_seq.Count; index++)
       {
     X_Page = ((C_Printer)THIS.hard_link.Obj).F_pages_seq.get_int( index);
@@ -232,6 +234,8 @@ namespace AL4_project {
     
     for (X_Copy = 1; X_Copy < X_Temp_copies + 1; X_Copy++)
     {
+    if (X_Copy > 1)
+    C_NATIVE_Printers.M_New_page( ((C_Printer)THIS.hard_link.Obj).F_printer_handle);
       for (long index = 0; index < ((C_Printer)THIS.hard_link.Obj).F_pages_seq.Count - 1 + 1							; index++)
       {
     if (!THIS.Do.M_internal_print_page( index))
