@@ -264,8 +264,8 @@ namespace AL4_project {
             }
             if (t == null) return;
 
-			t.thread.Name = ((C_Thread)X_Thread.Obj).F_Handle.ToString();
             if ((t.thread.ThreadState & System.Threading.ThreadState.Unstarted) == 0) return;
+			t.thread.Name = ((C_Thread)X_Thread.Obj).F_Handle.ToString();
 
 			t.thread.Start();
 
@@ -287,8 +287,8 @@ namespace AL4_project {
 				t = AL4_thread.All_threads[(int)X_Handle-1];
 			}
 
-			Result = t==null || t.thread.ThreadState == System.Threading.ThreadState.Stopped
-				|| t.thread.ThreadState == System.Threading.ThreadState.Aborted;
+			Result = t==null || (t.thread.ThreadState & System.Threading.ThreadState.Stopped) != 0
+				|| (t.thread.ThreadState & System.Threading.ThreadState.Aborted) != 0;
 
 			return Result;
 		}

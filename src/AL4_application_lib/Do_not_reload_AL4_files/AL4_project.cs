@@ -379,7 +379,7 @@ namespace AL4_project
                     C_Thread ThreadData = (C_Thread) X_A.get_obj(Counter_000).Obj;
                     AL4_thread AL4_thr = AL4_thread.All_threads[(int) (ThreadData.F_Handle) - 1];
                     // The signal!
-                    bool Is_stopped = AL4_thr.thread.ThreadState == System.Threading.ThreadState.Stopped || AL4_thr.thread.ThreadState == System.Threading.ThreadState.Aborted;
+                    bool Is_stopped = (AL4_thr.thread.ThreadState & (System.Threading.ThreadState.Stopped | System.Threading.ThreadState.Aborted)) != 0;
                     if (Is_stopped == false)
                     {
                         Result = false;
