@@ -73,6 +73,8 @@ public void Execute_routine( object data )
 
 public void take_objects(ArrayObjHard A, bool Together)
 {
+	lock (protect_take_yield)
+	{
 	for(int i = 0;i < A.Count;i++)
 	{
 		Ref_obj X = A.get_obj(i);
@@ -86,6 +88,7 @@ public void take_objects(ArrayObjHard A, bool Together)
 	{
 		if (data_arrive == null) data_arrive = new AutoResetEvent(false);
 		data_arrive.Set();
+	}
 	}
 }
 
@@ -204,20 +207,22 @@ public void receive_objects(ArrayObjHard A, bool Wait)
 					receive_single_object(D);
 				}
 			}
+			queue_input_objects.Clear();
 			return;
 		}
 	}
 	
+	// wait for an object
+	if (data_arrive != null) data_arrive.WaitOne();
 	lock (protect_take_yield)
 	{
-		// wait for an object
-		if (data_arrive != null) data_arrive.WaitOne();
 		for (int i = 0; i < queue_input_objects.Count; ++i)
 		{
 			Ref_obj D = queue_input_objects[i];
 			A.Add(D);
 			receive_single_object(D);
 		}
+		queue_input_objects.Clear();
 	}
 }
 
@@ -240,7 +245,7 @@ public void receive_single_object(Ref_obj Di)
 				S_hard_link = true;
 			}
 			int nr_array_elements = 1;
-			if (Di.Obj.RTTI_object_info_field(J, 0) > 0)
+			if (Di.Obj.RTTI_object_info_field(J, 1) > 0)
 			{
 				// field is array
 				nr_array_elements = Di.Obj.RTTI_object_info_field(J, 4);	// size of array
