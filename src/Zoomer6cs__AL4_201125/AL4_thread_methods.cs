@@ -65,7 +65,7 @@ public class Ref_obj_foreign : Ref_obj
 					S_hard_link = true;
 				}
 				int nr_array_elements = 1;
-				if (X.Obj.RTTI_object_info_field(J, 0) > 0)
+				if (X.Obj.RTTI_object_info_field(J, 1) > 0)
 				{
 					// field is array
 					nr_array_elements = X.Obj.RTTI_object_info_field(J, 4);	// size of array
@@ -88,7 +88,7 @@ public class Ref_obj_foreign : Ref_obj
 						Ref_obj R = X.Obj.RTTI_object_get_object(J, i);
 						R = rejoin_object_ref(X, R, true);
 						X.Obj.RTTI_object_set_object(J, R, i);
-						rejoin_fields(R);
+						if (!R.Obj.Is_NONE_object) rejoin_fields(R);
 					}
 				}
 			}
