@@ -1104,6 +1104,9 @@ namespace AL4_project {
             }for (int FA0D4 = ((St_extension)X_e.Obj).f_App_id.Count, Index = 0; Index < FA0D4; Index++) {
             c = ((St_extension)X_e.Obj).f_App_id.get_byte(Index);
             s += C_Basic_types.M_As_char(c); }
+            for (int FA0D5 = ((St_extension)X_e.Obj).f_Authent.Count, Index = 0; Index < FA0D5; Index++) {
+            c = ((St_extension)X_e.Obj).f_Authent.get_byte(Index);
+            s += C_Basic_types.M_As_char(c); }
             if(! "NETSCAPE2.0".Equals(s)) { return Value;}Value = "\u0001".Equals(AL4.AL4_system.Single_symbol(((St_extension)X_e.Obj).f_Lines.get_str(0), 0));
             return Value;
             }
