@@ -64,7 +64,7 @@ bool X_F
                             ((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj).Do.M_Set_no_frame(false);
                             ((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj).Do.M_Set_state(((byte)FormWindowState.Normal) );
                             ((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj).Do.M_Restore_bounds("Collage_viewer","Main","");
-                            THIS.Do.M_Set_caption(((C_Additional_collage)THIS.hard_link.Obj).F_stored_caption );
+                            ((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj).Do.M_Set_caption(((C_Additional_collage)THIS.hard_link.Obj).F_stored_caption );
                         }
                     }
                     finally
@@ -185,7 +185,7 @@ string X_Sel
                         {
                             AL4.AL4_object.Object_assign_hard (ref V_im, ((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj).F_All_images.get_obj(V_i ).Obj);
                             V_new_sub_dir = V_i > 0 && !((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj).Do.M_same_path(V_i - 1, V_i );  //  calculate new sort when path changes
-                            if (V_new_sub_dir)
+                            if (V_new_sub_dir || V_i == 0)
                             {
                                 THIS.Do.M_resort_of_path (C_File_path.M_Extract_path( ((C_Image)(V_im.Obj)).F_File_path ), V_i );
                             }   //  if
@@ -218,7 +218,7 @@ string X_Sel
                         {
                             AL4.AL4_object.Object_assign_hard (ref V_im, ((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj).F_All_images.get_obj(V_i ).Obj);
                             V_new_sub_dir = V_i > 0 && !((C_Collage_viewer)((C_Additional_collage)THIS.hard_link.Obj).F_Viewer_.Obj).Do.M_same_path(V_i - 1, V_i );  //  calculate new sort when path changes
-                            if (V_new_sub_dir)
+                            if (V_new_sub_dir || V_i == 0)
                             {
                                 THIS.Do.M_resort_of_path (C_File_path.M_Extract_path( ((C_Image)(V_im.Obj)).F_File_path ), V_i );
                             }   //  if

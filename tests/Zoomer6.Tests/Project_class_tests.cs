@@ -95,6 +95,17 @@ namespace Zoomer6.Tests
             add.Do.M_Menu_item("SORT_DESCENDANT");
             add.Do.M_Menu_item("SORT_BY_DIM");   // by folder only: the collage layout orders each folder
             Assert.Equal(new[] { "a", "a", "a", "b", "b" }, order().Select(n => n.Substring(0, 1)));
+            // a start in thumbnails or file names, ordered by name: their layout sorts the first folder too
+            foreach (byte mode in new byte[] { 1, 2 })
+            {
+                add.Do.M_Menu_item("SORT_BY_MODIFY");
+                add.Write.F_sort_by = 1;
+                add.Write.F_mode = mode;
+                add.Do.M_Set_positions();
+                Assert.Equal(new[] { "a/x.png", "a/y.png", "a/z.png", "b/x.png", "b/y.png" }, order());
+            }
+            add.Write.F_mode = 0;
+            add.Do.M_Menu_item("SORT_BY_DIM");   // the order that the other tests start with
         }
 
         [Fact]

@@ -376,6 +376,10 @@ namespace Zoomer6.Tests
             Assert.False(((C_Additional_collage)V.F_Additional.Obj).F_Full_screen);
             Assert.NotEqual(Screen.PrimaryScreen.Bounds, Form.Bounds);
             Assert.False(Config("Collage_viewer", "Main").Do.M_Bool("Full_screen"));
+            Key(Keys.F11);
+            ((C_Additional_collage)V.F_Additional.Obj).Do.M_Set_caption("Zoomer - changed");   // shown when full screen ends
+            Key(Keys.F11);
+            Assert.EndsWith("changed", Form.Text);
         }
 
         [Fact]
