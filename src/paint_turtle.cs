@@ -2146,7 +2146,7 @@ v_num ++;
 break;}
 case "(":{
 v_num --;
-if(v_num <= 1) {
+if(v_num < 0) {
 v_result = v_i;
 return v_result;
 }
