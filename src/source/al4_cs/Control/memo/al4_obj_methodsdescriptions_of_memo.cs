@@ -36,6 +36,7 @@ namespace AL4_project
 		}
 		t = THIS.Do.M_Get_text();
 		i = 0;
+		if (t.Length > 0) result = 1;
 		while (i <= t.Length-1)
 		{
 			if (("\n").Equals(AL4_system.Single_symbol(t, (int)((long)(i))))) result = result + 1;
