@@ -944,18 +944,18 @@ namespace AL4_project
 
 				case 1:
 					F_Alias = (string)Value;
-					break;
+					return true;
 
 				case 2:
 					return false;
 
 				case 3:
 					F_Parent_column = (string)Value;
-					break;
+					return true;
 
 				case 4:
 					F_local_caption = (string)Value;
-					break;
+					return true;
 
 				case 5:
 					return false;
@@ -974,14 +974,14 @@ namespace AL4_project
 
 				case 10:
 					F_local_font_face = (string)Value;
-					break;
+					return true;
 
 				case 11:
 					return false;
 
 				case 12:
 					F_local_font_styles = (string)Value;
-					break;
+					return true;
 
 				case 13:
 					return false;
@@ -1160,7 +1160,7 @@ namespace AL4_project
 		}
 		ch = (long)(ch) + 1;
 		}
-		if (lc == 0) l = to;
+		if (lc == 0 && X_R != 0) l = to;
 		if (("\r").Equals(AL4_system.Single_symbol(X_Text, (int)((long)(l))))) l = l + 1;
 		if (("\r").Equals(AL4_system.Single_symbol(X_Text, (int)((long)(to))))) to = to - 1;
 		AL4_object.Object_assign_hard(ref result, C_Control.St_from_to.New().Obj);
