@@ -225,6 +225,8 @@ namespace AL4_project
           ((C_Lzw) ((AL4_object) THIS.hard_link.Obj).write).F_Size = ((C_Lzw) THIS.hard_link.Obj).F_Size + (xInput << 3);
         }
       }
+      if (((C_Lzw) THIS.hard_link.Obj).F_Inx + ((C_Lzw) THIS.hard_link.Obj).F_Code_size > ((C_Lzw) THIS.hard_link.Obj).F_Size)
+        return (long) ushort.MaxValue;
       xPos = AL4.AL4_system.ShiftRight(((C_Lzw) THIS.hard_link.Obj).F_Inx, 3);
       xRes = (long) ((C_Lzw) THIS.hard_link.Obj).F_Buf.get_byte((int) xPos) + (((C_Lzw) THIS.hard_link.Obj).F_Buf.get_byte((int) (xPos + 1L)) << 8);
       if (((C_Lzw) THIS.hard_link.Obj).F_Code_size > 8L)
