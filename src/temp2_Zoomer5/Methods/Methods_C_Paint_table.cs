@@ -379,10 +379,11 @@ public virtual void M_Delete(long X_At)
  ((C_Paint_table)THIS.hard_link.Obj).F_Items.Del_struc((int)X_At);
  THIS.Do.M_Set_lines_count(((C_Paint_table)THIS.hard_link.Obj).F_Items.Count);
  THIS.Do.M_Invalidate_all();
+ ((C_Paint_table)THIS.hard_link.Obj).F_Selection.Remove(X_At);
  for(int ___for_counter_10 = ((C_Paint_table)THIS.hard_link.Obj).F_Selection.Count, ___for_counter_11 = 0; ___for_counter_11 < ___for_counter_10; ___for_counter_11++)
  {
   sel = ((C_Paint_table)THIS.hard_link.Obj).F_Selection.get_int(___for_counter_11);
-  if(sel >= X_At)
+  if(sel > X_At)
   {
    ((C_Paint_table)THIS.hard_link.Obj.write).F_Selection.set_int(___for_counter_11, ((C_Paint_table)THIS.hard_link.Obj).F_Selection.get_int(___for_counter_11) - 1L);
   }
@@ -1405,7 +1406,7 @@ public virtual void M_Select(long X_Row, bool X_Do_select)
   {
    if(! ((C_Paint_table)THIS.hard_link.Obj).F_Multiselect)
    {
-    for(int ___for_counter_48 = (int)AL4_system.imin(((C_Paint_table)THIS.hard_link.Obj).F_Selection.Count - 1 - 1, ((C_Paint_table)THIS.hard_link.Obj).F_Selection.Count - 1), ___for_counter_49 = 0 - 1; ___for_counter_48 > ___for_counter_49; ___for_counter_48--)
+    for(int ___for_counter_48 = (int)AL4_system.imin(((C_Paint_table)THIS.hard_link.Obj).F_Selection.Count - 1, ((C_Paint_table)THIS.hard_link.Obj).F_Selection.Count - 1), ___for_counter_49 = 0 - 1; ___for_counter_48 > ___for_counter_49; ___for_counter_48--)
     {
      int i = ___for_counter_48;
      {
@@ -1585,7 +1586,7 @@ public override void M_mouse_down()
    base.M_mouse_down();
    return;
   }
-  if(x < 0 || r >= THIS.Do.M_Count())
+  if(x < 0 || (x == 0L && ((C_Paint_table)THIS.hard_link.Obj).F_Show_header) || r >= THIS.Do.M_Count())
   {
    base.M_mouse_down();
    return;
@@ -2255,7 +2256,7 @@ public override void M_Handle_key(Ref_obj X_Key)
     THIS.Do.M_Set_current_line(0L);
     break;
    case 35 :
-    THIS.Do.M_Set_current_line(THIS.Do.M_Lines_visible() - 1);
+    THIS.Do.M_Set_current_line(THIS.Do.M_Count() - 1);
     break;
    case 38 :
     if(THIS.Do.M_Current() <= 0)
