@@ -534,12 +534,19 @@ public class Methods_C_Gif : Methods_AL4_object
             }
             else
             {
+                if (AL4_system.Is_none(((C_Gif)THIS.hard_link.Obj).F_bitmap))
+                {
+                    AL4_object.Object_assign_hard(ref ((C_Gif)THIS.hard_link.Obj.write).F_bitmap, C_Bitmap_direct.M_New_bitmap_direct(THIS.Do.M_Width(), THIS.Do.M_Height(), 32).Obj);
+                    ((C_Gif)THIS.hard_link.Obj).F_bitmap.Ref_dec_hard();
+                }
                 ((C_Canvas)((C_Bitmap_direct)((C_Gif)THIS.hard_link.Obj).F_bitmap.Obj).Do.M_Canvas().Obj.write).F_Background =
-                    ((C_Gif)THIS.hard_link.Obj).F_Back_color;
+                    ((C_Gif)THIS.hard_link.Obj).F_Back_color | -16777216L;
                 ((C_Canvas)((C_Bitmap_direct)((C_Gif)THIS.hard_link.Obj).F_bitmap.Obj).Do.M_Canvas().Obj).Do.M_Erase();
                 for (Li_i = 0; Li_i < ((C_Gif)THIS.hard_link.Obj).F_Frame; Li_i++)
                 {
-                    if (((C_Gif.St_gif_frame)((C_Gif)THIS.hard_link.Obj).F_frames.get_obj((int)Li_i).Obj).f_Disposal_method != 3)
+                    M_ensure_frame_bitmap(Li_i);
+                    if ((((C_Gif.St_gif_frame)((C_Gif)THIS.hard_link.Obj).F_frames.get_obj((int)Li_i).Obj).f_Disposal_method != 3)
+                        && (!AL4_system.Is_none(((C_Gif.St_gif_frame)((C_Gif)THIS.hard_link.Obj).F_frames.get_obj((int)Li_i).Obj).f_Bitmap_)))
                     {
                         byte Lp_old_units = ((C_Canvas)((C_Bitmap_direct)((C_Gif)THIS.hard_link.Obj).F_bitmap.Obj).Do.M_Canvas().Obj).F_Units;
                         try
@@ -805,6 +812,23 @@ public class Methods_C_Gif : Methods_AL4_object
             Ao_l4.Discard_struct();
             Ao_l5.Discard_struct();
             Ao_l6.Discard_struct();
+        }
+    }
+
+    private void M_ensure_frame_bitmap(long X_Index)
+    {
+        if (!AL4_system.Is_none(((C_Gif.St_gif_frame)((C_Gif)THIS.hard_link.Obj).F_frames.get_obj((int)X_Index).Obj).f_Bitmap_))
+            return;
+        Ref_obj Ao_l0 = C_Gif.St_gif_frame.New();
+        try
+        {
+            AL4_object.Object_assign_hard(ref Ao_l0, THIS.Do.M_provide_bitmap(((C_Gif)THIS.hard_link.Obj).F_frames.get_obj((int)X_Index)).Obj);
+            Ao_l0.Ref_dec_hard();
+            ((C_Gif)THIS.hard_link.Obj.write).F_frames.set_obj((int)X_Index, ((C_Gif.St_gif_frame)Ao_l0.Obj).Clone());
+        }
+        finally
+        {
+            Ao_l0.Discard_struct();
         }
     }
 
