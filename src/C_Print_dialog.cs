@@ -4811,7 +4811,7 @@ public override bool RTTI_object_set_string(int index, string Value, int Index_i
   switch (index) {
     case 0: { // "Alias"
 	     F_Alias = Value;
-      break;
+      return true;
     }
     case 1: { // "Child"
 	     return false;
@@ -4835,7 +4835,7 @@ public override bool RTTI_object_set_string(int index, string Value, int Index_i
     }
     case 6: { // "local_caption"
 	     F_local_caption = Value;
-      break;
+      return true;
     }
     case 7: { // "No_frame"
 	     return false;
@@ -4911,7 +4911,7 @@ public override bool RTTI_object_set_string(int index, string Value, int Index_i
     }
     case 25: { // "menu_alias"
 	     F_menu_alias = Value;
-      break;
+      return true;
     }
     case 26: { // "tracking_menu_sel"
 	     return false;
@@ -4931,7 +4931,7 @@ public override bool RTTI_object_set_string(int index, string Value, int Index_i
     }
     case 30: { // "Current_column"
 	     F_Current_column = Value;
-      break;
+      return true;
     }
     case 31: { // "Default_button"
 	     return false;
@@ -4999,7 +4999,7 @@ public override bool RTTI_object_set_string(int index, string Value, int Index_i
     }
     case 47: { // "how_to_handle"
 	     F_how_to_handle = Value;
-      break;
+      return true;
     }
     case 48: { // "Current_event"
 	     return false;
@@ -5007,7 +5007,7 @@ public override bool RTTI_object_set_string(int index, string Value, int Index_i
     }
     case 49: { // "Alias_current_event"
 	     F_Alias_current_event = Value;
-      break;
+      return true;
     }
     case 50: { // "stack_senders"
 	     return false;
@@ -5047,7 +5047,7 @@ public override bool RTTI_object_set_string(int index, string Value, int Index_i
     }
     case 59: { // "Answer"
 	     F_Answer = Value;
-      break;
+      return true;
     }
     case 60: { // "total_adj"
 	     return false;
@@ -5071,7 +5071,7 @@ public override bool RTTI_object_set_string(int index, string Value, int Index_i
     }
     case 65: { // "Ask_caption"
 	     F_Ask_caption = Value;
-      break;
+      return true;
     }
     case 66: { // "DATA"
 	     return false;
@@ -5087,7 +5087,7 @@ public override bool RTTI_object_set_string(int index, string Value, int Index_i
     }
     case 69: { // "Hint"
 	     F_Hint = Value;
-      break;
+      return true;
     }
     case 70: { // "on_wh"
 	     return false;

@@ -234,14 +234,14 @@ namespace AL4_project {
 				case 0: return false;
 				case 1: return false;
 				case 2: return false;
-				case 3: F_Default_font_face = Value;; break;
+				case 3: F_Default_font_face = Value;; return true;
 				case 4: return false;
 				case 5: return false;
 				case 6: return false;
 				case 7: return false;
 				case 8: return false;
 				case 9: return false;
-				case 10: F_Fake_menu = Value;; break;
+				case 10: F_Fake_menu = Value;; return true;
 				case 11: return false;
 			};
 			return false;

@@ -1550,15 +1550,15 @@ case 0:
 return false;
 case 1:
 F_Alias = Value; 
-break;
+return true;
 case 2:
 return false;
 case 3:
 F_Parent_column = Value; 
-break;
+return true;
 case 4:
 F_local_caption = Value; 
-break;
+return true;
 case 5:
 return false;
 case 6:
@@ -1571,12 +1571,12 @@ case 9:
 return false;
 case 10:
 F_local_font_face = Value; 
-break;
+return true;
 case 11:
 return false;
 case 12:
 F_local_font_styles = Value; 
-break;
+return true;
 case 13:
 return false;
 case 14:
@@ -1607,7 +1607,7 @@ case 26:
 return false;
 case 27:
 F_options = Value; 
-break;
+return true;
 case 28:
 return false;
 case 29:
@@ -1682,12 +1682,12 @@ case 63:
 return false;
 case 64:
 F_Command = Value; 
-break;
+return true;
 case 65:
 return false;
 case 66:
 F_Current = Value; 
-break;
+return true;
 case 67:
 return false;
 case 68:

@@ -1314,7 +1314,7 @@ namespace AL4_project {
       switch(index) {
       case 0: {
         F_Alias= Value;
-        break; }
+        return true; }
       case 1: {return false; }
       case 2: {return false; }
       case 3: {return false; }
@@ -1322,7 +1322,7 @@ namespace AL4_project {
       case 5: {return false; }
       case 6: {
         F_local_caption= Value;
-        break; }
+        return true; }
       case 7: {return false; }
       case 8: {return false; }
       case 9: {return false; }
@@ -1343,14 +1343,14 @@ namespace AL4_project {
       case 24: {return false; }
       case 25: {
         F_menu_alias= Value;
-        break; }
+        return true; }
       case 26: {return false; }
       case 27: {return false; }
       case 28: {return false; }
       case 29: {return false; }
       case 30: {
         F_Current_column= Value;
-        break; }
+        return true; }
       case 31: {return false; }
       case 32: {return false; }
       case 33: {return false; }
@@ -1369,11 +1369,11 @@ namespace AL4_project {
       case 46: {return false; }
       case 47: {
         F_how_to_handle= Value;
-        break; }
+        return true; }
       case 48: {return false; }
       case 49: {
         F_Alias_current_event= Value;
-        break; }
+        return true; }
       case 50: {return false; }
       case 51: {return false; }
       case 52: {return false; }
@@ -1385,7 +1385,7 @@ namespace AL4_project {
       case 58: {return false; }
       case 59: {
         F_Answer= Value;
-        break; }
+        return true; }
       case 60: {return false; }
       case 61: {return false; }
       case 62: {return false; }
@@ -1393,11 +1393,11 @@ namespace AL4_project {
       case 64: {return false; }
       case 65: {
         F_Ask_caption= Value;
-        break; }
+        return true; }
       case 66: {return false; }
       case 67: {
         F_Sender_alias= Value;
-        break; }
+        return true; }
       case 68: {return false; }
       case 69: {return false; }
       case 70: {return false; }

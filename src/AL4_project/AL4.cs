@@ -828,15 +828,15 @@ public class C_Combo :  C_Control
    return false; 
  case 1: // Alias 
    F_Alias = Value; 
-break;
+return true;
  case 2: // Handle 
    return false; 
  case 3: // Parent_column 
    F_Parent_column = Value; 
-break;
+return true;
  case 4: // local_caption 
    F_local_caption = Value; 
-break;
+return true;
  case 5: // local_hidden 
    return false; 
  case 6: // local_disabled 
@@ -849,12 +849,12 @@ break;
    return false; 
  case 10: // local_font_face 
    F_local_font_face = Value; 
-break;
+return true;
  case 11: // local_font_size 
    return false; 
  case 12: // local_font_styles 
    F_local_font_styles = Value; 
-break;
+return true;
  case 13: // last_set_w 
    return false; 
  case 14: // last_set_h 

@@ -337,10 +337,10 @@ public override bool RTTI_object_set_string (int index, string Value, int Index_
         {
         case 0: return false;
         case 1: F_Name = Value;
-            break;
+            return true;
         case 2: return false;
         case 3: F_Path = Value;
-            break;
+            return true;
         case 4: return false;
         case 5: return false;
         case 6: return false;

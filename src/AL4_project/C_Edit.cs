@@ -498,15 +498,15 @@ public class C_Edit : C_Control
         return false;
       case 1:
         F_Alias = Value;
-        break;
+        return true;
       case 2:
         return false;
       case 3:
         F_Parent_column = Value;
-        break;
+        return true;
       case 4:
         F_local_caption = Value;
-        break;
+        return true;
       case 5:
         return false;
       case 6:
@@ -519,12 +519,12 @@ public class C_Edit : C_Control
         return false;
       case 10:
         F_local_font_face = Value;
-        break;
+        return true;
       case 11:
         return false;
       case 12:
         F_local_font_styles = Value;
-        break;
+        return true;
       case 13:
         return false;
       case 14:
@@ -549,14 +549,14 @@ public class C_Edit : C_Control
         return false;
       case 24:
         F_options = Value;
-        break;
+        return true;
       case 25:
         return false;
       case 26:
         return false;
       case 27:
         F_Password_char = Value;
-        break;
+        return true;
       case 28:
         return false;
     }

@@ -624,15 +624,15 @@ namespace AL4_project
           return false;
         case 1:
           {F_Alias = Value;
-          break;}
+          return true;}
         case 2:
           return false;
         case 3:
           {F_Parent_column = Value;
-          break;}
+          return true;}
         case 4:
           {F_local_caption = Value;
-          break;}
+          return true;}
         case 5:
           return false;
         case 6:
@@ -645,12 +645,12 @@ namespace AL4_project
           return false;
         case 10:
           {F_local_font_face = Value;
-          break;}
+          return true;}
         case 11:
           return false;
         case 12:
           {F_local_font_styles = Value;
-          break;}
+          return true;}
         case 13:
           return false;
         case 14:

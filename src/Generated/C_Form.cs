@@ -1997,7 +1997,7 @@ namespace AL4_project
 			{
 				case 0:
 					this.F_Alias = Value;
-					break;
+					return true;
 				case 1:
 					return false;
 				case 2:
@@ -2010,7 +2010,7 @@ namespace AL4_project
 					return false;
 				case 6:
 					this.F_local_caption = Value;
-					break;
+					return true;
 				case 7:
 					return false;
 				case 8:
@@ -2049,7 +2049,7 @@ namespace AL4_project
 					return false;
 				case 25:
 					this.F_menu_alias = Value;
-					break;
+					return true;
 				case 26:
 					return false;
 				case 27:
@@ -2060,7 +2060,7 @@ namespace AL4_project
 					return false;
 				case 30:
 					this.F_Current_column = Value;
-					break;
+					return true;
 				case 31:
 					return false;
 				case 32:
@@ -2095,12 +2095,12 @@ namespace AL4_project
 					return false;
 				case 47:
 					this.F_how_to_handle = Value;
-					break;
+					return true;
 				case 48:
 					return false;
 				case 49:
 					this.F_Alias_current_event = Value;
-					break;
+					return true;
 				case 50:
 					return false;
 				case 51:
@@ -2121,7 +2121,7 @@ namespace AL4_project
 					return false;
 				case 59:
 					this.F_Answer = Value;
-					break;
+					return true;
 				case 60:
 					return false;
 				case 61:
@@ -2134,7 +2134,7 @@ namespace AL4_project
 					return false;
 				case 65:
 					this.F_Ask_caption = Value;
-					break;
+					return true;
 				case 66:
 					return false;
 			}

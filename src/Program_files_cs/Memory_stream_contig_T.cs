@@ -158,7 +158,7 @@ namespace AL4_project
 	case 0: return false;
 	case 1: return false;
 	case 2: return false;
-	case 3: F_line_buf = Value; break;
+	case 3: F_line_buf = Value; return true;
 	case 4: return false;
 	case 5: return false;
 	case 6: return false;

@@ -506,18 +506,18 @@ namespace AL4_project
             switch (index)
             {
                 case 0: break;
-                case 1: this.F_Alias = Value; break;
+                case 1: this.F_Alias = Value; return true;
                 case 2: break;
-                case 3: this.F_Parent_column = Value; break;
-                case 4: this.F_local_caption = Value; break;
+                case 3: this.F_Parent_column = Value; return true;
+                case 4: this.F_local_caption = Value; return true;
                 case 5: break;
                 case 6: break;
                 case 7: break;
                 case 8: break;
                 case 9: break;
-                case 10: this.F_local_font_face = Value; break;
+                case 10: this.F_local_font_face = Value; return true;
                 case 11: break;
-                case 12: this.F_local_font_styles = Value; break;
+                case 12: this.F_local_font_styles = Value; return true;
                 case 13: break;
                 case 14: break;
                 case 15: break;

@@ -213,7 +213,7 @@ namespace AL4_project
       case 2: return false ;
       case 3:
         F_Printer_name = Value ;
-        break ;
+        return true ;
       case 4: return false ;
       case 5: return false ;
       case 6: return false ;

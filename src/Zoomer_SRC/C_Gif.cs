@@ -825,7 +825,7 @@ namespace AL4_project {
 
             override public bool RTTI_object_set_string(int index, string Value, int Index_in_array) {
                 switch (index) {
-                    case 0: F_Path= Value;break;
+                    case 0: F_Path= Value;return true;
                     case 1: return false;
                     case 2: return false;
                     case 3: return false;
@@ -835,13 +835,13 @@ namespace AL4_project {
                     case 7: return false;
                     case 8: return false;
                     case 9: return false;
-                    case 10: F_Version= Value;break;
+                    case 10: F_Version= Value;return true;
                     case 11: return false;
                     case 12: return false;
                     case 13: return false;
                     case 14: return false;
                     case 15: return false;
-                    case 16: F_Sep= Value;break;
+                    case 16: F_Sep= Value;return true;
                     case 17: return false;
                     case 18: return false;
                     case 19: return false;

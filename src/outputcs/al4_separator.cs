@@ -2953,7 +2953,7 @@ namespace AL4_project {
                 // Alias
                 // String
                 F_Alias = Value;
-                break;
+                return true;
             case 2:
                 // Handle
                 // Longint
@@ -2962,12 +2962,12 @@ namespace AL4_project {
                 // Parent_column
                 // String
                 F_Parent_column = Value;
-                break;
+                return true;
             case 4:
                 // local_caption
                 // String
                 F_local_caption = Value;
-                break;
+                return true;
             case 5:
                 // local_hidden
                 // Boolean
@@ -2992,7 +2992,7 @@ namespace AL4_project {
                 // local_font_face
                 // String
                 F_local_font_face = Value;
-                break;
+                return true;
             case 11:
                 // local_font_size
                 // Double
@@ -3001,7 +3001,7 @@ namespace AL4_project {
                 // local_font_styles
                 // String
                 F_local_font_styles = Value;
-                break;
+                return true;
             case 13:
                 // last_set_w
                 // Double
@@ -3062,7 +3062,7 @@ namespace AL4_project {
                 // options
                 // String
                 F_options = Value;
-                break;
+                return true;
             case 28:
                 // Handle_tab
                 // Boolean
@@ -3231,7 +3231,7 @@ namespace AL4_project {
                 // Column_target
                 // String
                 F_Column_target = Value;
-                break;
+                return true;
             case 70:
                 // resize_prev
                 // Boolean
@@ -3240,7 +3240,7 @@ namespace AL4_project {
                 // resize_col
                 // String
                 F_resize_col = Value;
-                break;
+                return true;
             case 72:
                 // initial_size
                 // Double

@@ -221,8 +221,8 @@ public override bool RTTI_object_set_real(int index, double Value, int Index_in_
 public override bool RTTI_object_set_string(int index, string Value, int Index_in_array)
 {
     switch (index) {
-    case 12: F_stored_caption = Value; break;
-    case 20: F_File_cutted = Value; break;
+    case 12: F_stored_caption = Value; return true;
+    case 20: F_File_cutted = Value; return true;
     }
     return false;
 }

@@ -191,7 +191,7 @@ namespace AL4_project
           return false;
         case 3:
           F_line_buf = Value;
-          break;
+          return true;
         case 4:
           return false;
         case 5:

@@ -1348,7 +1348,7 @@ namespace AL4_project
                 return false;
             case 7:
                 F_File_path = Value;
-                break;
+                return true;
             case 8:
                 return false;
             case 9:

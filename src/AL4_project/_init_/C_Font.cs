@@ -670,11 +670,11 @@ namespace AL4_project {
                 }
                 case (4 - 1) :  {
                     this.F_Face = Value;
-                    break;
+                    return true;
                 }
                 case (5 - 1) :  {
                     this.F_last_Face = Value;
-                    break;
+                    return true;
                 }
                 case (6 - 1) :  {
                     return false;

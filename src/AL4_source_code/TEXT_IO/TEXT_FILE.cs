@@ -210,9 +210,9 @@ public class C_Text_file : AL4_object
    {
       switch(index)
    {
-       case 0:  F_Path = Value; break;
+       case 0:  F_Path = Value; return true;
     case 1: return false;
-       case 2:  F_Line_end = Value; break;
+       case 2:  F_Line_end = Value; return true;
        case 3: return false;
     default:
       break;

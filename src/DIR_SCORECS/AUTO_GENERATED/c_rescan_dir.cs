@@ -302,7 +302,7 @@ namespace AL4_project
 				return false;
 				case 6:
 				F_Path = Value;
-				break;
+				return true;
 				case 7:
 				case 8:
 				return false;

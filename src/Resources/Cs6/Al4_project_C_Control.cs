@@ -573,14 +573,14 @@ switch (index) {
 case 0: return false;
 case 1: 
 F_Alias = Value;
- break;
+ return true;
 case 2: return false;
 case 3: 
 F_Parent_column = Value;
- break;
+ return true;
 case 4: 
 F_local_caption = Value;
- break;
+ return true;
 case 5: return false;
 case 6: return false;
 case 7: return false;
@@ -588,11 +588,11 @@ case 8: return false;
 case 9: return false;
 case 10: 
 F_local_font_face = Value;
- break;
+ return true;
 case 11: return false;
 case 12: 
 F_local_font_styles = Value;
- break;
+ return true;
 case 13: return false;
 case 14: return false;
 case 15: return false;

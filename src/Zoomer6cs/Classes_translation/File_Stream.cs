@@ -315,11 +315,11 @@ namespace AL4_project
 				case 0: return false;
 				case 1: return false;
 				case 2: return false;
-				case 3: F_line_buf = Value; break;
+				case 3: F_line_buf = Value; return true;
 				case 4: return false;
 				case 5: return false;
 				case 6: return false;
-				case 7: F_Path = Value; break;
+				case 7: F_Path = Value; return true;
 				case 8: return false;
 				case 9: return false;
 				case 10: return false;

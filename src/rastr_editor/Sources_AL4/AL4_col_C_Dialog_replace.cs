@@ -1235,13 +1235,13 @@ namespace AL4_project
         public override bool RTTI_object_set_string (int index, string Value, int Index_in_array)
         {
             switch (index) {
-                case 0: F_Alias = Value; break ;
+                case 0: F_Alias = Value; return true ;
                 case 1: break ;
                 case 2: break ;
                 case 3: break ;
                 case 4: break ;
                 case 5: break ;
-                case 6: F_local_caption = Value; break ;
+                case 6: F_local_caption = Value; return true ;
                 case 7: break ;
                 case 8: break ;
                 case 9: break ;
@@ -1260,12 +1260,12 @@ namespace AL4_project
                 case 22: break ;
                 case 23: break ;
                 case 24: break ;
-                case 25: F_menu_alias = Value; break ;
+                case 25: F_menu_alias = Value; return true ;
                 case 26: break ;
                 case 27: break ;
                 case 28: break ;
                 case 29: break ;
-                case 30: F_Current_column = Value; break ;
+                case 30: F_Current_column = Value; return true ;
                 case 31: break ;
                 case 32: break ;
                 case 33: break ;
@@ -1282,9 +1282,9 @@ namespace AL4_project
                 case 44: break ;
                 case 45: break ;
                 case 46: break ;
-                case 47: F_how_to_handle = Value; break ;
+                case 47: F_how_to_handle = Value; return true ;
                 case 48: break ;
-                case 49: F_Alias_current_event = Value; break ;
+                case 49: F_Alias_current_event = Value; return true ;
                 case 50: break ;
                 case 51: break ;
                 case 52: break ;
@@ -1294,17 +1294,17 @@ namespace AL4_project
                 case 56: break ;
                 case 57: break ;
                 case 58: break ;
-                case 59: F_Answer = Value; break ;
+                case 59: F_Answer = Value; return true ;
                 case 60: break ;
                 case 61: break ;
                 case 62: break ;
                 case 63: break ;
                 case 64: break ;
-                case 65: F_Ask_caption = Value; break ;
+                case 65: F_Ask_caption = Value; return true ;
                 case 66: break ;
                 case 67: break ;
                 case 68: break ;
-                case 69: F_Hint = Value; break ;
+                case 69: F_Hint = Value; return true ;
                 case 70: break ;
                 case 71: break ;
                 case 72: break ;
@@ -1315,8 +1315,8 @@ namespace AL4_project
                 case 77: break ;
                 case 78: break ;
                 case 79: break ;
-                case 80: F_Path_source = Value; break ;
-                case 81: F_Path_dest = Value; break ;
+                case 80: F_Path_source = Value; return true ;
+                case 81: F_Path_dest = Value; return true ;
                 case 82: break ;
                 }
                 return false;

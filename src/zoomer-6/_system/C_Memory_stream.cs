@@ -236,7 +236,7 @@ public class C_Memory_stream : C_Stream
 		case 1 : return false;
 		case 2 : return false;
 		case 3 : F_line_buf = Value;
-			break;
+			return true;
 		case 4 : return false;
 		case 5 : return false;
 		case 6 : return false;

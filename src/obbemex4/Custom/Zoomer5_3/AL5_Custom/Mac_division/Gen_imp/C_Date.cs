@@ -632,13 +632,13 @@ namespace AL4_project {
                 case 0:
                     return false;
                 case 1:
-                    F_Alias = Value; break;
+                    F_Alias = Value; return true;
                 case 2:
                     return false;
                 case 3:
-                    F_Parent_column = Value; break;
+                    F_Parent_column = Value; return true;
                 case 4:
-                    F_local_caption = Value; break;
+                    F_local_caption = Value; return true;
                 case 5:
                     return false;
                 case 6:
@@ -650,11 +650,11 @@ namespace AL4_project {
                 case 9:
                     return false;
                 case 10:
-                    F_local_font_face = Value; break;
+                    F_local_font_face = Value; return true;
                 case 11:
                     return false;
                 case 12:
-                    F_local_font_styles = Value; break;
+                    F_local_font_styles = Value; return true;
                 case 13:
                     return false;
                 case 14:
