@@ -11,8 +11,8 @@ using Xunit;
 
 namespace Zoomer6.Tests
 {
-    // Runs the class initialisation that the program's own Main does (src/AL4_project/Generated_code/
-    // C_Collage_viewer_main.cs), in the same order, read from that file; once per test run.
+    // Runs the class initialisation that the program's own Main does (src/AL4_project/C_Collage_viewer.cs), in the
+    // same order, read from that file; once per test run.
     public static class Program_start
     {
         static bool started;
@@ -31,7 +31,7 @@ namespace Zoomer6.Tests
         public static void Init()
         {
             if (started) return;
-            var src = File.ReadAllText(Path.Combine(Root, "src/AL4_project/Generated_code/C_Collage_viewer_main.cs"));
+            var src = File.ReadAllText(Path.Combine(Root, "src/AL4_project/C_Collage_viewer.cs"));
             int from = src.IndexOf("static void Main(string[] args)");
             var body = src.Substring(from, Regex.Match(src.Substring(from), @"\n\s*try\s").Index);
             foreach (Match m in Regex.Matches(body, @"^\s*(?:([\w\.]+)\.)?(init_class_\w+|Do_init_fields_not_simple)\(([\w\.]*)\);", RegexOptions.Multiline))

@@ -1,4 +1,0 @@
-using AL4;
-
-namespace AL4_project {
-}
