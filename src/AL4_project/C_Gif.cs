@@ -944,7 +944,7 @@ namespace AL4_project {
 
 
         public static byte M_Gif_code() { byte Value = 0;
-              long EC718 = C_Global_var.M_Get("Gif_code"); if (EC718 <= 2 && EC718 >= 0) { switch ((int)EC718) {case 0: Value = 0;break;
+              long Gif_code = C_Global_var.M_Get("Gif_code"); if (Gif_code <= 2 && Gif_code >= 0) { switch ((int)Gif_code) {case 0: Value = 0;break;
             case 1: Value = 1;break;
             case 2: Value = 2;break;
             }
@@ -983,7 +983,7 @@ namespace AL4_project {
         public static void M_load_and_decode_gif(AL4.Ref_obj X_In, AL4.Ref_obj X_Target) { AL4.DynAByte bytes = new AL4.DynAByte();
               byte c = 0;string Value = ""; try {  bytes.Delete_range(0, 2147483647);
             ((C_Stream)X_In.Obj).Do.M_Load_bytes(bytes, 6);
-            for (int FA871 = bytes.Count, Index = 0; Index < FA871; Index++) {
+            for (int Count = bytes.Count, Index = 0; Index < Count; Index++) {
             c = bytes.get_byte(Index);
             Value += C_Basic_types.M_As_char(c); }
             string[] AL_130 = {"GIF87a","GIF89a",};if(! AL4.AL4_system.ArrayContains(AL_130, Value)) {
@@ -1002,7 +1002,7 @@ namespace AL4_project {
             }
 
         public static long M_colors_to_bits(long X_C) { long Value = 0;
-              long k = 0;long _fl0E828_Down = 1;long _fl1E828_Up = 8;_fl1E828_Up++; k = _fl0E828_Down; for (;k < _fl1E828_Up; k++) {
+              long k = 0;long K_first = 1;long K_end = 8;K_end++; k = K_first; for (;k < K_end; k++) {
             if(X_C <= 1 << (int)k) {
             	Value = k;
             	return Value;
@@ -1042,8 +1042,8 @@ namespace AL4_project {
             if ((((St_gif_frame)Result.Obj).f_Packed_f & 128) != 0) {
             	j = 1 + (((St_gif_frame)Result.Obj).f_Packed_f & 7);
             	((St_gif_frame)Result.Obj.write).f_Local_colors = true;
-            	long _fl0F622_Down = 1;long _fl1F622_Up = 1 << (int)j;_fl1F622_Up++;
-            	j2 = _fl0F622_Down;for (;j2 < _fl1F622_Up; j2++) {
+            	long Colors_first = 1;long Colors_end = 1 << (int)j;Colors_end++;
+            	j2 = Colors_first;for (;j2 < Colors_end; j2++) {
                 	AL4.AL4_object.Object_assign_hard(ref i, St_color_item.New().Obj);
                 	((St_color_item)i.Obj.write).f_R = ((C_Stream)X_In.Obj).Do.M_Read_byte();
                 	((St_color_item)i.Obj.write).f_G = ((C_Stream)X_In.Obj).Do.M_Read_byte();
@@ -1055,9 +1055,9 @@ namespace AL4_project {
             ((C_Memory_stream_contig)X_Out.Obj).Do.M_Write_byte(q);
             AL4.AL4_object.Object_assign_hard(ref position, ((C_Stream)X_In.Obj).Do.M_Position().Obj); position.Ref_dec_hard();
             AL4.AL4_object.Object_assign_hard(ref size, ((C_Stream)X_In.Obj).Do.M_Size().Obj); size.Ref_dec_hard();
-            long _flC37A9_Down = C_Long_int.M_To_int(position);long _flC37A9_Up = C_Long_int.M_To_int(size);_flC37A9_Up++;
-            j2 = _flC37A9_Down;
-            for (;j2 < _flC37A9_Up; j2++) {
+            long Position_first = C_Long_int.M_To_int(position);long Position_end = C_Long_int.M_To_int(size);Position_end++;
+            j2 = Position_first;
+            for (;j2 < Position_end; j2++) {
             	cs = ((C_Stream)X_In.Obj).Do.M_Read_byte();
             	AL4.AL4_object.Object_assign_hard(ref position_0, ((C_Stream)X_In.Obj).Do.M_Position().Obj); position_0.Ref_dec_hard();
             	AL4.AL4_object.Object_assign_hard(ref sum_42089, C_Long_int.M__Plus1(position_0, cs).Obj); sum_42089.Ref_dec_hard();
@@ -1089,7 +1089,7 @@ namespace AL4_project {
                 	break;
                 	} }AL4.AL4_object.Object_assign_hard(ref sum_42109, ((C_Memory_stream_contig)X_Out.Obj).Do.M_Size().Obj); sum_42109.Ref_dec_hard();
             ((C_Memory_stream_contig)X_Out.Obj).Do.M_Set_capacity(C_Long_int.M_To_int(sum_42109)); return Result;
-            } catch (System.OutOfMemoryException _e98E1A) {AL4.AL4_system.Any_exception(_e98E1A);if(AL4.AL4_system.Recursion_counter > 1) {throw;} return C_Gif.St_gif_frame.NoneObj_St_gif_frame.hard_link;
+            } catch (System.OutOfMemoryException Ex) {AL4.AL4_system.Any_exception(Ex);if(AL4.AL4_system.Recursion_counter > 1) {throw;} return C_Gif.St_gif_frame.NoneObj_St_gif_frame.hard_link;
              } finally { i.Discard_struct(); position.Discard_struct(); size.Discard_struct(); position_0.Discard_struct(); sum_42089.Discard_struct(); size_0.Discard_struct(); pos_0_0.Discard_struct(); size_42091.Discard_struct(); pos_1_0.Discard_struct(); pos_1_42093.Discard_struct(); pos_1_42095.Discard_struct(); pos_1_42097.Discard_struct(); pos_1_42099.Discard_struct(); pos_1_42101.Discard_struct(); pos_1_42103.Discard_struct(); rest.Discard_struct(); size_0_0.Discard_struct(); size_0_42105.Discard_struct(); size_42107.Discard_struct(); sum_42109.Discard_struct(); }
             
         }
@@ -1101,10 +1101,10 @@ namespace AL4_project {
         public static bool M_is_loop_extension(AL4.Ref_obj X_e) { bool Value = false;
               byte c = 0;string s = ""; if (((St_extension)X_e.Obj).f_Type != 3 || ((St_extension)X_e.Obj).f_Lines.get_str(0).Length < 3) {
             	return Value;
-            }for (int FA0D4 = ((St_extension)X_e.Obj).f_App_id.Count, Index = 0; Index < FA0D4; Index++) {
+            }for (int Count = ((St_extension)X_e.Obj).f_App_id.Count, Index = 0; Index < Count; Index++) {
             c = ((St_extension)X_e.Obj).f_App_id.get_byte(Index);
             s += C_Basic_types.M_As_char(c); }
-            for (int FA0D5 = ((St_extension)X_e.Obj).f_Authent.Count, Index = 0; Index < FA0D5; Index++) {
+            for (int Count = ((St_extension)X_e.Obj).f_Authent.Count, Index = 0; Index < Count; Index++) {
             c = ((St_extension)X_e.Obj).f_Authent.get_byte(Index);
             s += C_Basic_types.M_As_char(c); }
             if(! "NETSCAPE2.0".Equals(s)) { return Value;}Value = "\u0001".Equals(AL4.AL4_system.Single_symbol(((St_extension)X_e.Obj).f_Lines.get_str(0), 0));
@@ -1139,12 +1139,12 @@ namespace AL4_project {
                 break;
             	case 255:
                 ((St_extension)Result.Obj.write).f_Type = 3;
-                ((St_extension)Result.Obj.write).f_Block_size = ((C_Stream)X_In.Obj).Do.M_Read_byte();long _fl0F06B_Down = 0;long _fl1F06B_Up = 7;_fl1F06B_Up++;
-                j = _fl0F06B_Down;
-                for (;j < _fl1F06B_Up; j++) {
-                	((St_extension)Result.Obj.write).f_App_id.Add(((C_Stream)X_In.Obj).Do.M_Read_byte()); }long _fl0F1FE_Down = 0;long _fl1F1FE_Up = 2;_fl1F1FE_Up++;
-                j = _fl0F1FE_Down;
-                for (;j < _fl1F1FE_Up; j++) {
+                ((St_extension)Result.Obj.write).f_Block_size = ((C_Stream)X_In.Obj).Do.M_Read_byte();long App_id_first = 0;long App_id_end = 7;App_id_end++;
+                j = App_id_first;
+                for (;j < App_id_end; j++) {
+                	((St_extension)Result.Obj.write).f_App_id.Add(((C_Stream)X_In.Obj).Do.M_Read_byte()); }long Authent_first = 0;long Authent_end = 2;Authent_end++;
+                j = Authent_first;
+                for (;j < Authent_end; j++) {
                 	((St_extension)Result.Obj.write).f_Authent.Add(((C_Stream)X_In.Obj).Do.M_Read_byte()); }M_read_data_block(((St_extension)Result.Obj).f_Lines, ((St_extension)Result.Obj).f_Loop_count, X_In);
                 
                 break;
@@ -1155,7 +1155,7 @@ namespace AL4_project {
                 break;
             }
             return Result;
-            } catch (System.OutOfMemoryException _eA09C) {AL4.AL4_system.Any_exception(_eA09C);if(AL4.AL4_system.Recursion_counter > 1) {throw;} return C_Gif.St_extension.NoneObj_St_extension.hard_link;
+            } catch (System.OutOfMemoryException Ex) {AL4.AL4_system.Any_exception(Ex);if(AL4.AL4_system.Recursion_counter > 1) {throw;} return C_Gif.St_extension.NoneObj_St_extension.hard_link;
              } }
 
         public static void M_read_data_block(AL4.ArrayStr X_Lines, AL4.ArrayInt X_Loop_count, AL4.Ref_obj X_In) { long j = 0;
@@ -1165,21 +1165,21 @@ namespace AL4_project {
               AL4.DynAByte bytes = new AL4.DynAByte();
               string s = "";byte c = 0; try { AL4.AL4_object.Object_assign_hard(ref position, ((C_Stream)X_In.Obj).Do.M_Position().Obj); position.Ref_dec_hard();
             AL4.AL4_object.Object_assign_hard(ref size, ((C_Stream)X_In.Obj).Do.M_Size().Obj); size.Ref_dec_hard();
-            long _fl55FC3_Down = C_Long_int.M_To_int(position);long _fl55FC3_Up = C_Long_int.M_To_int(size);_fl55FC3_Up++;
-            j = _fl55FC3_Down;
-            for (;j < _fl55FC3_Up; j++) {
+            long Position_first = C_Long_int.M_To_int(position);long Position_end = C_Long_int.M_To_int(size);Position_end++;
+            j = Position_first;
+            for (;j < Position_end; j++) {
             	i = ((C_Stream)X_In.Obj).Do.M_Read_byte();
             	if (i == 0 || ((C_Stream)X_In.Obj).Do.M_Ended()) {
                 	break;
             	}
             	bytes.Delete_range(0, 2147483647);
             	((C_Stream)X_In.Obj).Do.M_Load_bytes(bytes, i);
-            	s = "";for (int FA3DB = bytes.Count, Index = 0; Index < FA3DB; Index++) {
+            	s = "";for (int Count = bytes.Count, Index = 0; Index < Count; Index++) {
             	c = bytes.get_byte(Index);
             	s += C_Basic_types.M_As_char(c); }
             	X_Lines.Add(s);
             	X_Loop_count.Add(bytes.Count >= 3 ? bytes.get_byte(1) | bytes.get_byte(2) << 8 : 0);
-            	} } catch (System.OutOfMemoryException _e55F89) {AL4.AL4_system.Any_exception(_e55F89);if(AL4.AL4_system.Recursion_counter > 1) {throw;} return;
+            	} } catch (System.OutOfMemoryException Ex) {AL4.AL4_system.Any_exception(Ex);if(AL4.AL4_system.Recursion_counter > 1) {throw;} return;
              } finally { position.Discard_struct(); size.Discard_struct(); bytes.Clear(); }
             }
 

@@ -196,9 +196,9 @@ namespace AL4_project
       long xConst_0 = 0L;
       long xK = 0L;
       long xTemp = ((C_Lzw) THIS.hard_link.Obj).F_in_pos;
-      long xConst_1040 = ((C_Lzw) THIS.hard_link.Obj).F_in_size - 1L;
-      ++xConst_1040;
-      for (xPos = xTemp; xPos < xConst_1040; ++xPos)
+      long xEnd = ((C_Lzw) THIS.hard_link.Obj).F_in_size - 1L;
+      ++xEnd;
+      for (xPos = xTemp; xPos < xEnd; ++xPos)
       {
         if (((C_Lzw) THIS.hard_link.Obj).F_Inx + ((C_Lzw) THIS.hard_link.Obj).F_Code_size <= ((C_Lzw) THIS.hard_link.Obj).F_Size || ((C_Lzw) THIS.hard_link.Obj).F_in_pos >= ((C_Lzw) THIS.hard_link.Obj).F_in_size)
           break;
