@@ -135,10 +135,10 @@ public Ref_obj take_single_object(Ref_obj Ai, bool Together, bool add_to_queue)
 				}
 			}
 			int nr_array_elements = 1;
-			if (Ai.Obj.RTTI_object_info_field(J, 1) > 0)
+			if (Ai.Obj.RTTI_object_info_field(J, AL4_object.MEMO_IS_AN_ARRAY) > 0)
 			{
 				// field is array
-				nr_array_elements = Ai.Obj.RTTI_object_info_field(J, 4);	// size of array
+				nr_array_elements = Ai.Obj.RTTI_object_info_field(J, AL4_object.MEMO_ARRAY_COUNT);
 			}
 			
 			if (S_hard_link || !Together)
@@ -245,10 +245,10 @@ public void receive_single_object(Ref_obj Di)
 				S_hard_link = true;
 			}
 			int nr_array_elements = 1;
-			if (Di.Obj.RTTI_object_info_field(J, 1) > 0)
+			if (Di.Obj.RTTI_object_info_field(J, AL4_object.MEMO_IS_AN_ARRAY) > 0)
 			{
 				// field is array
-				nr_array_elements = Di.Obj.RTTI_object_info_field(J, 4);	// size of array
+				nr_array_elements = Di.Obj.RTTI_object_info_field(J, AL4_object.MEMO_ARRAY_COUNT);
 			}
 			
 			for(int i = 0;i < nr_array_elements;i++)

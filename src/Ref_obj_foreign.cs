@@ -65,10 +65,10 @@ public class Ref_obj_foreign : Ref_obj
 					S_hard_link = true;
 				}
 				int nr_array_elements = 1;
-				if (X.Obj.RTTI_object_info_field(J, 1) > 0)
+				if (X.Obj.RTTI_object_info_field(J, AL4_object.MEMO_IS_AN_ARRAY) > 0)
 				{
 					// field is array
-					nr_array_elements = X.Obj.RTTI_object_info_field(J, 4);	// size of array
+					nr_array_elements = X.Obj.RTTI_object_info_field(J, AL4_object.MEMO_ARRAY_COUNT);
 				}
 
 				if (S_hard_link)
