@@ -14,7 +14,7 @@ using Xunit;
 
 namespace Zoomer6.Tests
 {
-    // Browsing a folder as a collage (jobs J4-J11): the viewer made and started as M_Main makes it, with the folder on
+    // Browsing a folder as a collage: the viewer made and started as M_Main makes it, with the folder on
     // its command line, shown and run by its own timers; keys, mouse, wheel and menu items sent as the form layer
     // sends them (the mouse through its message filter and the paint box's events).
     public class Collage_tests : IDisposable
@@ -157,7 +157,7 @@ namespace Zoomer6.Tests
         }
 
         [Fact]
-        public void J4_folder_on_the_command_line_shows_its_images_and_subfolders_as_rows_grouped_by_folder()
+        public void folder_on_the_command_line_shows_its_images_and_subfolders_as_rows_grouped_by_folder()
         {
             var v = Start_and_wait();
             // scanned folder by folder, each image after the others of its folder
@@ -189,7 +189,7 @@ namespace Zoomer6.Tests
         }
 
         [Fact]
-        public void J5_view_menu_lays_out_thumbnails_or_file_names_in_a_column_and_back_and_the_mode_persists()
+        public void view_menu_lays_out_thumbnails_or_file_names_in_a_column_and_back_and_the_mode_persists()
         {
             var v = Start_and_wait();
             var collage = Enumerable.Range(0, 7).Select(i => Pos(Image(v, i))).ToArray();
@@ -217,7 +217,7 @@ namespace Zoomer6.Tests
         }
 
         [Fact]
-        public void J6_sort_menu_orders_each_folder_rebuilds_the_collage_and_the_order_persists()
+        public void sort_menu_orders_each_folder_rebuilds_the_collage_and_the_order_persists()
         {
             var v = Start_and_wait();
             Menu(v, "SORT_BY_SIZE");
@@ -235,7 +235,7 @@ namespace Zoomer6.Tests
         }
 
         [Fact]
-        public void J7_right_drag_resizes_the_collage_rows_and_the_thumbnails_and_the_sizes_persist()
+        public void right_drag_resizes_the_collage_rows_and_the_thumbnails_and_the_sizes_persist()
         {
             var v = Start_and_wait();
             Move(v, 100, 100);
@@ -261,7 +261,7 @@ namespace Zoomer6.Tests
         }
 
         [Fact]
-        public void J8_wheel_keys_pages_folder_groups_edge_buttons_and_the_scroll_bar_scroll_the_collage()
+        public void wheel_keys_pages_folder_groups_edge_buttons_and_the_scroll_bar_scroll_the_collage()
         {
             var v = Start_and_wait();
             double notch = H * (1.0 / 9 * 4 + 0.001) / 2;   // with the mouse a third of the height below the middle
@@ -318,7 +318,7 @@ namespace Zoomer6.Tests
         }
 
         [Fact]
-        public void J9_F5_and_the_Refresh_menu_read_the_opened_folder_again()
+        public void F5_and_the_Refresh_menu_read_the_opened_folder_again()
         {
             var v = Start_and_wait();
             Until(() => v.F_Current_dir != dir);   // the scan has moved on to the subfolders
@@ -339,7 +339,7 @@ namespace Zoomer6.Tests
         }
 
         [Fact]
-        public void J10_shift_double_click_clears_the_view()
+        public void shift_double_click_clears_the_view()
         {
             var v = Start_and_wait();
             On(Form(v), "OnKeyDown", new KeyEventArgs(Keys.ShiftKey | Keys.Shift));
@@ -354,7 +354,7 @@ namespace Zoomer6.Tests
         }
 
         [Fact]
-        public void J11_the_image_under_the_resting_mouse_opens_by_click_or_Enter_and_Enter_or_click_goes_back()
+        public void the_image_under_the_resting_mouse_opens_by_click_or_Enter_and_Enter_or_click_goes_back()
         {
             var v = Start_and_wait();
             Key(v, Keys.Space);

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Zoomer6.Tests
 {
-    // J30, J31: the "Edit-Collage-Print" editor as the viewer makes it on F7, and its print dialog printing to the PNG
+    // The "Edit-Collage-Print" editor as the viewer makes it on F7, and its print dialog printing to the PNG
     // printer stand-in. Events reach the forms as the native layer gives them: keys through C_AL4_form.Key_event, menu
     // items as event 20 with F_menu_alias, buttons, combos and edits through their Windows Forms controls, and the mouse
     // as messages of Mono's Windows Forms, posted to the paint box and passing the application's message filter.

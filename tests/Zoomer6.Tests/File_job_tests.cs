@@ -13,7 +13,7 @@ using Xunit;
 
 namespace Zoomer6.Tests
 {
-    // File operations and the clipboard (jobs J21-J29): the viewer made as M_Main makes it, keys, menu items and mouse
+    // File operations and the clipboard: the viewer made as M_Main makes it, keys, menu items and mouse
     // messages sent as the native layer sends them, the dialogs answered as a user answers them; then the files and
     // the clipboard are checked.
     public class File_job_tests : IDisposable
@@ -210,7 +210,7 @@ namespace Zoomer6.Tests
         }
 
         [Fact]
-        public void J21_save_as_writes_the_chosen_format_and_a_saved_clipboard_image_opens_its_folder()
+        public void save_as_writes_the_chosen_format_and_a_saved_clipboard_image_opens_its_folder()
         {
             Open(A);
             string bmp = Path.Combine(Dst, "a copy.bmp"), png = Path.Combine(Dst, "pasted.png");
@@ -235,7 +235,7 @@ namespace Zoomer6.Tests
         }
 
         [Fact]
-        public void J22_delete_sends_the_file_to_the_trash_and_goes_on_to_the_next_image()
+        public void delete_sends_the_file_to_the_trash_and_goes_on_to_the_next_image()
         {
             Open(A);
             Key(Keys.Delete);
@@ -248,7 +248,7 @@ namespace Zoomer6.Tests
         }
 
         [Fact]
-        public void J23_move_to_folders_moves_undoes_and_asks_when_the_name_exists()
+        public void move_to_folders_moves_undoes_and_asks_when_the_name_exists()
         {
             Open(A);
             Key(Keys.F6);
@@ -311,7 +311,7 @@ namespace Zoomer6.Tests
         }
 
         [Fact]
-        public void J24_explore_opens_the_folder_in_the_file_manager()
+        public void explore_opens_the_folder_in_the_file_manager()
         {
             // a file manager that notes what it is asked to open
             string bin = Path.Combine(dir, "bin"), opened = Path.Combine(dir, "opened.txt"), path = Environment.GetEnvironmentVariable("PATH");
@@ -339,7 +339,7 @@ namespace Zoomer6.Tests
         }
 
         [Fact]
-        public void J25_copy_puts_the_image_on_the_clipboard()
+        public void copy_puts_the_image_on_the_clipboard()
         {
             Open(A);
             Key(Keys.Control | Keys.C);
@@ -358,7 +358,7 @@ namespace Zoomer6.Tests
         }
 
         [Fact]
-        public void J26_paste_shows_the_clipboard_image()
+        public void paste_shows_the_clipboard_image()
         {
             Open(C);
             Key(Keys.Control | Keys.C);
@@ -372,7 +372,7 @@ namespace Zoomer6.Tests
         }
 
         [Fact]
-        public void J27_double_click_puts_the_image_file_on_the_clipboard()
+        public void double_click_puts_the_image_file_on_the_clipboard()
         {
             Open(B);
             Control pb = Surface(V.F_PB);
@@ -386,7 +386,7 @@ namespace Zoomer6.Tests
         }
 
         [Fact]
-        public void J28_ctrl_drag_and_the_cut_menu_crop_to_the_clipboard()
+        public void ctrl_drag_and_the_cut_menu_crop_to_the_clipboard()
         {
             Open(A);
             Control pb = Surface(V.F_PB);
@@ -438,7 +438,7 @@ namespace Zoomer6.Tests
         }
 
         [Fact]
-        public void J29_auto_save_saves_each_new_clipboard_image_as_the_next_numbered_file()
+        public void auto_save_saves_each_new_clipboard_image_as_the_next_numbered_file()
         {
             Open(C);
             Key(Keys.Control | Keys.C);

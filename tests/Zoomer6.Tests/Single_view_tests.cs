@@ -14,7 +14,7 @@ using Xunit;
 
 namespace Zoomer6.Tests
 {
-    // Viewing one image (jobs J12-J20, J32, J33, J35): the viewer started as M_Main starts it, with its command line,
+    // Viewing one image: the viewer started as M_Main starts it, with its command line,
     // and the keys, menu choices, mouse messages and timer ticks sent as the form layer (C_AL4_form) sends them.
     public class Single_view_tests : IDisposable
     {
@@ -229,7 +229,7 @@ namespace Zoomer6.Tests
             step(() => Wheel(120));
             Mouse_at(400, 300);           // in the middle with the right button held; its release shows no menu
             step(() => { Button(MouseButtons.Right, true); Wheel(-120); Button(MouseButtons.Right, false); });
-            step(() => Key(Keys.Space));  // Space wraps round from the last image (and starts the slideshow, J20)
+            step(() => Key(Keys.Space));  // Space wraps round from the last image (and starts the slideshow)
             Assert.Equal(new[] { "b.png", "c.png", "c.png", "b.png", "c.png", "b.png", "c.png", "b.png", "c.png", "a.png" }, steps);
             Application.DoEvents();
             Assert.DoesNotContain(Menus(), m => m.Visible);

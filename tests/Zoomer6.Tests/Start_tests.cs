@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Zoomer6.Tests
 {
-    // J1, J34, J35, J36: the built program started as its users start it (mono Zoomer6.exe, its settings in a fresh
+    // The built program started as its users start it (mono Zoomer6.exe, its settings in a fresh
     // HOME) on the X display the tests run on. Its window shows the About text, English_EN.lng is written beside it,
     // Esc (a key event of the X server, as the native layer receives keys) ends it with exit code 0, and the next
     // start restores the bounds the window was given.
