@@ -258,14 +258,14 @@ namespace Zoomer6.Tests
             Key(Keys.Control | Keys.D1);
             Assert.Equal(Dst, Config(false).Do.M_Str("1"));
             // the digit of an empty slot, in the viewer or in the slots' window, asks for its folder and moves nothing
-            foreach (var press in new Action[] { () => Key(Keys.D2), () => C_AL4_form.Key_event(Nf(mv), null, 17, Keys.None, '3') })
+            foreach (var press in new Action[] { () => Key(Keys.D8), () => C_AL4_form.Key_event(Nf(mv), null, 17, Keys.None, '9') })
             {
                 Answer("Browse For Folder", f => Choose_folder(f, Dst));
                 press();
                 Pump();
                 Assert.True(File.Exists(A));
             }
-            Assert.Equal(new[] { Dst, Dst }, new[] { Config(false).Do.M_Str("2"), Config(false).Do.M_Str("3") });
+            Assert.Equal(new[] { Dst, Dst }, new[] { Config(false).Do.M_Str("8"), Config(false).Do.M_Str("9") });
 
             Key(Keys.D1);
             Assert.True(File.Exists(Path.Combine(Dst, "a.png")) && !File.Exists(A));
