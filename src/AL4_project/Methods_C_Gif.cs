@@ -571,7 +571,6 @@ public class Methods_C_Gif : Methods_AL4_object
 
     public virtual void M_draw_frame(long X_Index)
     {
-        Ref_obj Ao_l0 = C_Gif.St_gif_frame.New();
         bool Lb_create_new = false;
         Ref_obj Ao_l1 = C_Geometry.St_rect.New();
         Ref_obj Ao_l2 = C_Geometry.St_point.New();
@@ -583,15 +582,10 @@ public class Methods_C_Gif : Methods_AL4_object
                 AL4_object.Object_assign_hard(ref ((C_Gif)THIS.hard_link.Obj.write).F_bitmap, ((C_Gif)THIS.hard_link.Obj).F_save_bitmap.Obj);
                 AL4_object.Object_assign_hard(ref ((C_Gif)THIS.hard_link.Obj.write).F_save_bitmap, C_Bitmap_direct.NoneObj_C_Bitmap_direct.hard_link.Obj);
             }
+            M_ensure_frame_bitmap(X_Index);
             if (AL4_system.Is_none(((C_Gif.St_gif_frame)((C_Gif)THIS.hard_link.Obj).F_frames.get_obj((int)X_Index).Obj).f_Bitmap_))
             {
-                AL4_object.Object_assign_hard(ref Ao_l0, THIS.Do.M_provide_bitmap(((C_Gif)THIS.hard_link.Obj).F_frames.get_obj((int)X_Index)).Obj);
-                Ao_l0.Ref_dec_hard();
-                ((C_Gif)THIS.hard_link.Obj.write).F_frames.set_obj((int)X_Index, ((C_Gif.St_gif_frame)Ao_l0.Obj).Clone());
-                if (AL4_system.Is_none(((C_Gif.St_gif_frame)((C_Gif)THIS.hard_link.Obj).F_frames.get_obj((int)X_Index).Obj).f_Bitmap_))
-                {
-                    return;
-                }
+                return;
             }
             if (AL4_system.Is_none(((C_Gif)THIS.hard_link.Obj).F_bitmap))
             {
@@ -649,7 +643,6 @@ public class Methods_C_Gif : Methods_AL4_object
         }
         finally
         {
-            Ao_l0.Discard_struct();
             Ao_l1.Discard_struct();
             Ao_l2.Discard_struct();
         }
