@@ -140,8 +140,6 @@ case 1:
 {
 if (((C_Form.St_key_info) ((C_Collage_viewer) ((C_Additional_collage) THIS.hard_link.Obj).F_Viewer_.Obj).F_Key.Obj).f_Ctrl == true)
  ((C_Move_to_dirs) ((C_Additional_collage) THIS.hard_link.Obj).F_Move_dirs.Obj).Do.M_Select_dir (C_String_functions.M_Ord (((C_Form.St_key_info) ((C_Collage_viewer) ((C_Additional_collage) THIS.hard_link.Obj).F_Viewer_.Obj).F_Key.Obj).f_Char) - C_String_functions.M_Ord ("0"), "");
- else if ("".Equals (((C_Move_to_dirs.St_dir) ((C_Move_to_dirs) ((C_Additional_collage) THIS.hard_link.Obj).F_Move_dirs.Obj).F_Slot.get_obj ((int) (C_String_functions.M_Ord (((C_Form.St_key_info) ((C_Collage_viewer) ((C_Additional_collage) THIS.hard_link.Obj).F_Viewer_.Obj).F_Key.Obj).f_Char) - C_String_functions.M_Ord ("0"))).Obj).f_Path))
- ((C_Move_to_dirs) ((C_Additional_collage) THIS.hard_link.Obj).F_Move_dirs.Obj).Do.M_Select_dir (C_String_functions.M_Ord (((C_Form.St_key_info) ((C_Collage_viewer) ((C_Additional_collage) THIS.hard_link.Obj).F_Viewer_.Obj).F_Key.Obj).f_Char) - C_String_functions.M_Ord ("0"), "");
  else
 ((C_Move_to_dirs) ((C_Additional_collage) THIS.hard_link.Obj).F_Move_dirs.Obj).Do.M_Do_move (C_String_functions.M_Ord (((C_Form.St_key_info) ((C_Collage_viewer) ((C_Additional_collage) THIS.hard_link.Obj).F_Viewer_.Obj).F_Key.Obj).f_Char) - C_String_functions.M_Ord ("0"));
 }

@@ -140,13 +140,8 @@ THIS.Do.M_Select_dir(N,((C_Move_to_dirs.St_dir)((C_Move_to_dirs)THIS.hard_link.O
 }else
 {
 
-if( "".Equals(((C_Move_to_dirs.St_dir)((C_Move_to_dirs)THIS.hard_link.Obj).F_Slot.get_obj((int)N).Obj).f_Path) )
-{
-THIS.Do.M_Select_dir(N,"");
-}else
-{
+
 THIS.Do.M_Do_move(N);
-}
 }
 R=true;
 return R;
@@ -473,6 +468,8 @@ i+=1;if(i>i_end)break;
 
        try
        {
+if( "".Equals(((C_Move_to_dirs.St_dir)((C_Move_to_dirs)THIS.hard_link.Obj).F_Slot.get_obj((int)X_N).Obj).f_Path) )
+{THIS.Do.M_Select_dir(X_N,"");return;}
 Object_assign_hard(ref S_im,((C_Collage_viewer)((C_Move_to_dirs)THIS.hard_link.Obj).F_Viewer_.Obj).Do.M_Current_image().Obj);S_im.Ref_dec_hard();
 if( Is_none(S_im) ){return;}
 S_path= M_Trailing_slash(((C_Move_to_dirs.St_dir)((C_Move_to_dirs)THIS.hard_link.Obj).F_Slot.get_obj((int)X_N).Obj).f_Path) +C_File_path. M_Extract_file_name(((C_Image)S_im.Obj).F_File_path);
