@@ -152,7 +152,7 @@ for(var xa_i0=(xa_i-1);xa_i0>=0;xa_i0--){
     *((C_Geometry.St_rect)((C_Image)((C_Collage_viewer)THIS.hard_link.Obj).F_All_images.get_obj((int)xa_i0).Obj).F_Pos.Obj).f_Height<=0))
  {
   if(xa_i0<=0 || !(((C_Geometry.St_rect)((C_Image)((C_Collage_viewer)THIS.hard_link.Obj).F_All_images.get_obj((int)(xa_i0-1)).Obj).F_Pos.Obj).f_Width // v2.0
-        *((C_Geometry.St_rect)((C_Image)((C_Collage_viewer)THIS.hard_link.Obj).F_All_images.get_obj((int)(xa_i0-1)).Obj).F_Pos.Obj).f_Height>=0)
+        *((C_Geometry.St_rect)((C_Image)((C_Collage_viewer)THIS.hard_link.Obj).F_All_images.get_obj((int)(xa_i0-1)).Obj).F_Pos.Obj).f_Height<=0)
       )
   {
     // Stop once an image lies above the first unhandled one.

@@ -237,6 +237,16 @@ namespace Zoomer6.Tests
         [Fact]
         public void delete_sends_the_file_to_the_trash_and_goes_on_to_the_next_image()
         {
+            // the middle one of three images in a row below another: the next one moves up beside the first, in the same row
+            string[] row = { Image_file("row/w.png", 400, 300, Color.Red), Image_file("row/x.png", 300, 400, Color.Red), Image_file("row/y.png", 60, 60, Color.Lime), Image_file("row/z.png", 60, 60, Color.Blue) };
+            Open(row[2]);
+            Menu("DELETE");
+            Assert_in_trash(row[2]);
+            Assert.Equal(row[3], V.F_Current_file);
+            Ref_obj x = V.F_All_images.get_obj(1), z = V.F_All_images.get_obj(2);
+            Assert.Equal(C_Geometry.M_Top(((C_Image)x.Obj).F_Pos), C_Geometry.M_Top(((C_Image)z.Obj).F_Pos));
+            Assert.Equal(C_Geometry.M_Right(((C_Image)x.Obj).F_Pos), C_Geometry.M_Left(((C_Image)z.Obj).F_Pos));
+
             Open(A);
             Key(Keys.Delete);
             Assert_in_trash(A);
