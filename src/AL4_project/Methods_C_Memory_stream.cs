@@ -518,6 +518,7 @@ namespace AL4_project {
 				if (((C_Memory_stream_contig)((C_Memory_stream)THIS.hard_link.Obj).F_frag.get_obj((int)((C_Memory_stream)THIS.hard_link.Obj).F_curr).Obj).Do.M_Ended()) {
 					// CNL111553:calculate write#F_curr using 1
 					((C_Memory_stream)THIS.hard_link.Obj.write).F_curr = ((C_Memory_stream)THIS.hard_link.Obj).F_curr + 1L;
+					((C_Memory_stream_contig)((C_Memory_stream)THIS.hard_link.Obj).F_frag.get_obj((int)((C_Memory_stream)THIS.hard_link.Obj).F_curr).Obj).Do.M_Rewind();
 				}
 				;
 				// CNL111556:RETURN

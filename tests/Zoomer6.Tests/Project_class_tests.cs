@@ -192,6 +192,22 @@ namespace Zoomer6.Tests
         }
 
         [Fact]
+        public void Memory_stream_filled_from_a_file_is_read_byte_by_byte_across_its_fragments()
+        {
+            // as M_Provide_size copies the head of an image file, but more than the first fragment holds
+            byte[] data = Enumerable.Range(0, 5000).Select(i => (byte)(i % 251)).ToArray();
+            string path = Path.Combine(dir, "data.bin");
+            File.WriteAllBytes(path, data);
+            Ref_obj fs = C_File_stream.M_Read_file_stream(path), ms = C_Memory_stream.New();
+            ms.Obj.Do.CONSTRUCT();
+            ((C_Memory_stream)ms.Obj).Do.M_Copy_part_of_stream(fs, C_Long_int.M_To_long_from_int(data.Length));
+            ((C_File_stream)fs.Obj).Do.M_Close();
+            ((C_Memory_stream)ms.Obj).Do.M_Rewind();
+            Assert.Equal(data, data.Select(_ => ((C_Memory_stream)ms.Obj).Do.M_Read_byte()).ToArray());
+            Assert.Equal(data.Length, C_Long_int.M_To_int(((C_Memory_stream)ms.Obj).Do.M_Position()));
+        }
+
+        [Fact]
         public void Gif_is_decoded_through_the_file_and_memory_streams()
         {
             string path = Path.Combine(dir, "c.gif"), png = Path.Combine(dir, "c.png");
